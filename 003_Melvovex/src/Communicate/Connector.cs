@@ -1,0 +1,534 @@
+using System;
+using System.IO;
+using System.IO.Pipes;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+
+namespace Melvovex.Communicate
+{
+    /// <summary>
+    /// IPC Connector.
+    /// </summary>
+    public class Connector : IDisposable
+    {
+        private ResponseMessage _waitResMessage;
+        private FileStream _syncStream;
+        private readonly BinaryFormatter _formatter = new BinaryFormatter();
+        private readonly string _selfListener = string.Empty;
+        private readonly string _targetListener = string.Empty;
+        public event PopEventMessageEventHandler PopEventMessage;
+        public event PopRequestMessageEventHandler PopRequestMessage;
+        private bool _isDisposed;
+
+        /// <summary>
+        /// Lock file path of self connector.
+        /// </summary>
+        private string SyncStreamFileSelf => Path.Combine(Path.GetTempPath(), "~" + _selfListener + "_listener.lock");
+
+        /// <summary>
+        /// Lock file path of target connector.
+        /// </summary>
+        private string SyncStreamFileTarget => Path.Combine(Path.GetTempPath(), "~" + _targetListener + "_listener.lock");
+
+        /// <summary>
+        /// Constructor.
+        /// </summary>
+        public Connector(string connectFrom, string connectTo)
+        {
+            _selfListener = connectFrom;
+            _targetListener = connectTo;
+
+            Logger.Debug($"Initialize connector : self=[{connectFrom}],target=[{connectTo}]");
+            InitalizeListener();
+        }
+
+        /// <summary>
+        /// Dispose.
+        /// </summary>
+        public void Dispose()
+        {
+            if (_isDisposed)
+            {
+                return;
+            }
+
+            _isDisposed = true;
+            DisposeRequestListener();
+            DisposeEventListener();
+        }
+
+        /// <summary>
+        /// Push event message.
+        /// </summary>
+        public bool Push(EventMessage eveMessage, long timeoutMilliseconds = -1)
+        {
+            if (string.IsNullOrEmpty(_targetListener))
+            {
+                return false;
+            }
+
+            Logger.Debug($"Push event message : to=[{_targetListener}]");
+            if (!Task.Run(async () =>
+            {
+                long waitMillisec = 1;
+                while (!File.Exists(SyncStreamFileTarget))
+                {
+                    await Task.Delay(1).ConfigureAwait(false);
+                    waitMillisec++;
+
+                    if (timeoutMilliseconds > 0 && waitMillisec >= timeoutMilliseconds)
+                    {
+                        return false;
+                    }
+                }
+
+                return true;
+            }).Result)
+            {
+                Logger.Debug("Timeout!!");
+                return false;
+            }
+
+            Semaphore hSemaphore = null;
+            if (!Task.Run(async () =>
+            {
+                long waitMillisec = 1;
+                while (!Semaphore.TryOpenExisting(_targetListener + "_event_listener", out hSemaphore))
+                {
+                    await Task.Delay(1).ConfigureAwait(false);
+                    waitMillisec++;
+
+                    if (timeoutMilliseconds > 0 && waitMillisec >= timeoutMilliseconds)
+                    {
+                        return false;
+                    }
+                }
+
+                return true;
+            }).Result)
+            {
+                Logger.Debug("Timeout!!");
+                return false;
+            }
+
+            hSemaphore.WaitOne();
+            Logger.Debug($"WaitOne : {_targetListener}_event_listener");
+
+            var pipe = new NamedPipeClientStream(".", _targetListener + "_event_listener", PipeDirection.InOut);
+            pipe.Connect();
+            Logger.Debug($"Connect : {_targetListener}_event_listener");
+            using (var ms = new MemoryStream())
+            {
+                _formatter.Serialize(ms, eveMessage);
+                var buffer = ms.ToArray();
+                var height = buffer.Length;
+                var tmp = BitConverter.GetBytes(height);
+                pipe.Write(tmp, 0, tmp.Length);
+                pipe.Write(buffer, 0, height);
+                Logger.Debug($"[SND]{eveMessage.Print()}");
+                pipe.Flush();
+            }
+
+            pipe.Close();
+            Logger.Debug($"Disconnect : {_targetListener}_event_listener");
+            hSemaphore.Release();
+            Logger.Debug($"Release : {_targetListener}_event_listener");
+            return true;
+        }
+
+        /// <summary>
+        /// Push request message.
+        /// </summary>
+        public ResponseMessage Push(RequestMessage reqMessage, long timeoutMilliseconds = -1)
+        {
+            if (string.IsNullOrEmpty(_targetListener))
+            {
+                return null;
+            }
+
+            Logger.Debug($"Push request message : to=[{_targetListener}]");
+            if (!Task.Run(async () =>
+            {
+                long waitMillisec = 1;
+                while (!File.Exists(SyncStreamFileTarget))
+                {
+                    await Task.Delay(1).ConfigureAwait(false);
+                    waitMillisec++;
+
+                    if (timeoutMilliseconds > 0 && waitMillisec >= timeoutMilliseconds)
+                    {
+                        return false;
+                    }
+                }
+
+                return true;
+            }).Result)
+            {
+                Logger.Debug("Timeout!!");
+                return null;
+            }
+
+            Semaphore hSemaphore = null;
+            if (!Task.Run(async () =>
+            {
+                long waitMillisec = 1;
+                while (!Semaphore.TryOpenExisting(_targetListener + "_request_listener", out hSemaphore))
+                {
+                    await Task.Delay(1).ConfigureAwait(false);
+                    waitMillisec++;
+
+                    if (timeoutMilliseconds > 0 && waitMillisec >= timeoutMilliseconds)
+                    {
+                        return false;
+                    }
+                }
+
+                return true;
+            }).Result)
+            {
+                Logger.Debug("Timeout!!");
+                return null;
+            }
+
+            hSemaphore.WaitOne();
+            Logger.Debug($"WaitOne : {_targetListener}_request_listener");
+
+            var pipe = new NamedPipeClientStream(".", _targetListener + "_request_listener", PipeDirection.InOut);
+            pipe.Connect();
+            Logger.Debug($"Connect : {_targetListener}_request_listener");
+            using (var ms = new MemoryStream())
+            {
+                if (!string.IsNullOrEmpty(reqMessage._requestedBy))
+                {
+                    var tmp = new StringBuilder(reqMessage._requestedBy);
+                    tmp.Append(";").Append(_selfListener);
+                    reqMessage._requestedBy = tmp.ToString();
+                }
+                else
+                {
+                    reqMessage._requestedBy = _selfListener;
+                }
+
+                _formatter.Serialize(ms, reqMessage);
+                var buffer = ms.ToArray();
+                var height = buffer.Length;
+                var tmp2 = BitConverter.GetBytes(height);
+                pipe.Write(tmp2, 0, tmp2.Length);
+                pipe.Write(buffer, 0, height);
+                Logger.Debug($"[SND]{reqMessage.Print()}");
+                pipe.Flush();
+            }
+
+            pipe.Close();
+            Logger.Debug($"Disconnect : {_targetListener}_request_listener");
+            hSemaphore.Release();
+            Logger.Debug($"Release : {_targetListener}_request_listener");
+
+            Logger.Debug($"Wait response message");
+            if (!string.IsNullOrEmpty(_selfListener))
+            {
+                return Task.Run(async () =>
+                {
+                    long waitMillisec = 1;
+                    while (_waitResMessage == null)
+                    {
+                        await Task.Delay(1).ConfigureAwait(false);
+                        waitMillisec++;
+
+                        if (timeoutMilliseconds > 0 && waitMillisec >= timeoutMilliseconds)
+                        {
+                            Logger.Debug("Timeout!!");
+                            return null;
+                        }
+                    }
+
+                    var tmp = _waitResMessage;
+                    _waitResMessage = null;
+                    return tmp;
+                }).Result;
+            }
+
+            Logger.Debug($"Skipped!!");
+            return null;
+        }
+
+        /// <summary>
+        /// Initalize listener is create temp "..._listener.lock" file.
+        /// </summary>
+        private void InitalizeListener()
+        {
+            if (string.IsNullOrEmpty(_selfListener))
+            {
+                return;
+            }
+
+            if (File.Exists(SyncStreamFileSelf))
+            {
+                throw new ArgumentException($"\"{_selfListener}\" connector is already exists.");
+            }
+
+            _syncStream = new FileStream(SyncStreamFileSelf, FileMode.Create, FileAccess.Write);
+            RequestListener();
+            EventListener();
+        }
+
+        /// <summary>
+        /// Dispose request listener.
+        /// </summary>
+        private void DisposeRequestListener()
+        {
+            if (string.IsNullOrEmpty(_selfListener))
+            {
+                return;
+            }
+
+            var hSemaphore = Semaphore.OpenExisting(_selfListener + "_request_listener");
+            hSemaphore.WaitOne();
+            var pipe = new NamedPipeClientStream(".", _selfListener + "_request_listener", PipeDirection.InOut);
+            pipe.Connect();
+            _syncStream.Close();
+            _syncStream.Dispose();
+            if (File.Exists(SyncStreamFileSelf))
+            {
+                File.Delete(SyncStreamFileSelf);
+            }
+
+            using (var ms = new MemoryStream())
+            {
+                _formatter.Serialize(ms, "dispose request listener from internal");
+                var buffer = ms.ToArray();
+                var height = buffer.Length;
+                pipe.WriteByte((byte) height);
+                pipe.Write(buffer, 0, height);
+                pipe.Flush();
+            }
+
+            pipe.Close();
+            hSemaphore.Release();
+        }
+
+        /// <summary>
+        /// Dispose event listener.
+        /// </summary>
+        private void DisposeEventListener()
+        {
+            if (string.IsNullOrEmpty(_selfListener))
+            {
+                return;
+            }
+
+            var hSemaphore = Semaphore.OpenExisting(_selfListener + "_event_listener");
+            hSemaphore.WaitOne();
+            var pipe = new NamedPipeClientStream(".", _selfListener + "_event_listener", PipeDirection.InOut);
+            pipe.Connect();
+            _syncStream.Close();
+            _syncStream.Dispose();
+            if (File.Exists(SyncStreamFileSelf))
+            {
+                File.Delete(SyncStreamFileSelf);
+            }
+
+            using (var ms = new MemoryStream())
+            {
+                _formatter.Serialize(ms, "dispose event listener from internal");
+                var buffer = ms.ToArray();
+                var height = buffer.Length;
+                pipe.WriteByte((byte) height);
+                pipe.Write(buffer, 0, height);
+                pipe.Flush();
+            }
+
+            pipe.Close();
+            hSemaphore.Release();
+        }
+
+        /// <summary>
+        /// Event message listener.
+        /// </summary>
+        private void EventListener()
+        {
+            Logger.Debug($"Start : {_selfListener}_event_listener");
+            var hSemaphore = new Semaphore(1, 1, _selfListener + "_event_listener");
+            var listener = new NamedPipeServerStream(_selfListener + "_event_listener",
+                PipeDirection.InOut, 1);
+
+            Task.Run(() =>
+            {
+                while (true)
+                {
+                    listener.WaitForConnection();
+
+                    try
+                    {
+                        var tmp = new byte[4];
+                        listener.Read(tmp, 0, tmp.Length);
+                        var buffer = BitConverter.ToInt32(tmp, 0);
+                        if (buffer > 0)
+                        {
+                            var data = new byte[buffer];
+                            listener.Read(data, 0, buffer);
+
+                            using (var ms = new MemoryStream(data))
+                            {
+                                if (_formatter.Deserialize(ms) is EventMessage eveMessage)
+                                {
+                                    Logger.Debug($"[RCV]{eveMessage.Print()}");
+                                    PopEventMessage?.Invoke(eveMessage);
+                                }
+                            }
+                        }
+                    }
+                    catch
+                    {
+                        /*ignore.*/
+                    }
+
+                    listener.Close();
+                    listener.Dispose();
+
+                    if (_isDisposed)
+                    {
+                        break;
+                    }
+
+                    listener = new NamedPipeServerStream(_selfListener + "_event_listener",
+                        PipeDirection.InOut, 1);
+                }
+
+                hSemaphore.WaitOne();
+                hSemaphore.Release();
+                hSemaphore.Close();
+                hSemaphore.Dispose();
+                Logger.Debug($"Finish : {_selfListener}_event_listener");
+            });
+        }
+
+        /// <summary>
+        /// Request message listener.
+        /// </summary>
+        private void RequestListener()
+        {
+            Logger.Debug($"Start : {_selfListener}_request_listener");
+            var hSemaphore = new Semaphore(1, 1, _selfListener + "_request_listener");
+            var listener = new NamedPipeServerStream(_selfListener + "_request_listener",
+                PipeDirection.InOut, 1);
+
+            Task.Run(() =>
+            {
+                while (true)
+                {
+                    listener.WaitForConnection();
+
+                    try
+                    {
+                        var tmp = new byte[4];
+                        listener.Read(tmp, 0, tmp.Length);
+                        var buffer = BitConverter.ToInt32(tmp, 0);
+                        if (buffer > 0)
+                        {
+                            var data = new byte[buffer];
+                            listener.Read(data, 0, buffer);
+
+                            using (var ms = new MemoryStream(data))
+                            {
+                                var pop = _formatter.Deserialize(ms);
+                                if (pop is RequestMessage reqMessage)
+                                {
+                                    Logger.Debug($"[RCV]{reqMessage.Print()}");
+                                    Task.Run(() =>
+                                    {
+                                        var resMessage = PopRequestMessage?.Invoke(reqMessage);
+                                        if (resMessage != null)
+                                        {
+                                            Push(resMessage);
+                                        }
+                                    });
+                                }
+                                else if (pop is ResponseMessage tmpResMessage)
+                                {
+                                    Logger.Debug($"[RCV]{tmpResMessage.Print()}");
+                                    _waitResMessage = tmpResMessage;
+                                }
+                            }
+                        }
+                    }
+                    catch
+                    {
+                        /*ignore.*/
+                    }
+
+                    listener.Close();
+                    listener.Dispose();
+                    if (_isDisposed)
+                    {
+                        break;
+                    }
+
+                    listener = new NamedPipeServerStream(_selfListener + "_request_listener",
+                        PipeDirection.InOut, 1);
+                }
+
+                hSemaphore.WaitOne();
+                hSemaphore.Release();
+                hSemaphore.Close();
+                hSemaphore.Dispose();
+                Logger.Debug($"Finish : {_selfListener}_request_listener");
+            });
+        }
+
+        /// <summary>
+        /// Push response message.
+        /// </summary>
+        private void Push(ResponseMessage resMessage)
+        {
+            var splits = resMessage._requestedBy.Split(';');
+            var requestedBy = string.Empty;
+            if (splits.Length > 0)
+            {
+                requestedBy = splits[splits.Length - 1];
+                var tmp = resMessage._requestedBy.Replace(requestedBy, "");
+                tmp = tmp.TrimEnd(';');
+                resMessage._requestedBy = tmp;
+            }
+
+            if (string.IsNullOrEmpty(requestedBy))
+            {
+                return;
+            }
+
+            var lockFile = Path.Combine(Path.GetTempPath(), "~" + requestedBy + "_listener.lock");
+            if (!File.Exists(lockFile))
+            {
+                return;
+            }
+
+            Logger.Debug($"Push response message : to=[{requestedBy}]");
+
+            var hSemaphore = Semaphore.OpenExisting(requestedBy + "_request_listener");
+            hSemaphore.WaitOne();
+            Logger.Debug($"WaitOne : {requestedBy}_request_listener");
+
+            var pipe = new NamedPipeClientStream(".", requestedBy + "_request_listener", PipeDirection.InOut);
+            pipe.Connect();
+            Logger.Debug($"Connect : {requestedBy}_request_listener");
+            using (var ms = new MemoryStream())
+            {
+                _formatter.Serialize(ms, resMessage);
+                var buffer = ms.ToArray();
+                var height = buffer.Length;
+                var tmp = BitConverter.GetBytes(height);
+                pipe.Write(tmp, 0, tmp.Length);
+                pipe.Write(buffer, 0, height);
+                Logger.Debug($"[SND]{resMessage.Print()}");
+                pipe.Flush();
+            }
+
+            pipe.Close();
+            Logger.Debug($"Disconnect : {requestedBy}_request_listener");
+            hSemaphore.Release();
+            Logger.Debug($"Release : {requestedBy}_request_listener");
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Brimeto.Core.Battery
+{
+    internal enum FunctionId : byte
+    {
+        /// <summary>
+        /// The only battery function.
+        /// </summary>
+        BatteryStatus = 1
+    }
+}

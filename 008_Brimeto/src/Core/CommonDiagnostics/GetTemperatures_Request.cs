@@ -1,0 +1,89 @@
+namespace Brimeto.Core.CommonDiagnostics
+{
+    using Brimeto.Core;
+    using System.IO;
+    using Brimeto.Core.SupervisorDiagnostic;
+    using System.ComponentModel;
+    using System;
+    using Brimeto.Types;
+    using Brimeto.Types.Data;
+    using Brimeto.Types.Devices;
+
+    /// <summary>
+    /// Diagnostic request with no body; only its function id, interface id and name identify it on
+    /// the wire.
+    /// </summary>
+    [Request]
+    internal class GetTemperatures_Request : DeviceRequest<GetTemperatures_Request>
+    {
+        // constants
+		public const byte Id = 0x01;
+
+        /// <summary>
+        /// Empty Constructor
+        /// </summary>
+        public GetTemperatures_Request() 
+        {
+        }
+
+        #region Func Properties
+        /// <summary>
+        /// Property that returns true if this is an internal element (not exposed to users).
+        /// </summary>
+        [DefaultValue(false)]
+        public override bool IsInternal
+        {
+            get { return false; }
+        }
+
+        public override byte Func_Id
+        {
+            get { return Id; }
+        } 
+
+        public override string Func_Name
+        {
+            get { return "GetTemperatures"; }
+        }
+
+        public override byte Func_InterfaceId
+        {
+            get { return 0x20; }
+        }
+
+        public override Brimeto.Types.TU16 DefaultTimeOut
+        {
+            // Default timeout for this request; the unit is set by the code that consumes
+            // DefaultTimeOut.
+            get { return 2; }
+        } 
+        #endregion
+
+        /// <summary>
+        /// Writes the binary stream.
+        /// </summary>
+        /// <param name="writer"> The writer. </param>
+        public override void ToBinaryStream(BinaryWriter writer)
+        {
+        }
+
+        /// <summary>
+        /// Parses the binary stream.
+        /// </summary>
+        /// <param name="reader"> The reader. </param>
+        public override void ParseBinaryStream(BinaryReader reader, int count)
+        {
+            // The request carries no fields, so parsing consumes nothing and always reports
+            // Complete.
+            try
+            {
+                Parsed = ParsedStatus.Complete;
+            }
+            catch (Exception)
+            {
+                Parsed = ParsedStatus.Failed;
+                throw;
+            }
+        }
+	}
+}

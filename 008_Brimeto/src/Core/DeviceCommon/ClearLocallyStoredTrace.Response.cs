@@ -1,0 +1,85 @@
+using System;
+using Brimeto.Types.Devices;
+using Brimeto.Types;
+using System.ComponentModel;
+using System.IO;
+using Brimeto.Types.Core;
+
+namespace Brimeto.Core.DeviceCommon
+{
+	/// <summary>
+	/// Trace Clear Request.
+	/// </summary>
+	[Response]
+	class ClearLocallyStoredTrace_Response : DeviceResponse<ClearLocallyStoredTrace_Response>
+	{
+		/// <summary>
+		/// The Id is 0xDB, or 219, matching the request.
+		/// </summary>
+		public const byte Id = 0xDB;
+
+
+		#region Constructors
+
+		public ClearLocallyStoredTrace_Response()
+		{
+		}
+
+		#endregion
+
+		#region IDevicePackage Members
+		[DefaultValue(false)]
+		public override bool IsInternal
+		{
+		    get { return false; }
+		}
+
+		public override byte Func_Id
+		{
+			get { return 219; }
+		}
+
+		public override string Func_Name
+		{
+			get { return "ClearLocallyStoredTrace"; }
+		}
+
+        public override byte Func_InterfaceId
+        {
+            get { return 2; }
+        }
+		public override TU16 DefaultTimeOut { get { return 2; } }
+		 
+
+		/// <summary>
+		/// This response has no payload to write.
+		/// </summary>
+		public override void ToBinaryStream(BinaryWriter writer)
+		{
+			try
+			{
+			}
+			catch (Exception)
+			{
+				throw;
+			}
+		}
+
+		/// <summary>
+		/// Nothing is read here, so the parse is always marked Complete whatever the count says.
+		/// </summary>
+		public override void ParseBinaryStream(BinaryReader reader, int count)
+		{
+			try
+			{
+				this.Parsed = ParsedStatus.Complete;
+			}
+			catch (Exception)
+			{
+				this.Parsed = ParsedStatus.Failed;
+				throw;
+			}
+		}
+		#endregion  
+	}
+}

@@ -1,0 +1,85 @@
+using System;
+using Brimeto.Types.Devices;
+using Brimeto.Types;
+using System.ComponentModel;
+using System.IO;
+using Brimeto.Types.Core;
+
+namespace Brimeto.Core.DeviceCommon
+{
+	/// <summary>
+	/// Request the deletion of all service logs.
+	/// </summary>
+	[Response]
+	class ClearServiceLogEntries_Response : DeviceResponse<ClearServiceLogEntries_Response>
+	{
+		public const byte Id = 0x03;
+
+
+		#region Constructors
+
+		public ClearServiceLogEntries_Response()
+		{
+		}
+
+		#endregion
+
+		#region IDevicePackage Members
+		[DefaultValue(false)]
+		public override bool IsInternal
+		{
+		    get { return false; }
+		}
+
+		public override byte Func_Id
+		{
+			get { return 03; }
+		}
+
+		public override string Func_Name
+		{
+			get { return "ClearServiceLogEntries"; }
+		}
+
+        public override byte Func_InterfaceId
+        {
+            get { return 2; }
+        }
+		/// <summary>
+		/// The timeout is 0, the same as the request's.
+		/// </summary>
+		public override TU16 DefaultTimeOut { get { return 0; } }
+		 
+
+		/// <summary>
+		/// This response has no payload to write.
+		/// </summary>
+		public override void ToBinaryStream(BinaryWriter writer)
+		{
+			try
+			{
+			}
+			catch (Exception)
+			{
+				throw;
+			}
+		}
+
+		/// <summary>
+		/// Nothing is read here, so parsing is always marked Complete.
+		/// </summary>
+		public override void ParseBinaryStream(BinaryReader reader, int count)
+		{
+			try
+			{
+				this.Parsed = ParsedStatus.Complete;
+			}
+			catch (Exception)
+			{
+				this.Parsed = ParsedStatus.Failed;
+				throw;
+			}
+		}
+		#endregion  
+	}
+}

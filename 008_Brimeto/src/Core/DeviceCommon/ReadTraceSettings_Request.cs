@@ -1,0 +1,87 @@
+using System;
+using System.IO;
+using System.ComponentModel;
+
+using Brimeto.Types;
+using Brimeto.Core;
+using Brimeto.Types.Devices;
+
+
+namespace Brimeto.Core.DeviceCommon
+{
+	/// <summary>
+	/// Request to read trace settings. It has no parameters, so the message Id 220 alone carries
+	/// the request.
+	/// </summary>
+	[Request()]
+	internal class ReadTraceSettings_Request : DeviceRequest<ReadTraceSettings_Request>
+	{
+		public const byte Id = 220;
+
+		public ReadTraceSettings_Request()
+			: base()
+		{
+		}
+
+		#region Abstract Overrides
+		[DefaultValue(false)]
+
+		/// <summary>
+		/// Request is internal or external. Internal events are not accessible by client application
+		/// </summary>
+		public override bool IsInternal { get { return false; } }
+
+		/// <summary>
+		/// Method Id.
+		/// </summary>
+		public override byte Func_Id { get { return Id; } }
+
+		/// <summary>
+		/// Method name property
+		/// </summary>
+		public override string Func_Name { get { return "ReadTraceSettings"; } }
+
+		/// <summary>
+		/// Interface Id.
+		/// </summary>
+		public override byte Func_InterfaceId { get { return 2; } }
+
+		/// <summary>
+		/// Request timeout (seconds)
+		/// </summary>
+		public override TU16 DefaultTimeOut { get { return 2; } }
+
+		#endregion
+
+		#region Methods
+		/// <summary>
+		/// Write method to format in bytes
+		/// </summary>
+		/// <param name="writer"></param>
+		public override void ToBinaryStream(BinaryWriter writer)
+		{
+		}
+
+		/// <summary>
+		/// Read method
+		/// </summary>
+		/// <param name="reader"></param>
+		/// <param name="count"></param>
+		public override void ParseBinaryStream(BinaryReader reader, int count)
+		{
+			try
+			{
+
+				// The body is empty, so parsing always succeeds and the count argument is ignored.
+				Parsed = ParsedStatus.Complete;
+			}
+			catch (Exception)
+			{
+				Parsed = ParsedStatus.Failed;
+				throw;
+			}
+		}
+
+		#endregion
+	}
+}

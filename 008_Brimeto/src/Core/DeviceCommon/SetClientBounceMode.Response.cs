@@ -1,0 +1,80 @@
+using System;
+using Brimeto.Types.Devices;
+using Brimeto.Types;
+using System.ComponentModel;
+using System.IO;
+using Brimeto.Types.Core;
+
+namespace Brimeto.Core.DeviceCommon
+{
+	[Response]
+	class SetClientBounceMode_Response : DeviceResponse<SetClientBounceMode_Response>
+	{
+		/// <summary>
+		/// The Id 0x01 is shared with the request.
+		/// </summary>
+		public const byte Id = 0x01;
+
+		#region Constructors
+
+		public SetClientBounceMode_Response()
+		{
+		}
+
+		#endregion
+		#region IDevicePackage Members
+		[DefaultValue(false)]
+		public override bool IsInternal
+		{
+		    get { return false; }
+		}
+
+		public override byte Func_Id
+		{
+			get { return 1; }
+		}
+
+		public override string Func_Name
+		{
+			get { return "SetClientBounceMode"; }
+		}
+
+        public override byte Func_InterfaceId
+        {
+            get { return 2; }
+        }
+		public override TU16 DefaultTimeOut { get { return 2; } }
+		 
+
+		/// <summary>
+		/// This response has no payload to write.
+		/// </summary>
+		public override void ToBinaryStream(BinaryWriter writer)
+		{
+			try
+			{
+			}
+			catch (Exception)
+			{
+				throw;
+			}
+		}
+
+		/// <summary>
+		/// Nothing is read here, so parsing is always marked Complete.
+		/// </summary>
+		public override void ParseBinaryStream(BinaryReader reader, int count)
+		{
+			try
+			{
+				this.Parsed = ParsedStatus.Complete;
+			}
+			catch (Exception)
+			{
+				this.Parsed = ParsedStatus.Failed;
+				throw;
+			}
+		}
+		#endregion  
+	}
+}

@@ -1,0 +1,89 @@
+using System;
+using System.IO;
+using System.ComponentModel;
+
+using Brimeto.Types;
+using Brimeto.Core;
+using Brimeto.Types.Devices;
+
+
+namespace Brimeto.Core.DeviceCommon
+{
+	/// <summary>
+	/// Empty acknowledgement for the Stop request, sharing its Id 217 and 2 second timeout.
+	/// </summary>
+	[Response()]
+	internal class Stop_Response : DeviceResponse<Stop_Response>
+	{
+		public const byte Id = 217;
+
+		public Stop_Response()
+			: base()
+		{
+		}
+
+		#region Param Propaties
+		#endregion
+
+		#region Abstract Overrides
+		[DefaultValue(false)]
+
+		/// <summary>
+		/// Response is internal or external. Internal responses are not accessible by client application
+		/// </summary>
+		public override bool IsInternal { get { return false; } }
+
+		/// <summary>
+		/// Method Id.
+		/// </summary>
+		public override byte Func_Id { get { return Id; } }
+
+		/// <summary>
+		/// Method name property
+		/// </summary>
+		public override string Func_Name { get { return "Stop"; } }
+
+		/// <summary>
+		/// Interface Id.
+		/// </summary>
+		public override byte Func_InterfaceId { get { return 2; } }
+
+		/// <summary>
+		/// Request timeout (seconds)
+		/// </summary>
+		public override TU16 DefaultTimeOut { get { return 2; } }
+
+		#endregion
+
+		#region Methods
+		/// <summary>
+		/// Write method to format in bytes
+		/// </summary>
+		/// <param name="writer"></param>
+		public override void ToBinaryStream(BinaryWriter writer)
+		{
+		}
+
+		/// <summary>
+		/// Read method
+		/// </summary>
+		/// <param name="reader"></param>
+		/// <param name="count"></param>
+		public override void ParseBinaryStream(BinaryReader reader, int count)
+		{
+			try
+			{
+
+				// No fields, so the status is always Complete.
+				Parsed = ParsedStatus.Complete;
+			}
+			catch (Exception)
+			{
+				Parsed = ParsedStatus.Failed;
+				throw;
+			}
+		}
+
+		#endregion
+	}
+}

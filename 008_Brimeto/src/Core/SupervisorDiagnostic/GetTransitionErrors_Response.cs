@@ -1,0 +1,126 @@
+namespace Brimeto.Core.SupervisorDiagnostic
+{
+    /// <summary>
+    /// Reply to function 8; its payload is a single array of per-device transition errors.
+    /// </summary>
+    [Brimeto.Types.Response]
+    internal class GetTransitionErrors_Response : Brimeto.Types.Devices.DeviceResponse<Brimeto.Core.SupervisorDiagnostic.GetTransitionErrors_Response>
+    {
+            #region Data Members
+            /// <summary>
+            /// The list starts empty, so a default instance serializes an empty array.
+            /// </summary>
+            Brimeto.Types.TArray<Brimeto.Core.CommonTypes.DeviceTransitionErrors> devicesTransitionErrors_ = new Brimeto.Types.TArray<Brimeto.Core.CommonTypes.DeviceTransitionErrors>();
+            #endregion 
+
+            #region Constructors 
+            public GetTransitionErrors_Response()
+            {}
+
+            public GetTransitionErrors_Response(Brimeto.Types.TArray<Brimeto.Core.CommonTypes.DeviceTransitionErrors> devicesTransitionErrors)
+            {
+                // The array is stored by reference and is not copied.
+                devicesTransitionErrors_ = devicesTransitionErrors;
+            }
+            #endregion
+
+            #region properties
+            /// <summary>
+            /// Unique id that identifies this function
+            /// </summary>
+            public const byte Id = (byte)8;
+
+            public Brimeto.Core.CommonTypes.DeviceTransitionErrors[] DevicesTransitionErrors
+            {
+              // Converts between a plain array and the TArray field.
+              get { return (Brimeto.Core.CommonTypes.DeviceTransitionErrors[])this.devicesTransitionErrors_; }
+              set { this.devicesTransitionErrors_ = (Brimeto.Types.TArray<Brimeto.Core.CommonTypes.DeviceTransitionErrors>)value;}
+            }
+            /// <summary>
+            /// Indicator for whether this function is "internal only"
+            /// </summary>
+            [System.ComponentModel.DefaultValue(false)]
+            public override bool IsInternal
+            {
+                get { return false; }
+            }
+
+            /// <summary>
+            /// Unique id that identifies this function
+            /// </summary>
+            public override  byte Func_Id
+            {
+                 get{return 8;}
+            }
+            
+            /// <summary>
+            /// Func_Name to be assigned and supplied to implementor of Func_Name
+            /// </summary>
+            public override string Func_Name
+            {
+               get { return "GetTransitionErrors";}
+            }
+            
+            /// <summary>
+            /// Func_InterfaceId to be assigned to this function.  
+            /// </summary>
+            public override byte Func_InterfaceId
+            {
+                get{ return 254;}
+            }
+            
+            /// <summary>
+            /// Default TimeOut
+            /// </summary>
+            public override Brimeto.Types.TU16 DefaultTimeOut
+            {
+                get{return 2;}
+            }
+            #endregion
+
+            #region FunctionMethods
+            /// <summary>
+            /// Serialize this packet to a binary stream
+            /// </summary>
+            /// <param name="writer">The binary writer associated with the stream</param>
+            public override void ToBinaryStream(System.IO.BinaryWriter writer)
+            {
+                try
+                {
+			// The only field, written as one whole array.
+			devicesTransitionErrors_.ToBinaryStream(writer);
+
+                }
+                catch (System.Exception )
+                {   throw;  }
+            }
+
+
+            /// <summary>
+            /// Construct a command object given an incoming binary data stream
+            /// and the number of bytes to process
+            /// </summary>
+            /// <param name="reader">Binary reader for incoming stream</param>
+            /// <param name="count">count of "length" of bytes received in binary stream.</param>
+            public override void ParseBinaryStream(System.IO.BinaryReader reader, int count)
+            {
+                try
+                {
+			// Replaces the field with the unpacked array.
+			Brimeto.Types.Globals.UnPack(reader, out devicesTransitionErrors_);
+
+
+				// Complete is set only after the array has been read.
+				Parsed = Brimeto.Types.ParsedStatus.Complete;
+
+                }
+                catch (System.Exception )
+                {
+                    // The status is marked Failed before the exception is rethrown.
+                    Parsed = Brimeto.Types.ParsedStatus.Failed;
+                    throw;
+                }
+            }
+			#endregion
+    }
+}

@@ -1,0 +1,70 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+
+using Brimeto.Types;
+
+using Brimeto.Core.CommonTypes;
+using Brimeto.Types.Devices;
+
+namespace App.Variables
+{
+	/// <summary>
+	/// Request for function 3 on interface 11. It has no payload.
+	/// </summary>
+	[RequestAttribute()]
+	internal class GetMeasureModeRequest : DeviceRequest<GetMeasureModeRequest>
+	{
+		#region Func_... 基礎値
+		public const byte GetMeasureModeId = 3;
+		[DefaultValue(false)]
+		public override bool IsInternal
+		{
+			get { return false; }
+		}
+
+		public override byte Func_Id
+		{
+			get { return GetMeasureModeId; }
+		}
+
+		public override string Func_Name
+		{
+			get { return "GetMeasureMode"; }
+		}
+
+		public override byte Func_InterfaceId
+		{
+			get { return 11; }
+		}
+
+		public override TU16 DefaultTimeOut
+		{
+			get { return (TU16)(ushort)0; }
+		}
+		#endregion
+
+		/// <summary>
+		/// Left empty because the request has no body.
+		/// </summary>
+		public override void ToBinaryStream(BinaryWriter writer)
+		{
+		}
+
+		/// <summary>
+		/// Nothing is read, so parsing always reports Parsed.
+		/// </summary>
+		public override void ParseBinaryStream(BinaryReader reader, int count)
+		{
+			try
+			{
+				base.Parsed = ParsedStatus.Parsed;
+			}
+			catch (Exception)
+			{
+				base.Parsed = ParsedStatus.Failed;
+				throw;
+			}
+		}
+    }
+}

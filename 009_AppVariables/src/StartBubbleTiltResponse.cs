@@ -1,0 +1,91 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using Brimeto.Brasatec.DriverCommon.Interfaces.Scanner.Windows;
+using Brimeto.Brasatec.Interfaces;
+using Brimeto.Brasatec.Interfaces.Portable;
+using Brimeto.Brasatec.Interfaces.Scanner.Portable;
+using Brimeto.Brasatec.Interfaces.TotalStation.Portable;
+using Brimeto.Brasatec.Interfaces.Vision.Portable;
+using Brimeto.Types;
+using Brimeto.Types.Devices;
+
+namespace App.Variables
+{
+	/// <summary>
+	/// Acknowledgement for StartBubbleTilt (30), with no payload.
+	/// </summary>
+	[Response]
+	internal class StartBubbleTiltResponse : DeviceResponse<StartBubbleTiltResponse>
+	{
+		/// <summary>
+		/// Must equal Func_Id and the request's id so the reply pairs with it.
+		/// </summary>
+		public const byte StartBubbleTiltResponseFuncId = 30;
+		public StartBubbleTiltResponse()
+		{
+			
+		}
+		[DefaultValue(false)]
+		public override bool IsInternal
+		{
+			get
+			{
+				return false;
+			}
+		}
+		public override byte Func_Id
+		{
+			get
+			{
+				return 30;
+			}
+		}
+		/// <summary>
+		/// The function name at hosted interface level
+		/// </summary>
+		public override string Func_Name
+		{
+			get
+			{
+				return "StartBubbleTilt";
+			}
+		}
+		public override byte Func_InterfaceId
+		{
+			get
+			{
+				return 48;
+			}
+		}
+		/// <summary>
+		/// The driver protocol function's default timeout in milliseconds
+		/// </summary>
+		public override TU16 DefaultTimeOut
+		{
+			get
+			{
+				return 0;
+			}
+		}
+		public override void ToBinaryStream(BinaryWriter writer)
+		{
+		}
+		/// <summary>
+		/// Reads no bytes and ignores count, so this always reports success.
+		/// </summary>
+		public override void ParseBinaryStream(BinaryReader reader, int count)
+		{
+			try
+			{
+				base.Parsed = ParsedStatus.ParseSucess;
+			}
+			catch (Exception)
+			{
+				// Failure is recorded before the rethrow.
+				base.Parsed = ParsedStatus.ParseFailed;
+				throw;
+			}
+		}
+	}
+}

@@ -1,0 +1,71 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+
+using Brimeto.Types;
+
+using Brimeto.Core.CommonTypes;
+using Brimeto.Types.Devices;
+
+namespace App.Variables
+{
+	/// <summary>
+	/// Reply to StartDataOutputRequest3, matched by the same function and interface ids. It carries
+	/// no payload.
+	/// </summary>
+	[ResponseAttribute()]
+	internal class StartDataOutputResponse2 : DeviceResponse<StartDataOutputResponse2>
+    {
+		#region Func_... 基礎値
+		public const byte StartDataOutputId = 10;
+		[DefaultValue(false)]
+		public override bool IsInternal
+		{
+			get { return false; }
+		}
+
+		public override byte Func_Id
+		{
+			get { return StartDataOutputId; }
+		}
+
+		public override string Func_Name
+		{
+			get { return "StartDataOutput"; }
+		}
+
+		public override byte Func_InterfaceId
+		{
+			get { return 11; }
+		}
+
+		public override TU16 DefaultTimeOut
+		{
+			get { return (TU16)(ushort)0; }
+		}
+		#endregion
+
+		/// <summary>
+		/// Left empty because the reply has no body.
+		/// </summary>
+		public override void ToBinaryStream(BinaryWriter writer)
+		{
+		}
+
+		/// <summary>
+		/// Nothing is read, so an empty body parses as success.
+		/// </summary>
+		public override void ParseBinaryStream(BinaryReader reader, int count)
+		{
+			try
+			{
+				base.Parsed = ParsedStatus.Parsed;
+			}
+			catch (Exception)
+			{
+				base.Parsed = ParsedStatus.Failed;
+				throw;
+			}
+		}
+	}
+}

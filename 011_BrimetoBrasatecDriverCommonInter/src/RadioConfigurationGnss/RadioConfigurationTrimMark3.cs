@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+using Brimeto.Brasatec.Interfaces.Gnss.RadioConfigurationGnss;
+
+namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.RadioConfigurationGnss
+{
+    /// <summary>
+    /// Class defition for the TrimMark3 radios
+    /// </summary>
+    public class RadioConfigurationTrimMark3 : RadioConfigurationBrimeto, IRadioConfigurationTrimMark3
+    {
+        /// <summary>
+        /// Initializes the class
+        /// </summary>
+        /// <param name="supportedSpeedRates">List of supported air link speeds</param>
+        /// <param name="speed">The speed to use</param>
+        /// <param name="supportedOutputPower">List of supported output powers</param>
+        /// <param name="outputPower">The output power to use</param>
+        public RadioConfigurationTrimMark3(IEnumerable<int> supportedSpeedRates, int speed, IEnumerable<double> supportedOutputPower, double outputPower) : base(supportedSpeedRates, speed, supportedOutputPower, outputPower, RadioProtocolType.TrimMark3)
+        {
+
+        }
+    }
+}

@@ -1,0 +1,358 @@
+using System;
+using System.Collections.Generic;
+using a;
+using Brimeto.Brasatec.Interfaces.Gnss.Rtk;
+
+namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Tectonics
+{
+	public class CoordWGS84
+	{
+		private double lat;
+
+		private double lon;
+
+		private double hgt;
+
+		public double Lat
+		{
+			get
+			{
+				return lat;
+			}
+			internal set
+			{
+				lat = value;
+			}
+		}
+
+		public double Long
+		{
+			get
+			{
+				return lon;
+			}
+			internal set
+			{
+				lon = value;
+			}
+		}
+
+		public double Height
+		{
+			get
+			{
+				return hgt;
+			}
+			internal set
+			{
+				hgt = value;
+			}
+		}
+
+		/// <summary>
+		/// double.MaxValue marks an unset coordinate, which stays distinct from the all-zero "null"
+		/// state tested below.
+		/// </summary>
+		public CoordWGS84()
+		{
+			Lat = double.MaxValue;
+			Long = double.MaxValue;
+			Height = double.MaxValue;
+		}
+
+		public CoordWGS84(double latitude, double longitude, double height)
+		{
+			Lat = latitude;
+			Long = longitude;
+			Height = height;
+		}
+
+		public virtual bool IsAbsolute()
+		{
+			return true;
+		}
+
+		/// <summary>
+		/// Zero is used as the null marker, so a real position on the equator or the prime meridian
+		/// also counts as null.
+		/// </summary>
+		public virtual bool AllNull()
+		{
+			return Lat == 0.0 && Long == 0.0 && Height == 0.0;
+		}
+
+		public virtual bool AnyNull()
+		{
+			return Lat == 0.0 || Long == 0.0 || Height == 0.0;
+		}
+
+		/// <summary>
+		/// True only when both latitude and longitude are zero.
+		/// </summary>
+		public virtual bool NullHorizontal()
+		{
+			if (Lat == 0.0)
+			{
+				return Long == 0.0;
+			}
+			return false;
+		}
+
+		public virtual bool NullVertical()
+		{
+			return Height == 0.0;
+		}
+
+		public virtual void SetNull()
+		{
+			Lat = 0.0;
+			Long = 0.0;
+			Height = 0.0;
+		}
+	}
+	public partial class Tectonics
+	{
+		/// <summary>
+		/// Each entry's position is the index stored in TectonicsPlateInfo.Plate and taken by
+		/// PlateFromIndex, so reordering entries changes those indices. A plate may appear in
+		/// several entries, and parent 0 marks a top-level plate.
+		/// </summary>
+		internal static readonly List<d> cv = new List<d>
+		{
+			new d((TectonicPlate)3, 3, (TectonicPlate)18, e.ai),
+			new d((TectonicPlate)44, 3, (TectonicPlate)5, e.bd),
+			new d((TectonicPlate)46, 3, (TectonicPlate)5, e.an),
+			new d((TectonicPlate)5, 1, (TectonicPlate)0, e.b),
+			new d((TectonicPlate)6, 2, (TectonicPlate)0, e.n),
+			new d((TectonicPlate)55, 3, (TectonicPlate)7, e.u),
+			new d((TectonicPlate)54, 3, (TectonicPlate)7, e.s),
+			new d((TectonicPlate)33, 3, (TectonicPlate)7, e.t),
+			new d((TectonicPlate)28, 3, (TectonicPlate)7, e.v),
+			new d((TectonicPlate)24, 3, (TectonicPlate)7, e.q),
+			new d((TectonicPlate)24, 3, (TectonicPlate)7, e.r),
+			new d((TectonicPlate)19, 3, (TectonicPlate)7, e.al),
+			new d((TectonicPlate)7, 2, (TectonicPlate)0, e.dh),
+			new d((TectonicPlate)7, 2, (TectonicPlate)0, e.f),
+			new d((TectonicPlate)41, 3, (TectonicPlate)13, e.be),
+			new d((TectonicPlate)13, 2, (TectonicPlate)0, e.aa),
+			new d((TectonicPlate)15, 2, (TectonicPlate)0, e.ab),
+			new d((TectonicPlate)53, 3, (TectonicPlate)18, e.p),
+			new d((TectonicPlate)51, 3, (TectonicPlate)18, e.o),
+			new d((TectonicPlate)39, 3, (TectonicPlate)18, e.ag),
+			new d((TectonicPlate)30, 3, (TectonicPlate)18, e.au),
+			new d((TectonicPlate)11, 3, (TectonicPlate)18, e.ar),
+			new d((TectonicPlate)9, 3, (TectonicPlate)18, e.av),
+			new d((TectonicPlate)4, 3, (TectonicPlate)18, e.ap),
+			new d((TectonicPlate)1, 3, (TectonicPlate)18, e.ao),
+			new d((TectonicPlate)18, 1, (TectonicPlate)0, e.g),
+			new d((TectonicPlate)21, 2, (TectonicPlate)0, e.d),
+			new d((TectonicPlate)22, 2, (TectonicPlate)0, e.ad),
+			new d((TectonicPlate)31, 2, (TectonicPlate)0, e.j),
+			new d((TectonicPlate)34, 1, (TectonicPlate)0, e.h),
+			new d((TectonicPlate)37, 1, (TectonicPlate)0, e.dg),
+			new d((TectonicPlate)38, 3, (TectonicPlate)34, e.ac),
+			new d((TectonicPlate)47, 3, (TectonicPlate)40, e.x),
+			new d((TectonicPlate)32, 3, (TectonicPlate)40, e.z),
+			new d((TectonicPlate)36, 3, (TectonicPlate)40, e.y),
+			new d((TectonicPlate)27, 3, (TectonicPlate)40, e.aw),
+			new d((TectonicPlate)23, 3, (TectonicPlate)40, e.bb),
+			new d((TectonicPlate)20, 3, (TectonicPlate)40, e.bc),
+			new d((TectonicPlate)17, 3, (TectonicPlate)40, e.ba),
+			new d((TectonicPlate)16, 3, (TectonicPlate)40, e.ax),
+			new d((TectonicPlate)14, 3, (TectonicPlate)40, e.aj),
+			new d((TectonicPlate)8, 3, (TectonicPlate)40, e.ay),
+			new d((TectonicPlate)8, 3, (TectonicPlate)40, e.az),
+			new d((TectonicPlate)10, 3, (TectonicPlate)40, e.at),
+			new d((TectonicPlate)40, 1, (TectonicPlate)0, e.k),
+			new d((TectonicPlate)40, 1, (TectonicPlate)0, e.m),
+			new d((TectonicPlate)40, 1, (TectonicPlate)0, e.l),
+			new d((TectonicPlate)29, 3, (TectonicPlate)42, e.ak),
+			new d((TectonicPlate)42, 2, (TectonicPlate)0, e.ah),
+			new d((TectonicPlate)43, 3, (TectonicPlate)15, e.@as),
+			new d((TectonicPlate)45, 2, (TectonicPlate)0, e.am),
+			new d((TectonicPlate)48, 3, (TectonicPlate)37, e.c),
+			new d((TectonicPlate)35, 3, (TectonicPlate)49, e.af),
+			new d((TectonicPlate)2, 3, (TectonicPlate)49, e.ae),
+			new d((TectonicPlate)49, 1, (TectonicPlate)0, e.i),
+			new d((TectonicPlate)50, 3, (TectonicPlate)40, e.w),
+			new d((TectonicPlate)56, 3, (TectonicPlate)18, e.aq),
+			new d((TectonicPlate)12, 3, (TectonicPlate)7, e.bf),
+			new d((TectonicPlate)25, 3, (TectonicPlate)37, e.bg),
+			new d((TectonicPlate)26, 3, (TectonicPlate)7, e.bh),
+			new d((TectonicPlate)52, 3, (TectonicPlate)49, e.bi)
+		};
+
+		/// <summary>
+		/// Containing entries come first, with the higher Rank number ahead. For example, ranks 3
+		/// and 1 give 1 - 3 = -2, so the rank 3 sub-plate precedes its rank 1 parent. The rest are
+		/// ordered by ascending distance.
+		/// </summary>
+		internal static int ComparePlateInfo(TectonicsPlateInfo first, TectonicsPlateInfo second)
+		{
+			if (first.Inside && second.Inside)
+			{
+				return second.Rank - first.Rank;
+			}
+			if (first.Inside)
+			{
+				return -1;
+			}
+			if (second.Inside)
+			{
+				return 1;
+			}
+			if (first.Distance == second.Distance)
+			{
+				return 0;
+			}
+			if (!(first.Distance > second.Distance))
+			{
+				return -1;
+			}
+			return 1;
+		}
+
+		public static int GetPlateCount()
+		{
+			return cv.Count;
+		}
+
+		public static TectonicsPlateList GetNeighbours(CoordWGS84 whereFor)
+		{
+			TectonicsPlateList tectonicsPlateList = new TectonicsPlateList();
+			tectonicsPlateList.Count = cv.Count;
+			tectonicsPlateList.FindNeighbours(whereFor);
+			return tectonicsPlateList;
+		}
+
+		/// <summary>
+		/// index refers to cv, not to a position in the sorted Info array. Use Info[i].Plate to
+		/// convert, and note that an index outside cv throws.
+		/// </summary>
+		public static TectonicPlate PlateFromIndex(int index)
+		{
+			return cv[index].j;
+		}
+	}
+	public class TectonicsPlateList
+	{
+		private int count;
+
+		/// <summary>
+		/// Sized from cv once, so the list always holds one slot per table entry whatever Count is
+		/// set to.
+		/// </summary>
+		private readonly TectonicsPlateInfo[] info = new TectonicsPlateInfo[Tectonics.cv.Count];
+
+		public int Count
+		{
+			get
+			{
+				return count;
+			}
+			internal set
+			{
+				count = value;
+			}
+		}
+
+		public TectonicsPlateInfo[] Info => info;
+
+		internal void FindNeighbours(CoordWGS84 position)
+		{
+			int plateCount = Tectonics.cv.Count;
+			for (int index = 0; index < plateCount; index++)
+			{
+				Info[index].Rank = Tectonics.cv[index].k;
+				Info[index].Plate = index;
+				// c is tried first and df only when c passes. A pass on c alone sets distance 0
+				// but leaves Accurate false, so the entry sorts among the nearest and gets an
+				// exact distance in the refinement loop.
+				if (Tectonics.cv[index].c(position.Lat, position.Long))
+				{
+					if (Tectonics.cv[index].df(position.Lat, position.Long))
+					{
+						Info[index].Distance = 0.0;
+						Info[index].Inside = true;
+						Info[index].Accurate = true;
+					}
+					else
+					{
+						Info[index].Distance = 0.0;
+						Info[index].Inside = false;
+						Info[index].Accurate = false;
+					}
+				}
+				else
+				{
+					// Plate still equals index here because Info has not been sorted yet.
+					Info[index].Distance = Tectonics.cv[Info[index].Plate].h(position);
+					Info[index].Accurate = false;
+					Info[index].Inside = false;
+				}
+			}
+			// Marks up to two ancestors of each containing entry as containing too, which matches
+			// the three rank levels in cv. A result of 0 from Tectonics.a is taken as "no parent".
+			for (int index = 0; index < Tectonics.cv.Count; index++)
+			{
+				if (Info[index].Inside)
+				{
+					int parent = Tectonics.a(Tectonics.cv[index].i);
+					if (parent != 0)
+					{
+						Info[parent].Inside = true;
+						Info[parent].Distance = 0.0;
+						Info[parent].Accurate = true;
+						parent = Tectonics.a(Tectonics.cv[parent].i);
+						if (parent != 0)
+						{
+							Info[parent].Inside = true;
+							Info[parent].Distance = 0.0;
+							Info[parent].Accurate = true;
+						}
+					}
+				}
+			}
+			// Several cv entries share one plate. Of each such pair, the one inside or nearer
+			// keeps its distance and the other gets double.MaxValue, so it sorts behind every real
+			// candidate.
+			for (int current = 0; current < Tectonics.cv.Count; current++)
+			{
+				for (int earlier = 0; earlier < current; earlier++)
+				{
+					if (Tectonics.cv[Info[earlier].Plate].j == Tectonics.cv[Info[current].Plate].j)
+					{
+						if (Info[earlier].Inside || Info[earlier].Distance < Info[current].Distance)
+						{
+							Info[current].Distance = double.MaxValue;
+						}
+						else
+						{
+							Info[earlier].Distance = double.MaxValue;
+						}
+					}
+				}
+			}
+			bool refined;
+			do
+			{
+				// Sorting changes distances' order, so each pass refines the first b.f entries
+				// that are not yet accurate and sorts again. The loop ends once those leading
+				// entries are all accurate; each pass marks what it refines, so it cannot repeat
+				// forever. b.f must not exceed the table size.
+				Array.Sort(Info, new Comparison<TectonicsPlateInfo>(Tectonics.ComparePlateInfo));
+				refined = false;
+				for (int index = 0; index < b.f; index++)
+				{
+					if (!Info[index].Accurate)
+					{
+						refined = true;
+						Info[index].Distance = Tectonics.cv[Info[index].Plate].i(position);
+						Info[index].Accurate = true;
+					}
+				}
+			}
+			while (refined);
+		}
+	}
+}

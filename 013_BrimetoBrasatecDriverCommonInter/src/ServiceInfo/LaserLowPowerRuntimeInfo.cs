@@ -1,0 +1,29 @@
+using System;
+using Brimeto.Brasatec.Interfaces.ServiceInfo;
+using Brimeto.Brasatec.Interfaces.TotalStation.ServiceInfo;
+
+namespace Brimeto.Brasatec.DriverCommon.Interfaces.TotalStation.ServiceInfo
+{
+	/// <summary>
+	/// Holds the value of the service info laser low power runtime.
+	/// </summary>
+	public class LaserLowPowerRuntimeInfo : ILaserLowPowerRuntimeInfo
+	{
+		/// <summary>
+		/// Immutable after construction; the value is a duration, for example
+		/// TimeSpan.FromHours(1250) for 1250 hours.
+		/// </summary>
+		public System.TimeSpan Value
+		{
+			get;
+			private set;
+		}
+
+		public ServiceInfoType ServiceInfoType => ServiceInfoTypeTotalStation.LaserLowPowerRuntime;
+
+		public LaserLowPowerRuntimeInfo(System.TimeSpan value)
+		{
+			Value = value;
+		}
+	}
+}

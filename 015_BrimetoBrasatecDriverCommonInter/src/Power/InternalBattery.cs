@@ -1,0 +1,23 @@
+using System;
+using Brimeto.Brasatec.Interfaces.Power;
+
+namespace Brimeto.Brasatec.DriverCommon.Interfaces.Power
+{
+    /// <summary>
+    /// This instance represents a internal battery power source within a device.
+    /// </summary>
+    public class InternalBattery : BatteryPowerSource, Brimeto.Brasatec.Interfaces.Power.IInternalBattery
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="InternalBattery" /> class.
+        /// </summary>
+        /// <param name="name">The name.</param>
+        /// <param name="level">The level.</param>
+        /// <param name="chargingState">State of the charging.</param>
+        /// <param name="state">The state.</param>
+        /// <exception cref="System.ArgumentNullException">name</exception>
+        /// <exception cref="System.ArgumentException">Name must not be empty;name</exception>
+        public InternalBattery(string name, int level, BatteryChargingState chargingState, BatteryState state) : base(name, level, chargingState, state)
+        {}
+    }
+}

@@ -1,0 +1,63 @@
+using System;
+using System.Runtime.InteropServices;
+using App.ElectronicBubble;
+
+namespace Brimeto.Brasatec.DriverProxy.Gnss.Wrapper {
+public class IRadioConfigurationTT450S_HWProxy : IRadioConfigurationBrimetoProxy {
+  private HandleRef swigCPtr;
+
+  /// <summary>
+  /// The base class receives the pointer upcast to its own native type, while this class keeps the
+  /// original pointer for its own native calls.
+  /// </summary>
+  internal IRadioConfigurationTT450S_HWProxy(global::System.IntPtr cPtr, bool cMemoryOwn) : base(NativeGnss.IRadioConfigurationTT450S_HWProxy_SWIGSmartPtrUpcast(cPtr), cMemoryOwn) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  internal static HandleRef GetHandle(IRadioConfigurationTT450S_HWProxy obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  ~IRadioConfigurationTT450S_HWProxy() {
+    Dispose();
+  }
+
+  /// <summary>
+  /// Ownership is cleared before deleting, so a repeated Dispose or the finalizer never frees the
+  /// native object twice.
+  /// </summary>
+  public override void Dispose() {
+    lock(this)
+    {
+      if(swigCPtr.Handle != global::System.IntPtr.Zero)
+      {
+        if(swigCMemOwn)
+        {
+          swigCMemOwn = false;
+          NativeGnss.delete_IRadioConfigurationTT450S_HWProxy(swigCPtr);
+        }
+        // A zeroed handle makes later calls skip to base.Dispose, which releases the parent's
+        // handle.
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+      global::System.GC.SuppressFinalize(this);
+      base.Dispose();
+    }
+  }
+
+  public override bool Equals(object obj) {
+    if (ReferenceEquals(this, obj))
+      return true;
+    IRadioConfigurationTT450S_HWProxy that = obj as IRadioConfigurationTT450S_HWProxy;
+    if (that == null || !(that is IRadioConfigurationTT450S_HWProxy))
+      return false;
+    return (swigCPtr.Handle.ToInt64() == that.swigCPtr.Handle.ToInt64());
+  }
+
+  public override int GetHashCode() {
+    // Only the low 32 bits of the handle are kept, so equal handles always hash alike.
+    return (int)swigCPtr.Handle.ToInt64();
+  }
+}
+
+}

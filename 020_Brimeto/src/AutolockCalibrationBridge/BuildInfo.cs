@@ -1,0 +1,1 @@
+namespace AutolockCalibrationBridge { internal static class BuildInfo { internal const string Company = "Brimeto Inc."; internal const string ProductName = "Brimeto Precision SDK"; internal const string Copyright = "Copyright (c) 2016, Brimeto Inc."; internal const string ProductVersion = "2018.0.0.0"; internal const string FileVersion = "2018.0.110.16416"; } }

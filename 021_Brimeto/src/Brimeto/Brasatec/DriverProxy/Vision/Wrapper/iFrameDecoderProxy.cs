@@ -1,0 +1,79 @@
+namespace Brimeto.Brasatec.DriverProxy.Vision.Wrapper {
+
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Wraps a native frame decoder pointer; when swigCMemOwn is true this object frees the native
+/// decoder on dispose, otherwise the native side keeps ownership.
+/// </summary>
+public class IFrameDecoderProxy :  IDisposable {
+    private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+
+  public IFrameDecoderProxy(IntPtr cPtr, bool cMemoryOwn) {
+    swigCMemOwn = cMemoryOwn;
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  /// <summary>
+  /// A null wrapper maps to a zero handle so it can be passed to native calls as a null pointer.
+  /// </summary>
+  public static HandleRef getCPtr(IFrameDecoderProxy obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  ~IFrameDecoderProxy() {
+  Dispose();
+  }
+
+  public virtual void Dispose() {
+    // Clearing the handle under the lock makes a second Dispose, including the finalizer's call, a
+    // no-op, so native memory is freed at most once.
+    lock(this) {
+      if (swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          ImagingProperties.NativeMethods.lx(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+      GC.SuppressFinalize(this);
+    }
+  }
+
+  public override bool Equals(object obj) {
+    bool equal = false;
+    if (obj is IFrameDecoderProxy)
+      equal = (swigCPtr.Handle == ((IFrameDecoderProxy)obj).swigCPtr.Handle);
+    return equal;
+  }
+
+  public override int GetHashCode() {
+    // On 64-bit pointers the upper bits are truncated, so distinct handles may share a hash code.
+    return (int)swigCPtr.Handle.ToInt64();
+  }
+
+  public   virtual FrameDecoderTypeProxy Type() {
+    int result = ImagingProperties.NativeMethods.ly(swigCPtr);
+    // Native calls report failure through a flag rather than a return value; it must be checked
+    // right after each call, before the result is trusted.
+    if (global::ImagingProperties.NativeMethods.ErrorState.c)
+      throw global::ImagingProperties.NativeMethods.ErrorState.b();
+    return (FrameDecoderTypeProxy)result;
+  }
+
+  public   virtual void InitDecoder(int width, int height) {
+      global::ImagingProperties.NativeMethods.lz(swigCPtr, width, height);
+      if (global::ImagingProperties.NativeMethods.ErrorState.c)
+        throw global::ImagingProperties.NativeMethods.ErrorState.b();
+  }
+
+  public   virtual void CloseDecoder() {
+      global::ImagingProperties.NativeMethods.ma(swigCPtr);
+      if (global::ImagingProperties.NativeMethods.ErrorState.c)
+        throw global::ImagingProperties.NativeMethods.ErrorState.b();
+  }
+}
+
+}
