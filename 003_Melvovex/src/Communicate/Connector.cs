@@ -300,7 +300,7 @@ namespace Melvovex.Communicate
                 _formatter.Serialize(ms, "dispose request listener from internal");
                 var buffer = ms.ToArray();
                 var height = buffer.Length;
-                pipe.WriteByte((byte) height);
+                pipe.Write(BitConverter.GetBytes(height), 0, 4);
                 pipe.Write(buffer, 0, height);
                 pipe.Flush();
             }
@@ -335,7 +335,7 @@ namespace Melvovex.Communicate
                 _formatter.Serialize(ms, "dispose event listener from internal");
                 var buffer = ms.ToArray();
                 var height = buffer.Length;
-                pipe.WriteByte((byte) height);
+                pipe.Write(BitConverter.GetBytes(height), 0, 4);
                 pipe.Write(buffer, 0, height);
                 pipe.Flush();
             }

@@ -80,7 +80,7 @@ namespace Melvovex.Encrypt
             #endregion
 
 
-            var limitedSerialStr = string.Format("{0:" + LenSerial + "}", serialString);
+            var limitedSerialStr = string.Format("{0," + LenSerial + "}", serialString);
 
             // 文字列をASCII文字配列に変換
             StringToAscii(limitedSerialStr, bufAssii);

@@ -1,4 +1,4 @@
-using Melvovex.TotalStation.Calc.CogoCalc.Cogo;
+using static Melvovex.TotalStation.Calc.CogoCalc.Cogo;
 
 namespace Melvovex.TotalStation.Calc.Cornering
 {

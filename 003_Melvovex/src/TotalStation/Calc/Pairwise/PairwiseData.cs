@@ -121,7 +121,7 @@ namespace Melvovex.TotalStation.Calc.Pairwise
         {
             // The enum value is used directly as the array index, and this bound check is the only
             // limit on it. Reads out of range give NaN, and writes out of range are dropped.
-            if (count > PairwiseCount.DOUBLE_TRIPLE)
+            if (count > PairwiseCount.Type_3L)
             {
                 return Double.NaN;
             }
@@ -135,7 +135,7 @@ namespace Melvovex.TotalStation.Calc.Pairwise
         /// <param name="ha">水平角(ラジアン)</param>
         public void SetBacksightHa(PairwiseCount count, double ha)
         {
-            if (count <= PairwiseCount.DOUBLE_TRIPLE)
+            if (count <= PairwiseCount.Type_3L)
             {
                 _bs_ha_list[(int)count] = ha;
             }
@@ -148,7 +148,7 @@ namespace Melvovex.TotalStation.Calc.Pairwise
         /// <returns>視準水平角</returns>
         public double GetCollimationHa(PairwiseCount count)
         {
-            if (count > PairwiseCount.DOUBLE_TRIPLE)
+            if (count > PairwiseCount.Type_3L)
             {
                 return Double.NaN;
             }
@@ -162,7 +162,7 @@ namespace Melvovex.TotalStation.Calc.Pairwise
         /// <param name="ha">水平角(ラジアン)</param>
         public void SetCollimationHa(PairwiseCount count, double ha)
         {
-            if (count <= PairwiseCount.DOUBLE_TRIPLE)
+            if (count <= PairwiseCount.Type_3L)
             {
                 _cl_ha_list[(int)count] = ha;
             }
@@ -176,8 +176,8 @@ namespace Melvovex.TotalStation.Calc.Pairwise
         public double GetCollimationVa(PairwiseCount count)
         {
             // The vertical and distance arrays have only two slots, so the bound here is
-            // SINGLE_TRIPLE rather than DOUBLE_TRIPLE.
-            if (count > PairwiseCount.SINGLE_TRIPLE)
+            // Type_1L rather than Type_3L.
+            if (count > PairwiseCount.Type_1L)
             {
                 return Double.NaN;
             }
@@ -191,7 +191,7 @@ namespace Melvovex.TotalStation.Calc.Pairwise
         /// <param name="va">鉛直角(ラジアン)</param>
         public void SetCollimationVa(PairwiseCount count, double va)
         {
-            if (count <= PairwiseCount.SINGLE_TRIPLE)
+            if (count <= PairwiseCount.Type_1L)
             {
                 _va_list[(int)count] = va;
             }
@@ -208,7 +208,7 @@ namespace Melvovex.TotalStation.Calc.Pairwise
             sd1 = Double.NaN;
             sd2 = Double.NaN;
 
-            if (count > PairwiseCount.SINGLE_TRIPLE)
+            if (count > PairwiseCount.Type_1L)
             {
                 return;
             }
@@ -224,7 +224,7 @@ namespace Melvovex.TotalStation.Calc.Pairwise
         /// <param name="sd2">距離測定 定数</param>
         public void SetCollimationSd(PairwiseCount count, double sd1, double sd2)
         {
-            if (count <= PairwiseCount.SINGLE_TRIPLE)
+            if (count <= PairwiseCount.Type_1L)
             {
                 _sd1_list[(int)count] = sd1;
                 _sd2_list[(int)count] = sd2;

@@ -38,7 +38,7 @@ namespace Melvovex.TotalStation.Calc.Stakeout
       if ( zanHa > System.Math.PI )
       {
         zanHa = 2*System.Math.PI - zanHa;
-        if (PointOfView == StakeoutView.Front)
+        if (PointOfView == StakeoutView.ToInstrument)
         {
           return StakeoutDirection.Right;
         } else
@@ -46,7 +46,7 @@ namespace Melvovex.TotalStation.Calc.Stakeout
           return StakeoutDirection.Left;
         }
       }
-      if (PointOfView == StakeoutView.Front)
+      if (PointOfView == StakeoutView.ToInstrument)
       {
         return StakeoutDirection.Left;
       } else
@@ -126,7 +126,7 @@ namespace Melvovex.TotalStation.Calc.Stakeout
       if (zanLr < 0)
       {
         zanLr = Math.Abs (zanLr);
-        if (PointOfView == StakeoutView.Front)
+        if (PointOfView == StakeoutView.ToInstrument)
         {
           return StakeoutDirection.Right;
         } else
@@ -134,7 +134,7 @@ namespace Melvovex.TotalStation.Calc.Stakeout
           return StakeoutDirection.Left;
         }
       }
-      if (PointOfView == StakeoutView.Front)
+      if (PointOfView == StakeoutView.ToInstrument)
       {
         return StakeoutDirection.Left;
       } else
