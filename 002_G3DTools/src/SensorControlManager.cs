@@ -449,7 +449,7 @@ namespace G3DTools
       {
         return default(T);
       }
-      return res.DataAs<T>();
+      return res.GetDataAs<T>();
     }
   }
 }

@@ -2,7 +2,7 @@ using System;
 using System.Windows;
 using Melvovex.Calc;
 using Melvovex.Communicate;
-using Melvovex.Shared;
+using Melvovex;
 using Melvovex.TotalStation.Calc;
 using MessageDefine;
 
@@ -80,7 +80,7 @@ namespace G3DTools
                 {
                     _verticalOffset = value;
                     SetContainerData(MessageCode.SetVerticalOffset, _verticalOffset);
-                    // The vertical offset also feeds AngUtil, so correction settings are
+                    // The vertical offset also feeds BasicCalc, so correction settings are
                     // reapplied.
                     SetCorrectionSettings();
                 }
@@ -369,11 +369,11 @@ namespace G3DTools
         /// 観測データメッセージ
         /// </summary>
         public static string AVD =>
-            MessageFormatAngle(Ha) + MessageFormatAngle(AngUtil.VerticalAngleOffset(Va)) + MessageFormatDistance(Sd);
+            MessageFormatAngle(Ha) + MessageFormatAngle(Sensor.SensorDataManager.VerticalAngleOffset(Va)) + MessageFormatDistance(Sd);
         /// <summary>
         /// 角度データメッセージ
         /// </summary>
-        public static string ANG => MessageFormatAngle(Ha) + MessageFormatAngle(AngUtil.VerticalAngleOffset(Va));
+        public static string ANG => MessageFormatAngle(Ha) + MessageFormatAngle(Sensor.SensorDataManager.VerticalAngleOffset(Va));
         /// <summary>
         /// SRM is identical to ANG.
         /// </summary>
@@ -448,8 +448,8 @@ namespace G3DTools
         public static void SetIdleAngles(double[] hava)
         {
             var angleSecond = MinimumAngleSecond;
-            Ha = RndUtil.AngleSecond(hava[0], angleSecond);
-            Va = RndUtil.AngleSecond(hava[1], angleSecond);
+            Ha = Round.MinimumAngle(hava[0], angleSecond);
+            Va = Round.MinimumAngle(hava[1], angleSecond);
             App.SendMessage("@_SRM" + SRM);
         }
 
@@ -472,8 +472,8 @@ namespace G3DTools
             var temp = data as double[];
             if (temp != null && temp.Length >= 2)
             {
-                Ha = RndUtil.AngleSecond(temp[0], MinimumAngleSecond);
-                Va = RndUtil.AngleSecond(temp[1], MinimumAngleSecond);
+                Ha = Round.MinimumAngle(temp[0], MinimumAngleSecond);
+                Va = Round.MinimumAngle(temp[1], MinimumAngleSecond);
             }
 
             if (temp != null && temp.Length >= 3)
@@ -491,7 +491,7 @@ namespace G3DTools
                 var constant = IsPrism ? PrismConst : NonPrismConst;
                 // Sd changes only when the reading has a third element, so shorter readings reuse
                 // the previous distance in AVD.
-                Sd = CorrectionCalc.WeatherToSD(temp[2]);
+                Sd = BasicCalc.SlopeDistance(temp[2], 0);
                 Sd -= constant / 1000.0;
             }
 
@@ -513,9 +513,9 @@ namespace G3DTools
                 }
             }
 
-            // Counting applies only while _measureCount is nonzero. On reaching the cap it stops
-            // tracking or cancels the measurement, but this reading is still sent.
-            if (_measureCount != 0)
+            // Counting applies only while a cap is set. On reaching the cap it stops tracking or
+            // cancels the measurement, but this reading is still sent.
+            if (_measureCountMax != 0)
             {
                 if (_measureCountMax == -1 || (_measureCountMax > 0 && _measureCount >= _measureCountMax))
                 {
@@ -553,7 +553,7 @@ namespace G3DTools
                 return default;
             }
 
-            return val.DataAs<T>();
+            return val.GetDataAs<T>();
         }
 
         private static void SetContainerData(MessageCode code, object data) => App.SendCoreRequest(code, data);
@@ -565,16 +565,16 @@ namespace G3DTools
         /// </summary>
         private static void SetCorrectionSettings()
         {
-            CorrectionCalc.RefractiveIndex = 269.36;
-            CorrectionCalc.CarrierWaveLength = 78.09;
-            CorrectionCalc.Humidity = 60;
-            CorrectionCalc.EnableWeather = EnableWeather;
-            CorrectionCalc.EnableScale = false;
-            CorrectionCalc.EnableProjection = false;
-            CorrectionCalc.EnableCurvatureRefraction = false;
-            CorrectionCalc.Temperature = Temperature;
-            CorrectionCalc.Pressure = Pressure;
-            AngUtil.VerticalOffset = VerticalOffset;
+            Correction.RefractiveIndex = 269.36;
+            Correction.CarrierWaveLength = 78.09;
+            Correction.Humidity = 60;
+            Correction.EnableWeatherCorrection = EnableWeather;
+            Correction.EnableScaleCorrection = false;
+            Correction.EnableProjectionCorrection = false;
+            Correction.EnableCurvatureRefractionCorrection = false;
+            Correction.Temperature = Temperature;
+            Correction.Pressure = Pressure;
+            BasicCalc.VerticalOffset = VerticalOffset;
         }
 
         #endregion
@@ -623,7 +623,7 @@ namespace G3DTools
         {
             // Each D-M-S part is re-padded to a fixed width. For example, 45-12-30 gives
             // "0451230".
-            var splitAngles = AngUtil.RadToDmsHyphen(radAngle).Split('-');
+            var splitAngles = AngleConverter.RadToDmsHyphen(radAngle).Split('-');
             var d = int.Parse(splitAngles[0]);
             var m = int.Parse(splitAngles[1]);
             var s = int.Parse(splitAngles[2]);

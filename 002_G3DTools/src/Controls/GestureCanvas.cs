@@ -41,7 +41,7 @@ namespace G3DTools.Controls
 
         private DispatcherTimer _gestureDisableTimer = new DispatcherTimer(DispatcherPriority.Background);
 
-        private Melvovex.Calc.Xyz _downPoint;
+        private Melvovex.Xyz _downPoint;
         #endregion
 
         #region 公開プロパティ
@@ -120,7 +120,7 @@ namespace G3DTools.Controls
         private void OnMouseDown(object sender, MouseButtonEventArgs e)
         {
             Point p = e.GetPosition(this);
-            Down(new Melvovex.Calc.Xyz(p.X, p.Y, 0.0));
+            Down(new Melvovex.Xyz(p.X, p.Y, 0.0));
             // Capturing means the move and up events still arrive when the pointer leaves the
             // canvas, so a swipe that ends outside is still recognised.
             CaptureMouse();
@@ -129,11 +129,11 @@ namespace G3DTools.Controls
         private void OnTouchDown(object sender, TouchEventArgs e)
         {
             Point up = e.GetTouchPoint(this).Position;
-            Down(new Melvovex.Calc.Xyz(up.X, up.Y, 0.0));
+            Down(new Melvovex.Xyz(up.X, up.Y, 0.0));
             CaptureTouch(e.TouchDevice);
         }
 
-        private void Down(Melvovex.Calc.Xyz point)
+        private void Down(Melvovex.Xyz point)
         {
             _downPoint = point;
             _inDrag = true;
@@ -145,7 +145,7 @@ namespace G3DTools.Controls
             if (e.MouseDevice.Captured == this)
             {
                 Point p = e.GetPosition(this);
-                Move(new Melvovex.Calc.Xyz(p.X, p.Y, 0.0));
+                Move(new Melvovex.Xyz(p.X, p.Y, 0.0));
             }
         }
 
@@ -154,11 +154,11 @@ namespace G3DTools.Controls
             if (e.TouchDevice.Captured == this)
             {
                 Point up = e.GetTouchPoint(this).Position;
-                Move(new Melvovex.Calc.Xyz(up.X, up.Y, 0.0));
+                Move(new Melvovex.Xyz(up.X, up.Y, 0.0));
             }
         }
 
-        private void Move(Melvovex.Calc.Xyz point)
+        private void Move(Melvovex.Xyz point)
         {
             if (_inDrag && !_isMoved)
             {
@@ -177,7 +177,7 @@ namespace G3DTools.Controls
             if (e.MouseDevice.Captured == this)
             {
                 Point p = e.GetPosition(this);
-                Up(new Melvovex.Calc.Xyz(p.X, p.Y, 0.0));
+                Up(new Melvovex.Xyz(p.X, p.Y, 0.0));
             }
             // Capture is released even when this control did not hold it, so the next press always
             // starts from a clean state.
@@ -189,12 +189,12 @@ namespace G3DTools.Controls
             if (e.TouchDevice.Captured == this)
             {
                 Point up = e.GetTouchPoint(this).Position;
-                Up(new Melvovex.Calc.Xyz(up.X, up.Y, 0.0));
+                Up(new Melvovex.Xyz(up.X, up.Y, 0.0));
             }
             ReleaseTouchCapture(e.TouchDevice);
         }
 
-        private void Up(Melvovex.Calc.Xyz point)
+        private void Up(Melvovex.Xyz point)
         {
             // Up resets all drag state at the end, so a release that arrives without a matching
             // down does nothing.
@@ -215,7 +215,7 @@ namespace G3DTools.Controls
                             // (40,60) passes (-60,10,0).
                             double x = point.X - _downPoint.X;
                             double y = point.Y - _downPoint.Y;
-                            Melvovex.Calc.Xyz swipePoint = new Melvovex.Calc.Xyz(x, y, 0.0);
+                            Melvovex.Xyz swipePoint = new Melvovex.Xyz(x, y, 0.0);
                             if (SwipeCommand != null)
                             {
                                 if (SwipeCommand.CanExecute(swipePoint) == true)

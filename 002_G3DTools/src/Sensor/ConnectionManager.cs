@@ -303,7 +303,7 @@ namespace G3DTools.Sensor
             }
             catch (Exception ex)
             {
-                IsAutoConnect = false;
+                ForceNotify(ConnectionState.Disconnected);
                 SensorManager.ErrorExt(ex);
             }
             return false;
@@ -372,7 +372,7 @@ namespace G3DTools.Sensor
             }
             catch (Exception ex)
             {
-                IsAutoConnect = false;
+                ForceNotify(ConnectionState.Disconnected);
                 SensorManager.ErrorExt(ex);
             }
             return false;

@@ -183,7 +183,7 @@ namespace G3DTools.Sensor
             var prop7 = image.GetProperty<IImagePropertyCameraSpecs>(ImagingPropertyType.CameraSpecs);
 
             // An image without a flip property is treated as not flipped.
-            var isImageFlipped = (image.GetProperty<IImagePropertyFlip>(ImagingPropertyType.Flip) != null) && image.GetProperty<IImagePropertyFlip>(ImagingPropertyType.Flip).FlipType == FlipType.Flipped;
+            var isImageFlipped = (image.GetProperty<IImagePropertyFlip>(ImagingPropertyType.Flip) != null) && image.GetProperty<IImagePropertyFlip>(ImagingPropertyType.Flip).FlipType == FlipType.HorizontalAndVertically;
 
             var spatialImage = SpatialImageFactory.CreateSpatialImage(prop, prop4, prop2, prop5, prop7, prop3, prop6);
 

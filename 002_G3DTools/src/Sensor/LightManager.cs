@@ -100,6 +100,8 @@ namespace G3DTools.Sensor
                             // エラーフォーマット整形通知する
                             SensorManager.ErrorExt(
                                 ex, "BeginSetStatusLightConfiguration()");
+                            // コマンド完了
+                            SensorManager.CompleteCommand();
                         }
                     }, true);
                     // True only means the command was queued; IsLightOn changes only after the
@@ -181,6 +183,8 @@ namespace G3DTools.Sensor
                             // エラーフォーマット整形通知する
                             SensorManager.ErrorExt(
                                 ex, "BeginSetStatusLightConfiguration()");
+                            // コマンド完了
+                            SensorManager.CompleteCommand();
                         }
                     }, true);
                     return true;
@@ -261,6 +265,8 @@ namespace G3DTools.Sensor
                             // エラーフォーマット整形通知する
                             SensorManager.ErrorExt(
                                 ex, "BeginSetStatusLightConfiguration()");
+                            // コマンド完了
+                            SensorManager.CompleteCommand();
                         }
                     }, true);
                     return true;

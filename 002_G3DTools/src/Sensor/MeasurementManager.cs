@@ -93,7 +93,7 @@ namespace G3DTools.Sensor
         /// 成功時は<c>true</c>、失敗時は<c>false</c>.
         /// </returns>
         public static bool StartMeasurement(
-            MeasurementType measurementType = MeasurementType.DistanceAndAngle)
+            MeasurementType measurementType = MeasurementType.AnglesAndDistance)
         {
             if (!Initialize())
             {
@@ -135,6 +135,8 @@ namespace G3DTools.Sensor
                         {
                             // エラーフォーマット整形通知する
                             SensorManager.ErrorExt(ex, "BeginMeasure()");
+                            // コマンド完了
+                            SensorManager.CompleteCommand();
                         }
                     }, true);
 
@@ -187,7 +189,7 @@ namespace G3DTools.Sensor
                                     {
                                         // 通信不良時にセンサ制御部内部でキャンセルしようとしたときの不具合回避
                                         Logger.Info(
-                                            $"State : Type=[Measurement], State=[{MeasurementState.Idle}]");
+                                            $"State : Type=[Measurement], State=[{MeasurementState.NotMeasuring}]");
 
                                         IsMeasuring = false;
                                         _brasatecMeasurement.MeasurementStateChanged -= OnMeasurementStateChanged;
@@ -259,13 +261,13 @@ namespace G3DTools.Sensor
             // The precision parameter is added only when the instrument supports it for this type
             // and the current target is a reflector prism; otherwise default settings are used.
             if (_brasatecMeasurement.IsSupported(
-                    measurementType, MeasurementParameterType.MeasurementDistancePrecision)
-                && TargetsManager.CurrentTarget.TargetType == TargetType.ReflectorPrismTarget)
+                    measurementType, MeasurementParameterType.DistancePrecision)
+                && TargetsManager.IsPrism)
             {
                 // 測距精度を標準偏差0.1mにする
                 var param =
                     (IMeasurementParameterDistancePrecision)_brasatecMeasurement.CreateMeasurementParameter(
-                            MeasurementParameterType.MeasurementDistancePrecision);
+                            MeasurementParameterType.DistancePrecision);
                 // The standard deviation is 0.1, in whatever units the instrument uses.
                 param.StandardDeviation = 0.1;
 
@@ -287,7 +289,7 @@ namespace G3DTools.Sensor
                 $"State : Type=[Measurement], State=[{e.MeasurementState}]");
 
             IsMeasuring = (e.MeasurementState == MeasurementState.Measuring);
-            if (e.MeasurementState == MeasurementState.Idle)
+            if (e.MeasurementState == MeasurementState.NotMeasuring)
             {
                 _brasatecMeasurement.MeasurementStateChanged -= OnMeasurementStateChanged;
             }
@@ -343,7 +345,7 @@ namespace G3DTools.Sensor
                 else
                 {
                     // AVDをクリアする
-                    SensorDataManager.SetMeasurementData(null);
+                    SensorDataManager.SetMeasurementData((IObservationContainer)null);
                 }
             }
             finally

@@ -7,7 +7,6 @@ using Melvovex;
 using Melvovex.Calc;
 using Melvovex.Container;
 using Melvovex.TotalStation.Calc;
-using Melvovex.TotalStation.Sensor;
 using Brimeto.Brasatec;
 using Brimeto.Brasatec.Connection;
 using Brimeto.Brasatec.Interfaces.TotalStation.Observations;
@@ -41,7 +40,9 @@ namespace G3DTools.Sensor
                     _containerPath = _containerPath.Replace("D:\\", "C:\\");
             }
 
-            // Everything below reads from this container, so it must be created first.
+            // Everything below reads from this container, so it must be created first; the
+            // container needs its folder to exist.
+            Directory.CreateDirectory(_containerPath);
             _container = new Container(_containerPath, ".container.");
 
             // Search angles are stored in degrees-minutes-seconds and held here in radians.
@@ -304,9 +305,17 @@ namespace G3DTools.Sensor
             }
         }
 
-        public static int StationNo => _container.Pop<RegGzG3D>().StationNo;
+        public static int StationNo
+        {
+            get => _container.Pop<RegGzG3D>().StationNo;
+            set => PushG3D(g3D => g3D.StationNo = value);
+        }
 
-        public static string StationName => _container.Pop<RegGzG3D>().StationName;
+        public static string StationName
+        {
+            get => _container.Pop<RegGzG3D>().StationName;
+            set => PushG3D(g3D => g3D.StationName = value);
+        }
 
         public static Xyz StationXyz
         {
@@ -315,11 +324,25 @@ namespace G3DTools.Sensor
                 var g3D = _container.Pop<RegGzG3D>();
                 return new Xyz(g3D.StationX, g3D.StationY, g3D.StationZ);
             }
+            set => PushG3D(g3D =>
+            {
+                g3D.StationX = value.X;
+                g3D.StationY = value.Y;
+                g3D.StationZ = value.Z;
+            });
         }
 
-        public static int BacksightNo => _container.Pop<RegGzG3D>().BacksightNo;
+        public static int BacksightNo
+        {
+            get => _container.Pop<RegGzG3D>().BacksightNo;
+            set => PushG3D(g3D => g3D.BacksightNo = value);
+        }
 
-        public static string BacksightName => _container.Pop<RegGzG3D>().BacksightName;
+        public static string BacksightName
+        {
+            get => _container.Pop<RegGzG3D>().BacksightName;
+            set => PushG3D(g3D => g3D.BacksightName = value);
+        }
 
         public static Xyz BacksightXyz
         {
@@ -328,11 +351,36 @@ namespace G3DTools.Sensor
                 var g3D = _container.Pop<RegGzG3D>();
                 return new Xyz(g3D.BacksightX, g3D.BacksightY, g3D.BacksightZ);
             }
+            set => PushG3D(g3D =>
+            {
+                g3D.BacksightX = value.X;
+                g3D.BacksightY = value.Y;
+                g3D.BacksightZ = value.Z;
+            });
         }
 
-        public static double StationHi => _container.Pop<RegGzG3D>().StationHi;
+        public static double StationHi
+        {
+            get => _container.Pop<RegGzG3D>().StationHi;
+            set => PushG3D(g3D => g3D.StationHi = value);
+        }
 
-        public static double DirectionAngle => _container.Pop<RegGzG3D>().DirectionAngle;
+        public static double DirectionAngle
+        {
+            get => _container.Pop<RegGzG3D>().DirectionAngle;
+            set => PushG3D(g3D => g3D.DirectionAngle = value);
+        }
+
+        /// <summary>
+        /// Changes the stored G3D settings and flushes them at once, like the setters above.
+        /// </summary>
+        private static void PushG3D(Action<RegGzG3D> change)
+        {
+            var g3D = _container.Pop<RegGzG3D>();
+            change(g3D);
+            _container.Push(g3D);
+            _container.Flush();
+        }
 
         #endregion
 
@@ -654,7 +702,7 @@ namespace G3DTools.Sensor
         /// </summary>
         public static double VerticalAngleOffset(double v)
         {
-            if (VerticalOffset == VerticalOffset.Zenith) return v;
+            if (VerticalOffset == VerticalOffset.T0) return v;
 
             return AngleConverter.Normalize(Math.PI * 2.0 - v + Math.PI / 2.0);
         }

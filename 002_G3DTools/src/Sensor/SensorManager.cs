@@ -85,7 +85,7 @@ namespace G3DTools.Sensor
         /// </summary>
         public static void Dispose()
         {
-            _queueWorker.Stop();
+            _queueWorker?.Stop();
 
             if (_sensor != null)
             {

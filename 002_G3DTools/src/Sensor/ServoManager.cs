@@ -56,7 +56,7 @@ namespace G3DTools.Sensor
                             // read it back from ar.AsyncState and run it after CompleteCommand.
                             brasatecServo.BeginTurnTo(param, OnTurnToCompleted, callback);
                         }
-                        catch (Exception ex) { SensorManager.ErrorExt(ex, "BeginTurnTo()"); }
+                        catch (Exception ex) { SensorManager.ErrorExt(ex, "BeginTurnTo()"); SensorManager.CompleteCommand(); }
                     }, true);
                     return true;
                 }
@@ -93,7 +93,7 @@ namespace G3DTools.Sensor
                             Logger.Info($"BeginTurnTo() : Turn=[{TurnToParameterType.VerticalAngle}], Angle=[{va}]");
                             brasatecServo.BeginTurnTo(param, OnTurnToCompleted, callback);
                         }
-                        catch (Exception ex) { SensorManager.ErrorExt(ex, "BeginTurnTo()"); }
+                        catch (Exception ex) { SensorManager.ErrorExt(ex, "BeginTurnTo()"); SensorManager.CompleteCommand(); }
                     }, true);
                     return true;
                 }
@@ -191,7 +191,7 @@ namespace G3DTools.Sensor
                             Logger.Info($"BeginTurnTo() : Turn=[{TurnToParameterType.Angles}], Angle=[{ha},{va}]");
                             brasatecServo.BeginTurnTo(param, OnTurnToCompleted, callback);
                         }
-                        catch (Exception ex) { SensorManager.ErrorExt(ex, "BeginTurnTo()"); }
+                        catch (Exception ex) { SensorManager.ErrorExt(ex, "BeginTurnTo()"); SensorManager.CompleteCommand(); }
                     }, true);
                     return true;
                 }
@@ -229,7 +229,7 @@ namespace G3DTools.Sensor
                             // EndChangeFace.
                             brasatecFace.BeginChangeFace(OnChangeFaceCompleted, brasatecFace);
                         }
-                        catch (Exception ex) { SensorManager.ErrorExt(ex, "BeginChangeFace()"); }
+                        catch (Exception ex) { SensorManager.ErrorExt(ex, "BeginChangeFace()"); SensorManager.CompleteCommand(); }
                     }, true);
                     return true;
                 }

@@ -39,7 +39,7 @@ namespace G3DTools.Sensor
         /// <remarks>
         /// ターゲットが未初期化の場合は<c><see langword="false"/></c>を返します。
         /// </remarks>
-        public static bool IsAutoLockOn => (CurrentTarget != null && CurrentTarget.TargetType == TargetType.Prism && (CurrentTarget as IPrismAdvancedTarget).WorkingMode == WorkingMode.AutoLockOn);
+        public static bool IsAutoLockOn => (CurrentTarget != null && CurrentTarget.TargetType == TargetType.Prism && (CurrentTarget as IPrismAdvancedTarget).WorkingMode == WorkingMode.Autolock);
 
         /// <summary>
         /// 現在の<see cref="ITarget"/>がダイレクトレフレックスの場合は<c><see langword="true"/></c>、異なる場合は<c><see langword="false"/></c>です。
@@ -55,7 +55,7 @@ namespace G3DTools.Sensor
         /// <remarks>
         /// ターゲットが未初期化の場合は<c><see langword="false"/></c>を返します。
         /// </remarks>
-        public static bool IsLocked => (CurrentTarget != null && CurrentTarget.TargetType == TargetType.Prism && (CurrentTarget as IPrismAdvancedTarget).State == TargetState.Locked_On);
+        public static bool IsLocked => (CurrentTarget != null && CurrentTarget.TargetType == TargetType.Prism && (CurrentTarget as IPrismAdvancedTarget).State == TargetState.Locked);
 
         /// <summary>
         /// ターゲットを初期化します。
@@ -66,7 +66,7 @@ namespace G3DTools.Sensor
         public static bool Initialize()
         {
             // Once initialized, returns true at once without touching the sensor; before that it
-            // retries on every call until search reports Success.
+            // retries on every call until search reports Ready or Completed.
             if (!SensorManager.IsValidSensor || !ConnectionManager.IsConnected || _isInitialized) { return _isInitialized; }
             try
             {
@@ -79,9 +79,9 @@ namespace G3DTools.Sensor
                 }
 
                 _brasatecSearch = SensorManager.GetInterface<IBrasatecSearch>();
-                // Initialization counts as done only when search exists and reports Success; the
-                // targets interface alone is not enough.
-                if (_brasatecSearch != null && _brasatecSearch.SearchState == SearchState.Success)
+                // Initialization counts as done only when search exists and reports Ready or
+                // Completed; the targets interface alone is not enough.
+                if (_brasatecSearch != null && _brasatecSearch.SearchState is SearchState.Ready or SearchState.Completed)
                 {
                     _isInitialized = true;
                 }
@@ -207,7 +207,7 @@ namespace G3DTools.Sensor
             if (!Initialize()) { return false; }
             try
             {
-                if (_brasatecSearch != null && _brasatecSearch.SearchState == SearchState.Success)
+                if (_brasatecSearch != null && _brasatecSearch.SearchState is SearchState.Ready or SearchState.Completed)
                 {
                     var parameter = (ISearchParameterRelativeAngles)_brasatecSearch.CreateParameter(SearchParameterType.RelativeAngles);
                     // Clamps the angle into the parameter range; with a range of -1 to 1, an input
@@ -224,7 +224,7 @@ namespace G3DTools.Sensor
                             _brasatecSearch.SearchStateChanged += OnSearchStateChanged;
                             _brasatecSearch.BeginSearch(parameter, OnSearchCompleted, null);
                         }
-                        catch (Exception ex) { SensorManager.ErrorExt(ex, "BeginSearch()"); App.SendMessage("@_ERR0020"); }
+                        catch (Exception ex) { SensorManager.ErrorExt(ex, "BeginSearch()"); App.SendMessage("@_ERR0020"); SensorManager.CompleteCommand(); }
                     }, true);
                     return true;
                 }
@@ -240,7 +240,7 @@ namespace G3DTools.Sensor
         /// <c>true</c>はターゲットの探索の取消が成功。<c>false</c>はターゲットの探索の取消が失敗。
         /// </returns>
         /// <remarks>
-        /// ターゲットの探索が成功（<see cref="SearchState.Success"/>）に終了している場合は実行しません。
+        /// ターゲットの探索が成功（<see cref="SearchState.Completed"/>）に終了している場合は実行しません。
         /// </remarks>
         public static bool CancelSearch()
         {
@@ -249,7 +249,7 @@ namespace G3DTools.Sensor
             {
                 // Only a search still in progress is cancelled; a finished or failed search
                 // returns false.
-                if (_brasatecSearch != null && _brasatecSearch.SearchState == SearchState.InSearch)
+                if (_brasatecSearch != null && _brasatecSearch.SearchState == SearchState.Busy)
                 {
                     // The cancel goes through its own enqueue call, since the search command holds
                     // the queue until OnSearchCompleted.

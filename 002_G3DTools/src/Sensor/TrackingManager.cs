@@ -1,6 +1,5 @@
 using Melvovex;
 using System;
-using Brimeto.Brasatec.InstrumentTypeInfo;
 using Brimeto.Brasatec.Interfaces;
 using Brimeto.Brasatec.Interfaces.TotalStation;
 using Brimeto.Brasatec.Interfaces.TotalStation.Observations;
@@ -74,7 +73,7 @@ namespace G3DTools.Sensor
         /// </summary>
         /// <param name="mode">track mode</param>
         /// <returns>시작 여부</returns>
-        public static bool StartTracking(TrackingMode mode = TrackingMode.Tracking)
+        public static bool StartTracking(TrackingMode mode = TrackingMode.Normal)
         {
             if (!Initialize())
             {
@@ -143,7 +142,7 @@ namespace G3DTools.Sensor
                                 // detached here instead.
                                 if(SensorManager.ConnectionState != Brimeto.Brasatec.Connection.ConnectionState.Connected)
                                 {
-                                    Logger.Info($"State : Type=[Tracking], State=[{TrackingState.Stopped}]");
+                                    Logger.Info($"State : Type=[Tracking], State=[{TrackingState.NotTracking}]");
                                     IsTracking = false;
                                     _brasatecTracking.TrackingStateChanged -= OnTrackingStateChanged;
                                     _brasatecTracking.NewTrackingObservations -= OnNewTrackingObservations;
@@ -211,7 +210,7 @@ namespace G3DTools.Sensor
             // Any state other than Tracking counts as not tracking, but the handlers are only
             // detached on Stopped.
             IsTracking = e.TrackingState == TrackingState.Tracking;
-            if (e.TrackingState == TrackingState.Stopped)
+            if (e.TrackingState == TrackingState.NotTracking)
             {
                 _brasatecTracking.TrackingStateChanged -= OnTrackingStateChanged;
                 _brasatecTracking.NewTrackingObservations -= OnNewTrackingObservations;

@@ -235,7 +235,7 @@ namespace G3DTools.Views
             // RadToDms returns d.mmss as a number; "F4" fixes exactly four fractional digits, so
             // the first two are minutes and the last two are seconds. For example 1.0530 becomes
             // 1°05'30".
-            string[] dddmmss = Melvovex.Calc.AngUtil.RadToDms(Math.Abs(value)).ToString("F4").Split('.');
+            string[] dddmmss = Melvovex.Calc.AngleConverter.RadToDms(Math.Abs(value)).ToString("F4").Split('.');
             int ddd = int.Parse(dddmmss[0]);
             int mm = int.Parse(MessageDispatcher.SubstringByte(dddmmss[1], 0, 2));
             int ss = int.Parse(MessageDispatcher.SubstringByte(dddmmss[1], 2));

@@ -5,7 +5,7 @@ using System.Windows.Controls;
 using System.Windows.Threading;
 using MessageDefine;
 using Melvovex.Calc;
-using Melvovex.Views.Converter;
+using Brimeto.Brasatec.Interfaces.Joystick;
 using G3DTools.Controls;
 
 namespace G3DTools.Views
@@ -62,14 +62,14 @@ namespace G3DTools.Views
             _angleCheckTimer.Tick += (s, e) =>
             {
                 halfProtractor.VerticalAngleOffset = SensorDataManager.VerticalOffset;
-                double ha = SensorDataManager.Ha;
+                double ha = Sensor.SensorDataManager.Ha;
                 // The vertical angle is passed through the offset conversion first, so the half
                 // dial and its text show the same value.
-                double va = AngUtil.VerticalAngleOffset(SensorDataManager.Va);
+                double va = Sensor.SensorDataManager.VerticalAngleOffset(Sensor.SensorDataManager.Va);
                 protractor.Angle = ha;
                 halfProtractor.Angle = va;
-                haTextBlock.Text = AngUtil.RadToDmsHyphen(ha);
-                vaTextBlock.Text = AngUtil.RadToDmsHyphen(va);
+                haTextBlock.Text = AngleConverter.RadToDmsHyphen(ha);
+                vaTextBlock.Text = AngleConverter.RadToDmsHyphen(va);
             };
 
         }
@@ -107,7 +107,7 @@ namespace G3DTools.Views
         private void OnVerticalFrontClick(object sender, RoutedEventArgs e)
         {
             // When flipped, facing front is 270 degrees rather than 90.
-            SensorControlManager.TurnToVertical(AngUtil.DegToRad(SensorControlManager.IsFlipped() ? 270 : 90));
+            SensorControlManager.TurnToVertical(AngleConverter.DegToRad(SensorControlManager.IsFlipped() ? 270 : 90));
         }
 
         private void OnHorizontalZeroClick(object sender, RoutedEventArgs e)
@@ -193,11 +193,11 @@ namespace G3DTools.Views
 
             if (direction == DirectionPreset.Left || direction == DirectionPreset.Right)
             {
-                SensorControlManager.TurnToHorizontal(SensorDataManager.Ha + hMove);
+                SensorControlManager.TurnToHorizontal(Sensor.SensorDataManager.Ha + hMove);
             }
             else
             {
-                SensorControlManager.TurnToVertical(SensorDataManager.Va + vMove);
+                SensorControlManager.TurnToVertical(Sensor.SensorDataManager.Va + vMove);
             }
 
         }

@@ -5,7 +5,7 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Threading;
 using G3DTools.Controls;
 using Melvovex.Calc;
-using Melvovex.Shared;
+using Melvovex;
 using MessageDefine;
 
 namespace G3DTools.Views
@@ -267,13 +267,13 @@ namespace G3DTools.Views
             // changes.
             if (to == TurnTo.Left || to == TurnTo.Right)
             {
-                SensorControlManager.TurnToHorizontal(SensorDataManager.Ha + h);
+                SensorControlManager.TurnToHorizontal(Sensor.SensorDataManager.Ha + h);
                 return;
             }
 
             if (to == TurnTo.Up || to == TurnTo.Down)
             {
-                SensorControlManager.TurnToVertical(SensorDataManager.Va + v);
+                SensorControlManager.TurnToVertical(Sensor.SensorDataManager.Va + v);
             }
          }
 
@@ -313,7 +313,7 @@ namespace G3DTools.Views
             while (!result)
             {
                 result = SensorControlManager.StopJoystick();
-                if (SensorControlManager.GetTurningState() == em_TurningState.IF_DEVICE_IDLE)
+                if (SensorControlManager.GetTurningState() == em_TurningState.EM_TURNING_NOTTURNING)
                 {
                     break;
                 }
@@ -322,17 +322,17 @@ namespace G3DTools.Views
 
         private void OnMinus90Click(object sender, RoutedEventArgs e)
         {
-            SensorControlManager.TurnToHorizontal(SensorDataManager.Ha - (Math.PI / 2));
+            SensorControlManager.TurnToHorizontal(Sensor.SensorDataManager.Ha - (Math.PI / 2));
         }
 
         private void OnPlus90Click(object sender, RoutedEventArgs e)
         {
-            SensorControlManager.TurnToHorizontal(SensorDataManager.Ha + (Math.PI / 2));
+            SensorControlManager.TurnToHorizontal(Sensor.SensorDataManager.Ha + (Math.PI / 2));
         }
 
         private void On180Click(object sender, RoutedEventArgs e)
         {
-            SensorControlManager.TurnToHorizontal(SensorDataManager.Ha + Math.PI);
+            SensorControlManager.TurnToHorizontal(Sensor.SensorDataManager.Ha + Math.PI);
         }
 
         private void OnFaceClick(object sender, RoutedEventArgs e)

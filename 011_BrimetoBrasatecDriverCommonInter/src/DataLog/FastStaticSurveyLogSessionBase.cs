@@ -167,13 +167,13 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.DataLog
         /// <summary>
         /// This member overrides <see cref="ISurveyLogSession.SurveyLogSessionType"/>.
         /// </summary>
-        /// <returns>returns <see cref="SurveyLogSessionType.FastStaticSurveyLogSession"/></returns>
-        /// <seealso cref="SurveyLogSessionType.FastStaticSurveyLogSession" />
+        /// <returns>returns <see cref="SurveyLogSessionType.FastStatic"/></returns>
+        /// <seealso cref="SurveyLogSessionType.FastStatic" />
         public override SurveyLogSessionType SurveyLogSessionType
         {
             // Fixed for every subclass, so code that branches on the session type can rely on this
             // value for any derived session.
-            get { return SurveyLogSessionType.FastStaticSurveyLogSession; }
+            get { return SurveyLogSessionType.FastStatic; }
         }
 
         /// <summary>

@@ -40,7 +40,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Positioning
             : base()
         {
             // get RTK survey interface of the device
-            this.rtkSurvey = ((IBrasatecInterfaceProvider)sensor).GetInterface<IBrasatecRtkSurvey>();
+            this.rtkSurvey = sensor.GetInterface<IBrasatecRtkSurvey>();
             // Every instance starts as Stopped; the constructor sets the field directly, so no
             // StreamingStateChanged event is raised for this initial value.
             this.StreamingState = StreamingState.Stopped;
@@ -204,6 +204,6 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Positioning
         /// Identifies this interface to the sensor's interface provider as the GNSS
         /// tilted-measurement type.
         /// </summary>
-        public InterfaceType InterfaceType => Brasatec.Interfaces.Gnss.InterfaceTypeGnss.TiltedMeasurement;
+        public Brasatec.InterfaceType InterfaceType => Brasatec.Interfaces.Gnss.InterfaceTypeGnss.TiltedMeasurement;
     }
 }

@@ -11,7 +11,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Positioning
     {
         private MotionState m_state;
 
-        public Brasatec.Interfaces.Gnss.Positioning.PositioningParameterType Type => Brasatec.Interfaces.Gnss.Positioning.PositioningParameterType.PositioningParameterMotionState;
+        public Brasatec.Interfaces.Gnss.Positioning.PositioningParameterType Type => Brasatec.Interfaces.Gnss.Positioning.PositioningParameterType.MotionState;
 
         public virtual MotionState State
         {

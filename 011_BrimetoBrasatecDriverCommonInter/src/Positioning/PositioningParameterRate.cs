@@ -21,7 +21,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Positioning
         }
 
         public Brasatec.Interfaces.Gnss.Positioning.PositioningParameterType Type =>
-            Brasatec.Interfaces.Gnss.Positioning.PositioningParameterType.PositioningParameterPositionRate;
+            Brasatec.Interfaces.Gnss.Positioning.PositioningParameterType.PositionRate;
 
         /// <summary>
         /// Calling with no rates throws IndexOutOfRangeException at rates[0]; a null array throws

@@ -15,7 +15,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Rtk
     public abstract class BrasatecRtkBase : IBrasatecRtkSurvey
     {
         /// <summary>
-        /// Backing fields for the state properties; the survey state starts NotStarted, while both
+        /// Backing fields for the state properties; the survey state starts NotRunning, while both
         /// X-Fill states start at their enum default.
         /// </summary>
         private SurveyState _surveyState;
@@ -29,7 +29,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Rtk
         {
             // Set on the field, not the property, so that no SurveyStateChanged event is raised
             // while the object is still being built, when no handler could be attached yet anyway.
-            this._surveyState = SurveyState.NotStarted;
+            this._surveyState = SurveyState.NotRunning;
         }
 
         #region IBrasatecRtkSurvey
@@ -474,12 +474,12 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Rtk
         /// <returns>returns Datum Transformation on success, otherwise an exception is thrown</returns>
         public virtual IDatumTransformationTimeDependent CreateDatumTransformation()
         {
-            // Default transformation used when a derived class does not override it: ITRF2008 at
-            // epoch 2008.0 to NAD83(2011) at epoch 2010.0, on the North American plate.
-            return new DatumTransformationTimeDependentBase()
+            // Default transformation used when a derived class does not override it: ITRF2008 to
+            // NAD83(2011), each at its own reference epoch, on the North American plate.
+            return new Windows.Rtk.DatumTransformation()
             {
-                SourceFrame = new ReferenceFrameDefinition() { ReferenceFrame = ReferenceFrame.itrf2008, ReferenceFrameEpoch = ReferenceFrameEpoch.ep2008_0 },
-                TargetFrame = new ReferenceFrameDefinition() { ReferenceFrame = ReferenceFrame.nad832011, ReferenceFrameEpoch = ReferenceFrameEpoch.ep2010_0 },
+                SourceFrame = new ReferenceFrameDefinition() { ReferenceFrame = ReferenceFrame.Itrf2008, ReferenceFrameEpoch = ReferenceFrameEpoch.Specific },
+                TargetFrame = new ReferenceFrameDefinition() { ReferenceFrame = ReferenceFrame.Nad832011, ReferenceFrameEpoch = ReferenceFrameEpoch.Specific },
                 TectonicPlate = TectonicPlate.NA
             }; 
         }

@@ -102,7 +102,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Rtk
         {
             // Base settings report the Base type, which sets them apart from the rover settings
             // that share this Bluetooth base class.
-            get { return CorrectionDataSourceType.Base; }
+            get { return CorrectionDataSourceType.BluetoothBase; }
         }
     }
 }

@@ -155,7 +155,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Rtk
         {
             // Rover settings report the Rover type, even though they share the Bluetooth base
             // class with the base settings.
-            get { return CorrectionDataSourceType.Rover; }
+            get { return CorrectionDataSourceType.BluetoothRover; }
         }
     }
 }

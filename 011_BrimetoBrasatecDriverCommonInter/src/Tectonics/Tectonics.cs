@@ -231,7 +231,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Tectonics
 		/// </summary>
 		public static TectonicPlate PlateFromIndex(int index)
 		{
-			return cv[index].j;
+			return cv[index].Plate;
 		}
 	}
 	public class TectonicsPlateList
@@ -263,14 +263,14 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Tectonics
 			int plateCount = Tectonics.cv.Count;
 			for (int index = 0; index < plateCount; index++)
 			{
-				Info[index].Rank = Tectonics.cv[index].k;
+				Info[index].Rank = Tectonics.cv[index].Priority;
 				Info[index].Plate = index;
-				// c is tried first and df only when c passes. A pass on c alone sets distance 0
-				// but leaves Accurate false, so the entry sorts among the nearest and gets an
-				// exact distance in the refinement loop.
-				if (Tectonics.cv[index].c(position.Lat, position.Long))
+				// IsInBounds is tried first and IsInPoly only when it passes. A pass on IsInBounds
+				// alone sets distance 0 but leaves Accurate false, so the entry sorts among the
+				// nearest and gets an exact distance in the refinement loop.
+				if (Tectonics.cv[index].IsInBounds(position.Lat, position.Long))
 				{
-					if (Tectonics.cv[index].df(position.Lat, position.Long))
+					if (Tectonics.cv[index].IsInPoly(position.Lat, position.Long))
 					{
 						Info[index].Distance = 0.0;
 						Info[index].Inside = true;
@@ -286,7 +286,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Tectonics
 				else
 				{
 					// Plate still equals index here because Info has not been sorted yet.
-					Info[index].Distance = Tectonics.cv[Info[index].Plate].h(position);
+					Info[index].Distance = Tectonics.cv[Info[index].Plate].GetMinDistanceFromExtents(position);
 					Info[index].Accurate = false;
 					Info[index].Inside = false;
 				}
@@ -297,13 +297,13 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Tectonics
 			{
 				if (Info[index].Inside)
 				{
-					int parent = Tectonics.a(Tectonics.cv[index].i);
+					int parent = Tectonics.a(Tectonics.cv[index].SecondaryPlate);
 					if (parent != 0)
 					{
 						Info[parent].Inside = true;
 						Info[parent].Distance = 0.0;
 						Info[parent].Accurate = true;
-						parent = Tectonics.a(Tectonics.cv[parent].i);
+						parent = Tectonics.a(Tectonics.cv[parent].SecondaryPlate);
 						if (parent != 0)
 						{
 							Info[parent].Inside = true;
@@ -320,7 +320,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Tectonics
 			{
 				for (int earlier = 0; earlier < current; earlier++)
 				{
-					if (Tectonics.cv[Info[earlier].Plate].j == Tectonics.cv[Info[current].Plate].j)
+					if (Tectonics.cv[Info[earlier].Plate].Plate == Tectonics.cv[Info[current].Plate].Plate)
 					{
 						if (Info[earlier].Inside || Info[earlier].Distance < Info[current].Distance)
 						{
@@ -347,7 +347,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Tectonics
 					if (!Info[index].Accurate)
 					{
 						refined = true;
-						Info[index].Distance = Tectonics.cv[Info[index].Plate].i(position);
+						Info[index].Distance = Tectonics.cv[Info[index].Plate].GetMinDistanceFromPolygon(position);
 						Info[index].Accurate = true;
 					}
 				}

@@ -45,7 +45,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.TotalStation.Observations
             }
         }
 
-        private MeasurementState _MeasurementState = MeasurementState.Ready;
+        private MeasurementState _MeasurementState = MeasurementState.NotMeasuring;
 
         /// <summary>
         /// Virtual so derived drivers can take over subscription; state changes still only reach

@@ -15,7 +15,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.TotalStation.Observations
         /// <summary>
         /// Backing field for property TrackingState.
         /// </summary>
-        private TrackingState trackingState = TrackingState.Off;
+        private TrackingState trackingState = TrackingState.NotTracking;
 
         /// <summary>
         /// Returns a collection of tracking modes supported by the instrument.

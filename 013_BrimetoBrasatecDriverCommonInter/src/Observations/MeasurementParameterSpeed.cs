@@ -9,17 +9,17 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.TotalStation.Observations
     {
         public MeasurementParameterType Type
         {
-            get { return MeasurementParameterType.Speed; }
+            get { return MeasurementParameterType.Mode; }
         }
 
         /// <summary>
-        /// Only Precise and Normal are offered; the setter rejects every other mode, so overriding
+        /// Only Fine and Coarse are offered; the setter rejects every other mode, so overriding
         /// this list changes what Mode accepts.
         /// </summary>
         public IEnumerable<MeasurementMode> ListSupportedMeasurementModes()
         {
-            yield return MeasurementMode.Precise;
-            yield return MeasurementMode.Normal;
+            yield return MeasurementMode.Fine;
+            yield return MeasurementMode.Coarse;
         }
 
         public virtual MeasurementMode Mode

@@ -12,9 +12,9 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.TotalStation.Search
     {
         protected BrasatecMultiTargetSearchBase()
         {
-            // A new search object always starts Idle. The field is set directly, so no
+            // A new search object always starts Ready. The field is set directly, so no
             // SearchStateChanged event is raised during construction.
-            _searchState = SearchState.Idle;
+            _searchState = SearchState.Ready;
         }
 
         #region IBrasatecMultiTargetSearch Members

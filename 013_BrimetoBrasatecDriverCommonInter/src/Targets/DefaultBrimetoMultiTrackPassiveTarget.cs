@@ -9,11 +9,10 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.TotalStation.Targets
 	public class DefaultBrimetoMultiTrackPassiveTarget : DefaultPrismAdvancedTarget, IBrimetoMultiTrackPassiveTarget
 	{
 		/// <summary>
-		/// Built on the advanced prism target without target IDs, only working modes; the type
-		/// value keeps its enum spelling BrimetoMultiTrackPasive.
+		/// Built on the advanced prism target without target IDs, only working modes.
 		/// </summary>
 		public DefaultBrimetoMultiTrackPassiveTarget(IEnumerable<WorkingMode> supportedWorkingModes, WorkingMode initialWorkingMode)
-			: base(supportedWorkingModes, initialWorkingMode, TargetType.BrimetoMultiTrackPasive)
+			: base(supportedWorkingModes, initialWorkingMode, TargetType.BrimetoMultiTrackPassive)
 		{
 		}
 	}

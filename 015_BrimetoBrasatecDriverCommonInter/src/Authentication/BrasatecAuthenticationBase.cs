@@ -11,9 +11,9 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Authentication
     public abstract class BrasatecAuthenticationBase : IBrasatecAuthentication
     {
         /// <inheritdoc />
-        public InterfaceType InterfaceType
+        public Brasatec.InterfaceType InterfaceType
         {
-            get { return InterfaceType.Authentication; }
+            get { return Brasatec.Interfaces.InterfaceType.Authentication; }
         }
 
         /// <inheritdoc />

@@ -105,9 +105,9 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Calibration
         }
 
         /// <inheritdoc />
-        public InterfaceType InterfaceType
+        public Brasatec.InterfaceType InterfaceType
         {
-            get { return InterfaceType.Calibration; }
+            get { return Brasatec.Interfaces.InterfaceType.Calibration; }
         }
 
         /// <summary>

@@ -12,9 +12,9 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Debug {
         /// <summary>
         /// Gets the interface type
         /// </summary>
-        public InterfaceType InterfaceType
+        public Brasatec.InterfaceType InterfaceType
         {
-            get { return InterfaceType.DebugProcedure; }
+            get { return Brasatec.Interfaces.InterfaceType.DebugProcedure; }
         }
 
         /// <summary>

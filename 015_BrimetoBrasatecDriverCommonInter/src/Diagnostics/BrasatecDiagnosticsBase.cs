@@ -22,7 +22,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Diagnostics {
         /// </summary>
         public InterfaceType InterfaceType
         {
-            get { return InterfaceType.Diagnostics; }
+            get { return Brasatec.Interfaces.InterfaceType.Diagnostics; }
         }
 
         /// <summary>

@@ -34,7 +34,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Display {
         /// </summary>
         public InterfaceType InterfaceType
         {
-            get { return InterfaceType.Display; }
+            get { return Brasatec.Interfaces.InterfaceType.Display; }
         }
 
         /// <summary>

@@ -120,7 +120,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.SensorProperties
 		/// </value>
 		public InterfaceType InterfaceType
 		{
-			get { return InterfaceType.SensorProperties; }
+			get { return Brasatec.Interfaces.InterfaceType.SensorProperties; }
 		}
 
 	}

@@ -155,7 +155,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.ServiceInfo
         public InterfaceType InterfaceType
         {
             // Constant that identifies this object as the service info interface.
-            get { return InterfaceType.ServiceInfo; }
+            get { return Brasatec.Interfaces.InterfaceType.ServiceInfo; }
         }
 
     }

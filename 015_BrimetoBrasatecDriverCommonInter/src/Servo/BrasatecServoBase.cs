@@ -144,6 +144,6 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Servo
         }
         #endregion
         /// <inheritdoc />
-        public InterfaceType InterfaceType => InterfaceType.Servo;
+        public InterfaceType InterfaceType => Brasatec.Interfaces.InterfaceType.Servo;
     }
 }

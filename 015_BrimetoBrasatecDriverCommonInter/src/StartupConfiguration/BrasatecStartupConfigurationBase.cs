@@ -74,6 +74,6 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.StartupConfiguration
         }
 
         /// <inheritdoc />
-        public InterfaceType InterfaceType => InterfaceType.StartupConfiguration;
+        public InterfaceType InterfaceType => Brasatec.Interfaces.InterfaceType.StartupConfiguration;
     }
 }

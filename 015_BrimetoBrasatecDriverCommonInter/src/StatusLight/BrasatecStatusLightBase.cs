@@ -89,6 +89,6 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.StatusLight
         }
 
         /// <inheritdoc />
-        public InterfaceType InterfaceType => InterfaceType.StatusLight;
+        public InterfaceType InterfaceType => Brasatec.Interfaces.InterfaceType.StatusLight;
     }
 }

@@ -102,7 +102,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.StatusLight
             }
             set
             {
-                if (Brightness > 100 || Brightness < 0)
+                if (value > 100 || value < 0)
                 {
                     throw new ArgumentOutOfRangeException("value", "Only values between 0 and 100 allowed for Brightness");
                 }

@@ -41,7 +41,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Subscriptions
         {
             get
             {
-                return InterfaceType.Subscriptions;
+                return Brasatec.Interfaces.InterfaceType.Subscriptions;
             }
         }
         #endregion

@@ -93,7 +93,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Tilt
         {
             get
             {
-                return InterfaceType.Tilt;
+                return Brasatec.Interfaces.InterfaceType.Tilt;
             }
         }
         #endregion

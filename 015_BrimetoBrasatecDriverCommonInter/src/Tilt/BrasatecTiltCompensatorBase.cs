@@ -114,7 +114,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Tilt
         {
             get
             {
-                return InterfaceType.TiltCompensator;
+                return Brasatec.Interfaces.InterfaceType.TiltCompensator;
             }
         }
         #endregion

@@ -15,7 +15,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.WifiConfiguration
     {
         public InterfaceType InterfaceType
         {
-            get { return InterfaceType.WifiConfiguration; }
+            get { return Brasatec.Interfaces.InterfaceType.WifiConfiguration; }
         }
 
         /// <summary>

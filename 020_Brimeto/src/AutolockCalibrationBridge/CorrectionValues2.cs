@@ -1,10 +1,8 @@
 using System;
 using Brimeto.Brasatec.Connection;
-using Brimeto.Brasatec.DriverCommon.Interfaces.InstrumentErrorCorrections;
 using Brimeto.Brasatec.DriverCommon.Interfaces.TotalStation;
 using Brimeto.Brasatec.DriverCommon.Interfaces.TotalStation.Corrections;
 using Brimeto.Brasatec.DriverCommon.Interfaces.TotalStation.InstrumentErrors;
-using Brimeto.Brasatec.DriverCommon.Utils;
 using Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper;
 using Brimeto.Brasatec.Interfaces.TotalStation.Corrections;
 using Brimeto.Brasatec.DriverProxy.Common.Wrapper;
@@ -62,7 +60,7 @@ namespace AutolockCalibrationBridge
          if (typeof(TInstrumentError) == typeof(IGreenHighPowerLaserCollimationError))
          {
              instrumentErrorProxy = m_brasatecCorrectionValues.getError(CorrectionValueTypeProxy.IT_GreenHighPowerLaserCollimationError);
-             return ((instrumentErrorProxy == null) ? (default(TInstrumentError)) : (TInstrumentError)(object)new GreenHighPowerLaserCollimationErrorProxy(instrumentErrorProxy));
+             return ((instrumentErrorProxy == null) ? (default(TInstrumentError)) : (TInstrumentError)(object)new GreenLaserCollimationError(instrumentErrorProxy));
          }
          if (typeof(TInstrumentError) == typeof(ITrunnionAxisError))
          {

@@ -17,7 +17,7 @@ namespace AutolockCalibrationBridge
 {
     internal class SensorTracking : BrasatecTrackingBase
     {
-        private readonly TotalStationDevice sensor;
+        private readonly TotalStationSensor sensor;
         private readonly IBrasatecTrackingProxy tracking;
         private readonly ListenerBridgeContainer<TrackingStateChangedEventArgs, SensorTracking.TrackingStateChangedListener> stateChangedListeners;
         private readonly ListenerBridgeContainer<TrackingObservationsEventArgs, SensorTracking.TrackingObservationsListener> observationsListeners;
@@ -25,7 +25,7 @@ namespace AutolockCalibrationBridge
         /// Construction fails with NotConnectedException unless the sensor is connected, so the
         /// tracking proxy is only ever obtained from a live connection.
         /// </summary>
-        public SensorTracking(TotalStationDevice sensor, IBrasatecInterfaceProxy proxy)
+        public SensorTracking(TotalStationSensor sensor, IBrasatecInterfaceProxy proxy)
         {
             this.sensor = sensor;
             if (((SensorBase)this.sensor).ConnectionState != Ecs.Connected)

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Brimeto.Brasatec;
 using Brimeto.Brasatec.Connection;
-using Brimeto.Brasatec.DriverCommon.System;
 using Brimeto.Brasatec.DriverProxy.Common.Wrapper;
 using Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper;
 using Brimeto.Brasatec.DriverCommon.Interfaces.Tilt;
@@ -10,8 +9,6 @@ using Brimeto.Brasatec.DriverCommon;
 using Brimeto.Brasatec.DriverProxy.Common.Bridge;
 using Brimeto.Brasatec.Interfaces;
 using Brimeto.Brasatec.Interfaces.Tilt;
-using Brimeto.Brasatec.Interfaces.System;
-using Brimeto.Brasatec.Utils;
 using System.Linq;
 
 namespace AutolockCalibrationBridge

@@ -3,8 +3,7 @@ using Brimeto.Brasatec.Interfaces.Calibration;
 namespace Brimeto.Brasatec.Interfaces.Vision.Calibration
 {
     /// <summary>
-    /// The private constructor means this class only hosts the static keys. Both keys map to
-    /// CameraCalibration.
+    /// The private constructor means this class only hosts the static keys.
     /// </summary>
     public class CalibrationTypeVision : CalibrationType
     {
@@ -14,10 +13,6 @@ namespace Brimeto.Brasatec.Interfaces.Vision.Calibration
         }
 
         public static readonly CalibrationType<CameraCalibration> Camera = new CalibrationType<CameraCalibration>("Camera");
-        /// <summary>
-        /// Typed as CameraCalibration, although AutomaticCameraCalibration derives only from
-        /// CalibrationContainer.
-        /// </summary>
-        public static readonly CalibrationType<CameraCalibration> AutomaticCamera = new CalibrationType<CameraCalibration>("AutomaticCamera");
+        public static readonly CalibrationType<AutomaticCameraCalibration> AutomaticCamera = new CalibrationType<AutomaticCameraCalibration>("AutomaticCamera");
     }
 }

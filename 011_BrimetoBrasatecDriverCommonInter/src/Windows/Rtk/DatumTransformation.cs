@@ -180,7 +180,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Windows.Rtk
                 // gets the fixed epoch below instead of the library's frame epoch.
                 if (measurementReferenceFrame == ReferenceFrame.WGS1984_G1674)
                 {
-                    measurementReferenceFrame = ReferenceFrame.ITRF2008;
+                    measurementReferenceFrame = ReferenceFrame.Itrf2008;
 
                     //no change necessary, Coordinate is WGS
                     if (SourceFrame.ReferenceFrame == ReferenceFrame.WGS1984)
@@ -259,7 +259,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Windows.Rtk
             else if (IsL1Solution(solutionType))
             {
                 //no observation available, use assumed ref. state and epoch for correction data
-                srcState = ReferenceFrame.ITRF2008;
+                srcState = ReferenceFrame.Itrf2008;
                 fromEpoch = GetDecimalYear(observationContainer);
             }
             // always as default in case of GPS Time issue in receiver
@@ -408,8 +408,8 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Windows.Rtk
 
         private bool Convert(ReferenceFrame srcState, double InputEpoch, TectonicPlate plate, ReferenceFrame dstState, double OutputEpoch, ref double lat, ref double lon, ref double hgt, ref double velNorth, ref double velEast, ref double velDown)
         {
-            string srcString = ReferenceFrameMap.MapKeyToValue(srcState);
-            string dstString = ReferenceFrameMap.MapKeyToValue(dstState);
+            string srcString = ReferenceFrameMap.MapReferenceFrameToNtrip(srcState);
+            string dstString = ReferenceFrameMap.MapReferenceFrameToNtrip(dstState);
 
             // A frame with no name in the map cannot be passed to the library, so the position is
             // left untouched.

@@ -1,7 +1,5 @@
 using System;
 using System.Linq;
-using Brimeto.Geodetic.Coord3Ds;
-using Brimeto.Brasatec.DriverCommon.Interfaces.Vision.ExifMetadata;
 using Brimeto.Geodetic.Math;
 
 namespace Brimeto.Vce.Geometry

@@ -15,6 +15,13 @@ namespace Brimeto.Vce.Geometry
     public double scalar, f, g, h;
 
     #region Constructors
+    public Spinor3D( double scalar, double f, double g, double h )
+    {
+      this.scalar = scalar;
+      this.f = f;
+      this.g = g;
+      this.h = h;
+    }
     public Spinor3D( Spinor3D spinor ) : this( spinor.scalar, spinor.f, spinor.g, spinor.h ) { }
     public Spinor3D( double scalar, double[] values ) : this( scalar, values[0], values[1], values[2] ) { }
     /// <summary>

@@ -38,7 +38,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Utilities.Frame
 		{
 			get
 			{
-				return FrameType.FRAME_TYPE_AREA;
+				return FrameType.Area;
 			}
 		}
 

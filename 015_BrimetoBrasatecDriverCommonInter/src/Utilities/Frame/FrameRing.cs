@@ -67,7 +67,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Utilities.Frame
 		{
 			get
 			{
-				return FrameType.FRAME_TYPE_RING;
+				return FrameType.Ring;
 			}
 		}
 

@@ -61,7 +61,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Vision {
             // quality.
             if (type == ImageFormatType.Jpeg) {
                 return new ImageFormatJpeg(defaultQuality);
-            } else if (type == ImageFormatType.Raw || type == ImageFormatType.Tiff) {
+            } else if (type == ImageFormatType.Raw || type == ImageFormatType.TiffRgb) {
                 return new ImageFormatBasic(type);
             } else {
                 throw new ArgumentException("Unsupported Image format type.", "type");

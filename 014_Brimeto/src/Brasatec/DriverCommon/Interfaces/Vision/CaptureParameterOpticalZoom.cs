@@ -30,7 +30,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Vision {
         /// </summary>
         public CaptureParameterType Type
         {
-            get { return CaptureParameterType.Magnification; }
+            get { return CaptureParameterType.OpticalZoom; }
         }
 
         /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Brimeto.Contracts;
 using Brimeto.Brasatec.Interfaces.Vision.Camera;
 using Brimeto.Brasatec.Interfaces.Vision.CaptureParameter;
 using Brimeto.Brasatec.Interfaces.Vision.Focus;

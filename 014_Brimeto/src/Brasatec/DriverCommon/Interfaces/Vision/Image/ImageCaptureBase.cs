@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.IO;
-using Brimeto.Contracts;
 using Brimeto.Brasatec.Interfaces.Vision.Image;
 using Brimeto.Brasatec.Interfaces.Vision.Property;
 

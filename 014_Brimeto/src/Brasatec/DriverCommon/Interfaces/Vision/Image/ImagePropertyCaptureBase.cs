@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Brimeto.Contracts;
 using Brimeto.Brasatec.Interfaces.Vision.Image;
 using Brimeto.Brasatec.Interfaces.Vision.Property;
 

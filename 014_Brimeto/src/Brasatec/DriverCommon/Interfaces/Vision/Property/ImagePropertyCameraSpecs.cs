@@ -1,5 +1,4 @@
 using Brimeto.Brasatec.Interfaces.Vision.Property;
-using Brimeto.Contracts.SpatialImaging;
 
 namespace Brimeto.Brasatec.DriverCommon.Interfaces.Vision.Property
 {

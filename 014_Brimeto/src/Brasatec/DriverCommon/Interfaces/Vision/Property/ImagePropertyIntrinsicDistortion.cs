@@ -1,5 +1,5 @@
 using Brimeto.Brasatec.Interfaces.Vision.Property;
-using Brimeto.Contracts.SpatialImaging;
+using LensType = Brimeto.Vce.Geometry.OpticLens.LensType;
 
 namespace Brimeto.Brasatec.DriverCommon.Interfaces.Vision.Property
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Brimeto.Brasatec.InitializeModuleInterface.Vision;
 using Brimeto.Brasatec.Interfaces;
 using Brimeto.Brasatec.Interfaces.Vision.Camera;
 using Brimeto.Brasatec.Interfaces.Vision.CaptureParameter;

@@ -134,6 +134,37 @@ namespace Brimeto.Brasatec.DriverProxy.Common.Bridge
 			}
 		}
 
+		/// <summary>
+		/// Adds an event handler. The first handler creates the listener and registers it with the
+		/// driver.
+		/// </summary>
+		/// <param name="handler">event handler.</param>
+		public void Add(EventHandler<TEventArgs> handler)
+		{
+			lock (listenerInstances)
+			{
+				InitializeListener();
+				var listener = listenerInstances[0];
+				listener.EventHandler = (EventHandler<TEventArgs>)Delegate.Combine(listener.EventHandler, handler);
+			}
+		}
+
+		/// <summary>
+		/// Removes an event handler. When the last handler is gone the listener is unregistered from
+		/// the driver.
+		/// </summary>
+		/// <param name="handler">event handler.</param>
+		public void Remove(EventHandler<TEventArgs> handler)
+		{
+			lock (listenerInstances)
+			{
+				if (listenerInstances.Count == 0) { return; }
+				var listener = listenerInstances[0];
+				listener.EventHandler = (EventHandler<TEventArgs>)Delegate.Remove(listener.EventHandler, handler);
+				FinalizeResources();
+			}
+		}
+
 		private void InitializeListener()
 		{
 			// Loops until one listener exists; in practice a single pass, since each pass adds one

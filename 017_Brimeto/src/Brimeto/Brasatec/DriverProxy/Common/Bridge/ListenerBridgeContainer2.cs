@@ -186,6 +186,72 @@ namespace Brimeto.Brasatec.DriverProxy.Common.Bridge
         }
 
 
+        /**
+         * Adds a handler of the first event kind; the first handler of either kind registers the listener
+         */
+        public void Add(EventHandler<TEventArgs1> handler)
+        {
+            lock (_listeners)
+            {
+                TListener listener = InitializeListener();
+                listener.EventHandler1 = (EventHandler<TEventArgs1>)Delegate.Combine(listener.EventHandler1, handler);
+            }
+        }
+
+        public void Add(EventHandler<TEventArgs2> handler)
+        {
+            lock (_listeners)
+            {
+                TListener listener = InitializeListener();
+                listener.EventHandler2 = (EventHandler<TEventArgs2>)Delegate.Combine(listener.EventHandler2, handler);
+            }
+        }
+
+        /**
+         * Removes a handler; once neither kind has a handler the listener is unregistered
+         */
+        public void Remove(EventHandler<TEventArgs1> handler)
+        {
+            lock (_listeners)
+            {
+                if (_listeners.Count == 0) return;
+                _listeners[0].EventHandler1 = (EventHandler<TEventArgs1>)Delegate.Remove(_listeners[0].EventHandler1, handler);
+                FinalizeListener();
+            }
+        }
+
+        public void Remove(EventHandler<TEventArgs2> handler)
+        {
+            lock (_listeners)
+            {
+                if (_listeners.Count == 0) return;
+                _listeners[0].EventHandler2 = (EventHandler<TEventArgs2>)Delegate.Remove(_listeners[0].EventHandler2, handler);
+                FinalizeListener();
+            }
+        }
+
+        private TListener InitializeListener()
+        {
+            if (_listeners.Count == 0)
+            {
+                var constructor = typeof(TListener).GetConstructor(Type.EmptyTypes);
+                if (constructor == null) throw new ArgumentException("Invalid Listener");
+                var listener = (TListener)constructor.Invoke(new object[] { });
+                listener.EventInvokeQueue = this;
+                _listeners.Add(listener);
+                _addAction(listener);
+            }
+            return _listeners[0];
+        }
+
+        private void FinalizeListener()
+        {
+            TListener listener = _listeners[0];
+            if (listener.EventHandler1 != null || listener.EventHandler2 != null) return;
+            _removeAction(listener);
+            _listeners.Clear();
+        }
+
         public SensorBase Sensor => _sensorBase;
 
         /**

@@ -1,4 +1,3 @@
-using Brimeto.Brasatec.DriverCommon;
 using Brimeto.Brasatec.DriverCommon.Core.Windows;
 using Brimeto.Brasatec.DriverProxy.Common.Wrapper;
 

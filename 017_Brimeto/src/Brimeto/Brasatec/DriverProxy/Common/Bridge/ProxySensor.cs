@@ -95,7 +95,7 @@ namespace Brimeto.Brasatec.DriverProxy.Common.Bridge
                     return;
                 // Native state values are mapped to .NET states before queueing. The event is
                 // delivered later through the queue rather than on the native callback thread.
-                ii.Enqueue(new ConnectionStateChangedEventArgs(this.sensor, MappingTable<ConnectionStateMap, ConnectionState, ConnectionStateProxy>.Map.a(state)));
+                ii.Enqueue(new ConnectionStateChangedEventArgs(this.sensor, MappingTable<ConnectionStateMap, ConnectionState, ConnectionStateProxy>.Map.MapValueToKey(state)));
             }
             #region Implementation of IListenerBridge<out ConnectionStateChangedEventArgs>
             private IEventInvokeQueue<ConnectionStateChangedEventArgs> eventInvokeQueue;
@@ -192,7 +192,7 @@ namespace Brimeto.Brasatec.DriverProxy.Common.Bridge
         {
             get
             {
-                return MappingTable<ConnectionStateMap, ConnectionState, ConnectionStateProxy>.Map.a(this._sensorProxy.getConnectionState());
+                return MappingTable<ConnectionStateMap, ConnectionState, ConnectionStateProxy>.Map.MapValueToKey(this._sensorProxy.getConnectionState());
             }
         }
 

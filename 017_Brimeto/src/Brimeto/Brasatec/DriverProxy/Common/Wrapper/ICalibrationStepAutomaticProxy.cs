@@ -63,5 +63,12 @@ public class ICalibrationStepAutomaticProxy : ICalibrationStepProxy {
     // unchecked.
     return (AutomaticActionProxy)ret;
   }
+
+  public static ICalibrationStepAutomaticProxy getCalibrationStepAutomatic(ICalibrationStepProxy step) {
+    IntPtr cPtr = TorvaDorCommonPINVOKE.ICalibrationStepAutomaticProxy_getCalibrationStepAutomatic(ICalibrationStepProxy.getCPtr(step));
+    ICalibrationStepAutomaticProxy ret = (cPtr == IntPtr.Zero) ? null : new ICalibrationStepAutomaticProxy(cPtr, false);
+    if (TorvaDorCommonPINVOKE.SWIGPendingException.Pending) throw TorvaDorCommonPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
 }
 }

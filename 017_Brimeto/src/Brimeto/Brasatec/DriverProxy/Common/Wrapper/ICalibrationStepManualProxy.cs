@@ -62,6 +62,13 @@ public class ICalibrationStepManualProxy : ICalibrationStepProxy {
     // still pass through.
     return (ManualActionProxy)ret;
   }
+
+  public static ICalibrationStepManualProxy getCalibrationStepManual(ICalibrationStepProxy step) {
+    IntPtr cPtr = TorvaDorCommonPINVOKE.ICalibrationStepManualProxy_getCalibrationStepManual(ICalibrationStepProxy.getCPtr(step));
+    ICalibrationStepManualProxy ret = (cPtr == IntPtr.Zero) ? null : new ICalibrationStepManualProxy(cPtr, false);
+    if (TorvaDorCommonPINVOKE.SWIGPendingException.Pending) throw TorvaDorCommonPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
 }
 
 }

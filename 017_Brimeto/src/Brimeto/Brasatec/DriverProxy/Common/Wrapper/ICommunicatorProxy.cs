@@ -99,6 +99,28 @@ public partial class ICommunicatorProxy : IDisposable {
     if (TorvaDorCommonPINVOKE.SWIGPendingException.Pending) throw TorvaDorCommonPINVOKE.SWIGPendingException.Retrieve();
   }
 
+  public virtual void pushMessage(byte[] msg) {
+    // The bytes are pinned for the length of the native call, which receives them as address and size.
+    GCHandle pinned = GCHandle.Alloc(msg, GCHandleType.Pinned);
+    try {
+      TorvaDorCommonPINVOKE.ICommunicatorProxy_pushMessage(swigCPtr, new TorvaDorCommonPINVOKE.ArrayAndSizeBundle(pinned.AddrOfPinnedObject(), (uint)msg.Length));
+    } finally {
+      pinned.Free();
+    }
+    if (TorvaDorCommonPINVOKE.SWIGPendingException.Pending) throw TorvaDorCommonPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public virtual void onNewMessageReceived(byte[] msg) {
+    // The bytes are pinned for the length of the native call, which receives them as address and size.
+    GCHandle pinned = GCHandle.Alloc(msg, GCHandleType.Pinned);
+    try {
+      TorvaDorCommonPINVOKE.ICommunicatorProxy_onNewMessageReceived(swigCPtr, new TorvaDorCommonPINVOKE.ArrayAndSizeBundle(pinned.AddrOfPinnedObject(), (uint)msg.Length));
+    } finally {
+      pinned.Free();
+    }
+    if (TorvaDorCommonPINVOKE.SWIGPendingException.Pending) throw TorvaDorCommonPINVOKE.SWIGPendingException.Retrieve();
+  }
+
   /// <summary>
   /// The native object is created and owned by this wrapper. Director setup runs only after any
   /// pending native exception has been checked.

@@ -43,5 +43,9 @@ namespace Brimeto.Brasatec.DriverProxy.Common.Wrapper {
 			// the low 32 bits.
 			return (int)this.swigCPtr.Handle.ToInt64();
 		}
+		public virtual void onMessageReceived(byte[] message, uint length) {
+			TorvaDorCommonPINVOKE.IMessageReceivedListenerProxy_onMessageReceived(swigCPtr, message, length);
+			if (TorvaDorCommonPINVOKE.SWIGPendingException.Pending) throw TorvaDorCommonPINVOKE.SWIGPendingException.Retrieve();
+		}
 	}
 }

@@ -8,7 +8,7 @@ using AutolockCalibrationBridge;
 /// Managed view of a native boolean service setting; the native pointer is upcast so the base class
 /// holds its own handle to the same object.
 /// </summary>
-public class IBoolServiceInfo : Brimeto.Brasatec.DriverProxy.Common.Wrapper.IServiceInfoProxy {
+public class IBoolServiceInfo : IServiceInfoProxy {
   private HandleRef swigCPtr;
 
   internal IBoolServiceInfo(IntPtr cPtr, bool cMemoryOwn) : base(NativeMethods.IBoolServiceInfo_SWIGUpcast(cPtr), cMemoryOwn) {

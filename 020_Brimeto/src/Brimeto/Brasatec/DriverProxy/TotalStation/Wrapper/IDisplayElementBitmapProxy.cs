@@ -71,6 +71,11 @@ public class IDisplayElementBitmapProxy : IDisplayElementProxy {
     return ret;
   }
 
+  public virtual void setStream(byte[] stream) {
+    NativeMethods.CSharp_IDisplayElementBitmapProxy_setStream(swigCPtr, stream, stream.Length);
+    if (NativeMethods.PendingException.HasPendingException) throw NativeMethods.PendingException.TakePendingException();
+  }
+
   public virtual PointProxy getStartPoint() {
     // The returned point owns a fresh native copy (ownership flag true), so it is freed when that
     // PointProxy is disposed.

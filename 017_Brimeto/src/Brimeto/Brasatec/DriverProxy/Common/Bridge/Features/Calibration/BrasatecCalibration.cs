@@ -166,7 +166,7 @@ namespace Brimeto.Brasatec.DriverProxy.Common.Bridge.Features.Calibration
             {
                 // This cast assumes the registered calibration interface is an BrasatecCalibration; any
                 // other implementation throws InvalidCastException.
-                var type = ((BrasatecCalibration) EventInvokeQueue.Sensor.GetInterface<IBrasatecCalibration>(InterfaceType.Calibration)).MapCalibrationType(calibrationTypeEvent.getCalibrationType());
+                var type = ((BrasatecCalibration) EventInvokeQueue.Sensor.GetInterface<IBrasatecCalibration>(Interfaces.InterfaceType.Calibration)).MapCalibrationType(calibrationTypeEvent.getCalibrationType());
                 EventInvokeQueue.Enqueue(new CalibrationTypeEventArgs(type));
             }
         }

@@ -1,0 +1,10 @@
+namespace ContainerDefine
+{
+    /// <summary>
+    /// Prism in use.
+    /// </summary>
+    public enum PrismType
+    {
+        Standard
+    }
+}

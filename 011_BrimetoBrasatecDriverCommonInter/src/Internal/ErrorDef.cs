@@ -1,0 +1,9 @@
+namespace Internal
+{
+    /// <summary>
+    /// An error definition listed in <see cref="Errors"/>.
+    /// </summary>
+    internal class ErrorDef
+    {
+    }
+}

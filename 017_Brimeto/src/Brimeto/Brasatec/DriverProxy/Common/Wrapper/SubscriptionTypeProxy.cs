@@ -1,0 +1,9 @@
+namespace Brimeto.Brasatec.DriverProxy.Common.Wrapper
+{
+    /// <summary>
+    /// Kinds of subscriptions known to the driver library.
+    /// </summary>
+    public enum SubscriptionTypeProxy
+    {
+    }
+}

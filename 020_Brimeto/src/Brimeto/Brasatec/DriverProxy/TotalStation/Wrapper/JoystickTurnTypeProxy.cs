@@ -1,0 +1,9 @@
+namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper
+{
+    /// <summary>
+    /// Kinds of joystick turns.
+    /// </summary>
+    public enum JoystickTurnTypeProxy
+    {
+    }
+}

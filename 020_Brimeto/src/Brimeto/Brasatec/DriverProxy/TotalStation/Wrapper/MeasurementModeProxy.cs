@@ -1,0 +1,9 @@
+namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper
+{
+    /// <summary>
+    /// Distance measurement modes.
+    /// </summary>
+    public enum MeasurementModeProxy
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Brimeto.Brasatec.Interfaces.Power
+{
+    /// <summary>
+    /// The internal battery of the sensor.
+    /// </summary>
+    public interface IInternalBattery : IBattery
+    {
+    }
+}

@@ -1,0 +1,23 @@
+namespace Brimeto.Brasatec.Interfaces.Scanner.Points
+{
+    /// <summary>
+    /// The format of scanned points.
+    /// </summary>
+    public enum PointFormatType
+    {
+        /// <summary>
+        /// Cartesian coordinates.
+        /// </summary>
+        Cartesian3DPoint,
+
+        /// <summary>
+        /// Cartesian coordinates and luminance.
+        /// </summary>
+        Cartesian3DPointAndLuminance,
+
+        /// <summary>
+        /// Cartesian coordinates, luminance and colour.
+        /// </summary>
+        Cartesian3DPointLuminanceRgb
+    }
+}

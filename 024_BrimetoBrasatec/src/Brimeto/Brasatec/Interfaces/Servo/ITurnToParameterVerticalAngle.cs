@@ -1,0 +1,33 @@
+namespace Brimeto.Brasatec.Interfaces.Servo
+{
+    /// <summary>
+    /// Turns the sensor to a vertical angle.
+    /// </summary>
+    public interface ITurnToParameterVerticalAngle : ITurnToParameter
+    {
+        /// <summary>
+        /// Gets or sets the target vertical angle in radians.
+        /// </summary>
+        double VerticalAngle { get; set; }
+
+        /// <summary>
+        /// Gets the smallest vertical angle on face 1.
+        /// </summary>
+        double MinLimitVerticalAngle { get; }
+
+        /// <summary>
+        /// Gets the largest vertical angle on face 1.
+        /// </summary>
+        double MaxLimitVerticalAngle { get; }
+
+        /// <summary>
+        /// Gets the smallest vertical angle on face 2.
+        /// </summary>
+        double MinLimitVerticalAngleF2 { get; }
+
+        /// <summary>
+        /// Gets the largest vertical angle on face 2.
+        /// </summary>
+        double MaxLimitVerticalAngleF2 { get; }
+    }
+}

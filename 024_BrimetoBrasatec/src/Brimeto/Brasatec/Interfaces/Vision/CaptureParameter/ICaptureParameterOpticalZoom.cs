@@ -1,0 +1,23 @@
+namespace Brimeto.Brasatec.Interfaces.Vision.CaptureParameter
+{
+    /// <summary>
+    /// The capture parameter for the optical zoom.
+    /// </summary>
+    public interface ICaptureParameterOpticalZoom : IImageCaptureParameter
+    {
+        /// <summary>
+        /// Gets the number of zoom steps.
+        /// </summary>
+        int NumberOfSteps { get; }
+
+        /// <summary>
+        /// Gets or sets the zoom step, from 1 to <see cref="NumberOfSteps"/>.
+        /// </summary>
+        int ZoomStep { get; set; }
+
+        /// <summary>
+        /// Gets the magnification of a zoom step, from 1 to <see cref="NumberOfSteps"/>.
+        /// </summary>
+        double GetMagnification(int zoomStep);
+    }
+}
