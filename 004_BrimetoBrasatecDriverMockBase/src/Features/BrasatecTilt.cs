@@ -43,6 +43,23 @@ namespace Brimeto.Brasatec.Driver.MockBase.Features
         }
 
         /// <summary>
+        /// Starts the continuous update of tilt.
+        /// </summary>
+        public override void StartStreamingTiltValues()
+        {
+            this.sensor.ThrowSensorErrors();
+
+            if (this.StreamingState == StreamingState.Stopped)
+            {
+                this.StreamingState = StreamingState.StartInProgress;
+
+                this.isStreamingTiltValues = true;
+
+                this.StreamingState = StreamingState.Streaming;
+            }
+        }
+
+        /// <summary>
         /// Stops the continuous update of tilt.
         /// </summary>
         public override void StopStreamingTiltValues()

@@ -23,7 +23,7 @@ namespace Adapters
     {
         private readonly MockSensor sensor;
         /// <summary>
-        /// Set only by CancelMeasure while Pending, and reset at the start of each Measure.
+        /// Set only by CancelMeasure while Measuring, and reset at the start of each Measure.
         /// </summary>
         private bool cancel;
 
@@ -35,18 +35,18 @@ namespace Adapters
 
         public override IEnumerable<MeasurementType> ListSupportedMeasurementTypes()
         {
-            yield return MeasurementType.Face1;
-            yield return MeasurementType.Face2;
+            yield return MeasurementType.Angles;
+            yield return MeasurementType.AnglesAndDistance;
         }
 
         public override IEnumerable<MeasurementParameterType> ListSupportedMeasurementParameterTypes(MeasurementType measurementType)
         {
-            if (measurementType != MeasurementType.Face1 && measurementType != MeasurementType.Face2)
+            if (measurementType != MeasurementType.Angles && measurementType != MeasurementType.AnglesAndDistance)
             {
                 throw new ArgumentException("Unsupported measurement type.", "measurementType");
             }
 
-            // Face1 and Face2 accept no parameters, so any parameter in the settings fails the
+            // Angles and AnglesAndDistance accept no parameters, so any parameter in the settings fails the
             // later check.
             yield break;
         }
@@ -70,9 +70,9 @@ namespace Adapters
 
             try
             {
-                this.MeasurementState = MeasurementState.Pending;
+                this.MeasurementState = MeasurementState.Measuring;
 
-                // Cleared after the state becomes Pending, so a cancel from an earlier run cannot
+                // Cleared after the state becomes Measuring, so a cancel from an earlier run cannot
                 // abort this one.
                 this.cancel = false;
 
@@ -116,8 +116,8 @@ namespace Adapters
 
                 var brasatecTargets = this.sensor.GetInterface<IBrasatecTargets>(InterfaceTypeTotalStation.Target);
 
-                // Only face 2 measurements need a configured target; face 1 proceeds without one.
-                if (measurementSettings.MeasurementType == MeasurementType.Face2)
+                // Only distance measurements need a configured target; angles alone proceed without one.
+                if (measurementSettings.MeasurementType == MeasurementType.AnglesAndDistance)
                 {
                     if (brasatecTargets.GetTarget() == null)
                     {
@@ -144,9 +144,9 @@ namespace Adapters
             }
             finally
             {
-                // Runs on success, cancel and error alike, so the state never stays Pending or
-                // Canceling after Measure returns.
-                this.MeasurementState = MeasurementState.Done;
+                // Runs on success, cancel and error alike, so the state never stays Measuring or
+                // Cancelling after Measure returns.
+                this.MeasurementState = MeasurementState.NotMeasuring;
             }
         }
 
@@ -156,9 +156,9 @@ namespace Adapters
 
             // Cancelling when no measurement is pending does nothing, so a late cancel cannot
             // affect the next Measure.
-            if (this.MeasurementState == MeasurementState.Pending)
+            if (this.MeasurementState == MeasurementState.Measuring)
             {
-                this.MeasurementState = MeasurementState.Canceling;
+                this.MeasurementState = MeasurementState.Cancelling;
 
                 this.cancel = true;
             }

@@ -36,8 +36,8 @@ namespace Adapters
 
         public override IEnumerable<SearchParameterType> ListSupportedParameterTypes()
         {
-            yield return SearchParameterType.RelativeHorizontalAngle;
-            yield return SearchParameterType.RelativeVerticalHorizontalAngles;
+            yield return SearchParameterType.HorizontalAngle;
+            yield return SearchParameterType.RelativeAngles;
         }
 
         public override ISearchParameter CreateParameter(SearchParameterType parameterType)
@@ -47,12 +47,12 @@ namespace Adapters
 
             switch (parameterType)
             {
-                case SearchParameterType.RelativeVerticalHorizontalAngles:
+                case SearchParameterType.RelativeAngles:
                     // Both ranges start at 0 and span 2π, a full turn, so the default searches the
                     // whole horizontal and vertical circle.
                     return new SearchParameterRelativeAngles(0, Math.PI * 2, 0, Math.PI * 2);
 
-                case SearchParameterType.RelativeHorizontalAngle:
+                case SearchParameterType.HorizontalAngle:
                     return new SearchParameterHorizontalAngle(0, Math.PI * 2);
             }
             // Reached only if a type passes IsSupported but has no case here.
@@ -73,13 +73,13 @@ namespace Adapters
 
             // A parameter type other than these two returns without touching SearchState or the
             // simulator.
-            if (parameter.Type == SearchParameterType.RelativeVerticalHorizontalAngles)
+            if (parameter.Type == SearchParameterType.RelativeAngles)
             {
                 try
                 {
                     // This is set inside the try so the finally marks the search completed even
                     // when a parameter or target check below throws.
-                    SearchState = SearchState.SearchOngoing;
+                    SearchState = SearchState.Busy;
 
                     if (!(parameter is SearchParameterRelativeAngles))
                         throw new ArgumentException("Unsupported search parameter found.", "parameter");
@@ -90,10 +90,10 @@ namespace Adapters
                     if (target == null)
                         throw new NoTargetConfiguredException();
 
-                    if (!(target is IDirectReflexTarget))
+                    if (target is IDirectReflexTarget)
                         throw new WorkingModeException();
 
-                    // The target must be a direct-reflex target and an advanced prism with a
+                    // A direct-reflex target is refused; the target must be an advanced prism with a
                     // working mode set, the same rule IsTargetSupported applies.
                     if (!(target is IPrismAdvancedTarget) || (target as IPrismAdvancedTarget).WorkingMode == WorkingMode.NotSet)
                         throw new WorkingModeException();
@@ -118,14 +118,14 @@ namespace Adapters
                 }
                 finally
                 {
-                    SearchState = SearchState.SearchCompleted;
+                    SearchState = SearchState.Completed;
                 }
             }
-            else if (parameter.Type == SearchParameterType.RelativeHorizontalAngle)
+            else if (parameter.Type == SearchParameterType.HorizontalAngle)
             {
                 try
                 {
-                    SearchState = SearchState.SearchOngoing;
+                    SearchState = SearchState.Busy;
 
                     if (!(parameter is SearchParameterHorizontalAngle))
                         throw new ArgumentException("Unsupported search parameter found.", "parameter");
@@ -136,7 +136,7 @@ namespace Adapters
                     if (target == null)
                         throw new NoTargetConfiguredException();
 
-                    if (!(target is IDirectReflexTarget))
+                    if (target is IDirectReflexTarget)
                         throw new WorkingModeException();
 
                     if (!(target is IPrismAdvancedTarget) || (target as IPrismAdvancedTarget).WorkingMode == WorkingMode.NotSet)
@@ -159,7 +159,7 @@ namespace Adapters
                 }
                 finally
                 {
-                    SearchState = SearchState.SearchCompleted;
+                    SearchState = SearchState.Completed;
                 }
             }
         }

@@ -55,9 +55,9 @@ namespace Adapters
         /// <returns>OK list of target types</returns>
         public override IEnumerable<TargetType> ListSupportedTargetTypes()
         {
-            yield return TargetType.Prismless;
-            yield return TargetType.PrismRound;
-            yield return TargetType.MultipleRound;
+            yield return TargetType.DirectReflex;
+            yield return TargetType.Prism;
+            yield return TargetType.PrismAdvanced;
         }
 
         /// <summary>
@@ -122,17 +122,17 @@ namespace Adapters
                 throw new ArgumentException("Target type is not supported.", "targetType");
             }
 
-            if (targetType == TargetType.PrismRound)
+            if (targetType == TargetType.Prism)
             {
                 return new DefaultPrismTarget();
             }
-            else if (targetType == TargetType.MultipleRound)
+            else if (targetType == TargetType.PrismAdvanced)
             {
-                // Three working modes with IRed as the initial one; only LT1 is cleared from busy
+                // Three working modes with Standard as the initial one; only Autolock is cleared from busy
                 // by the timer handler.
-                return new DefaultPrismAdvancedTarget(new[] { WorkingMode.IRed, WorkingMode.Red, WorkingMode.LT1 }, WorkingMode.IRed);
+                return new DefaultPrismAdvancedTarget(new[] { WorkingMode.Standard, WorkingMode.LongRange, WorkingMode.Autolock }, WorkingMode.Standard);
             }
-            else if (targetType == TargetType.Prismless)
+            else if (targetType == TargetType.DirectReflex)
             {
                 return new DefaultDirectReflexTarget();
             }
@@ -182,9 +182,9 @@ namespace Adapters
         private void StateRefresh(object s, EventArgs e)
         {
             var target = mCurrentTarget as IPrismAdvancedTarget;
-            // Counts ticks only while the current target is in LT1 mode and busy; other modes stay
+            // Counts ticks only while the current target is in Autolock mode and busy; other modes stay
             // busy until another target is set.
-            if (target != null && target.WorkingMode == WorkingMode.LT1 && target.State == TargetState.Busy)
+            if (target != null && target.WorkingMode == WorkingMode.Autolock && target.State == TargetState.Busy)
             {
                 mStateRefreshedCounter++;
                 // Fires on exactly the third tick after the last target change; with a 500 ms

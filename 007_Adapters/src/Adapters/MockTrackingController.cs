@@ -47,9 +47,9 @@ namespace Adapters
         /// <returns>List of TrackingMode</returns>
         public override IEnumerable<TrackingMode> ListSupportedTrackingModes()
         {
-            yield return TrackingMode.Standard;
-            yield return TrackingMode.Fast;
-            yield return TrackingMode.VeryFast;
+            yield return TrackingMode.Normal;
+            yield return TrackingMode.TenHz;
+            yield return TrackingMode.TwentyHz;
         }
 
         /// <summary>
@@ -61,7 +61,7 @@ namespace Adapters
         {
             // Checks against the standard mode only; faster speeds go through the two-argument
             // overload.
-            return IsTargetSupported(target, TrackingMode.Standard);
+            return IsTargetSupported(target, TrackingMode.Normal);
         }
 
         /// <summary>
@@ -93,9 +93,9 @@ namespace Adapters
 
             switch (speed)
             {
-                case TrackingMode.Standard:
-                case TrackingMode.Fast:
-                case TrackingMode.VeryFast:
+                case TrackingMode.Normal:
+                case TrackingMode.TenHz:
+                case TrackingMode.TwentyHz:
                     return true;
 
                 default:
@@ -110,7 +110,7 @@ namespace Adapters
         /// <exception cref="TargetNotSupportedException">If target is not supported</exception>
         public override void StartTracking()
         {
-            StartTracking(TrackingMode.Standard);
+            StartTracking(TrackingMode.Normal);
         }
 
         /// <summary>
@@ -142,18 +142,18 @@ namespace Adapters
                     throw new TargetNotSupportedException();
                 }
 
-                // Standard gives 500 ms, Fast 250 ms and VeryFast 125 ms; each step halves the
+                // Normal gives 500 ms, TenHz 250 ms and TwentyHz 125 ms; each step halves the
                 // interval.
                 mMockSensor.Simulator.SetInstrumentTimer((int)GetTimerValueInMilliSeconds(speed));
                 mMockSensor.Simulator.StartTracking();
 
-                TrackingState = TrackingState.Running;
+                TrackingState = TrackingState.Tracking;
             }
             catch
             {
                 // Any failure while starting, including a missing or unsupported target, falls
                 // back to stopped before rethrowing.
-                TrackingState = TrackingState.Stopped;
+                TrackingState = TrackingState.NotTracking;
                 throw;
             }
         }
@@ -167,13 +167,13 @@ namespace Adapters
         {
             switch (speed)
             {
-                case TrackingMode.Standard:
+                case TrackingMode.Normal:
                     return 500;
 
-                case TrackingMode.Fast:
+                case TrackingMode.TenHz:
                     return 250;
 
-                case TrackingMode.VeryFast:
+                case TrackingMode.TwentyHz:
                     return 125;
 
                 default:
@@ -196,13 +196,13 @@ namespace Adapters
 
                 mMockSensor.Simulator.StopTracking();
 
-                TrackingState = TrackingState.Stopped;
+                TrackingState = TrackingState.NotTracking;
             }
             catch
             {
                 // A failed stop restores the running state, because the simulator may still be
                 // tracking.
-                TrackingState = TrackingState.Running;
+                TrackingState = TrackingState.Tracking;
                 throw;
             }
         }

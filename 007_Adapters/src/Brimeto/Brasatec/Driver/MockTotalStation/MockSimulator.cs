@@ -34,7 +34,7 @@ namespace Brimeto.Brasatec.Driver.MockTotalStation
 
             var angle = new AngleObservation(GetRandomizedIdleAngles());
             var observations = new List<IObservation> { angle };
-            if (settings.MeasurementType == MeasurementType.DistanceAndAngle)
+            if (settings.MeasurementType == MeasurementType.AnglesAndDistance)
             {
                 var distance = new DistanceObservation(GetRandomizedDistance());
                 observations.Add(distance);

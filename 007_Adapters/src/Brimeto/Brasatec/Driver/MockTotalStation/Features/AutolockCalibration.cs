@@ -7,6 +7,7 @@ using Brimeto.Brasatec.Driver.MockBase;
 using Brimeto.Brasatec.Interfaces.Calibration;
 using Brimeto.Brasatec.Interfaces.TotalStation.Calibration;
 using Brimeto.Brasatec.DriverCommon.Interfaces.TotalStation.Calibration;
+using Brimeto.Brasatec.Interfaces.TotalStation.Observations;
 
 namespace Brimeto.Brasatec.Driver.MockTotalStation.Features
 {
@@ -19,6 +20,27 @@ namespace Brimeto.Brasatec.Driver.MockTotalStation.Features
         private readonly MockSensor _sensor;
         private readonly BrasatecCalibrationBase _calibrationBase;
         private readonly CalibrationRunner _calibrationRunner;
+
+        /// <summary>
+        /// Creates the calibration steps: aim, measure on face 1, change face, aim, measure on
+        /// face 2, and the results.
+        /// </summary>
+        /// <param name="sensor">The mock sensor.</param>
+        /// <param name="calibrationBase">The host whose active calibration type is set while running.</param>
+        public AutolockCalibration(MockSensor sensor, BrasatecCalibrationBase calibrationBase)
+        {
+            _sensor = sensor;
+            _calibrationBase = calibrationBase;
+
+            Step1AimToTarget = new CalibrationStepManual(ManualAction.Backsight);
+            Step2MeasureOnFace1 = new CalibrationStepAutomatic(AutomaticAction.Measure, p => _sensor.Simulator.Measure(new MeasurementSettings(MeasurementType.AnglesAndDistance)));
+            Step3ChangeFace = new CalibrationStepAutomatic(AutomaticAction.ChangeFace, p => _sensor.Simulator.ChangeFace());
+            Step4AimToTarget = new CalibrationStepManual(ManualAction.Backsight);
+            Step5MeasureOnFace2 = new CalibrationStepAutomatic(AutomaticAction.Measure, p => _sensor.Simulator.Measure(new MeasurementSettings(MeasurementType.AnglesAndDistance)));
+            Step6Results = new CalibrationStepResult(CalculateResultsImpl);
+
+            _calibrationRunner = new CalibrationRunner(OnCalibrationStepChanged, Step1AimToTarget, Step2MeasureOnFace1, Step3ChangeFace, Step4AimToTarget, Step5MeasureOnFace2, Step6Results);
+        }
 
         /// <summary>
         /// Empty sequence, so callers find no parameter types to create.
