@@ -72,10 +72,10 @@ namespace App
 			yield return LinkParameterType.ControllerInternet;
 	        yield return LinkParameterType.ControllerModem;
 			yield return LinkParameterType.ExternalRadio;
-			yield return LinkParameterType.Internet;
+			yield return LinkParameterType.InternalInternet;
 	        yield return LinkParameterType.InternalModem;
 	        yield return LinkParameterType.InternalRadio;
-	        yield return LinkParameterType.RTX;
+	        yield return LinkParameterType.RTXSatellite;
 		}
 
 		/// <summary>
@@ -93,19 +93,19 @@ namespace App
 
 			switch (linkParameterType)
 			{
-				case LinkParameterType.Internet:
-					yield return CorrectionDataSourceType.Ntrip;
+				case LinkParameterType.InternalInternet:
+					yield return CorrectionDataSourceType.NTRIP;
 					break;
 				case LinkParameterType.ControllerInternet:
-					yield return CorrectionDataSourceType.Ntrip;
-				    yield return CorrectionDataSourceType.NtripWithVrsPosition;
+					yield return CorrectionDataSourceType.NTRIP;
+				    yield return CorrectionDataSourceType.NTRIPWithVRSPosition;
 					break;
 				case LinkParameterType.InternalModem:
-					yield return CorrectionDataSourceType.GsmInternal;
+					yield return CorrectionDataSourceType.GSMInternal;
 					break;
 				case LinkParameterType.ControllerModem:
 				case LinkParameterType.BluetoothModem:
-					yield return CorrectionDataSourceType.Gsm;
+					yield return CorrectionDataSourceType.GSM;
 					break;
 				case LinkParameterType.InternalRadio:
 					yield return CorrectionDataSourceType.RadioRover;
@@ -114,7 +114,7 @@ namespace App
 					yield return CorrectionDataSourceType.RadioRover;
 					yield return CorrectionDataSourceType.RadioBase;
 					break;
-				case LinkParameterType.RTX:
+				case LinkParameterType.RTXSatellite:
 					yield return CorrectionDataSourceType.RtxViaSatellite;
 					break;
 				// A supported type with no case here (for example InternalBluetooth, which
@@ -134,11 +134,11 @@ namespace App
 	    {
 	        switch (correctionDataSourceType)
 	        {
-	            case CorrectionDataSourceType.Ntrip:
-	            case CorrectionDataSourceType.Gsm:
-	            case CorrectionDataSourceType.GsmInternal:
+	            case CorrectionDataSourceType.NTRIP:
+	            case CorrectionDataSourceType.GSM:
+	            case CorrectionDataSourceType.GSMInternal:
 	            case CorrectionDataSourceType.RadioRover:
-	            case CorrectionDataSourceType.NtripWithVrsPosition:
+	            case CorrectionDataSourceType.NTRIPWithVRSPosition:
 	            // The numeric cast makes this case match by value; it must stay distinct from the
 	            // named cases above, or the switch will not compile.
 	            case (CorrectionDataSourceType)10:
@@ -167,7 +167,7 @@ namespace App
 
 		    switch (linkParameterType)
 			{
-				case LinkParameterType.Internet:
+				case LinkParameterType.InternalInternet:
 					return new LinkParameterInternalInternetSettings();
 				case LinkParameterType.ControllerInternet:
 					// The controller-internet settings get a callback that does nothing.
@@ -186,7 +186,7 @@ namespace App
 			        return new LinkParameterExternalRadioSettings(GetUsedRadioChannels);
 				case LinkParameterType.InternalBluetooth:
 					return new LinkParameterInternalBluetoothSettings();
-                case LinkParameterType.RTX:
+                case LinkParameterType.RTXSatellite:
 					return new LinkParameterRTXSatelliteSettings();
 				default:
 					throw new ArgumentException("Invalid link parameter type.", "link parameter type");
@@ -275,10 +275,10 @@ namespace App
 
 			_mockSensor.ThrowSensorErrors();
 
-			// The state passes through Created before the reference station is set; if
-			// SetReferenceStation throws, the state stays Created and _surveySettings keeps the
+			// The state passes through Starting before the reference station is set; if
+			// SetReferenceStation throws, the state stays Starting and _surveySettings keeps the
 			// previous survey's value.
-			SurveyState = SurveyState.Created;
+			SurveyState = SurveyState.Starting;
 			// The simulator receives the source type by its enum name, so renaming an enum member
 			// changes the string it gets.
 			_mockSensor.Simulator.SetReferenceStation(settings.CorrectionDataSource.Type.ToString());
@@ -287,6 +287,27 @@ namespace App
 			// Stored only after the survey is Running, so SurveySettings never reports settings
 			// for a survey that failed to start.
 			_surveySettings = settings;
+		}
+
+		/// <summary>
+		/// Cancels a survey start that still waits for the reference station.
+		/// </summary>
+		public override void CancelStartSurvey()
+		{
+			_mockSensor.ThrowSensorErrors();
+			_mockSensor.Simulator.ReleaseCalibrationWait();
+		}
+
+		/// <summary>
+		/// Ends the survey; full observations and reference station updates stop.
+		/// </summary>
+		public override void EndSurvey()
+		{
+			_mockSensor.ThrowSensorErrors();
+			SurveyState = SurveyState.Ending;
+			_mockSensor.Simulator.ResetCalibrationFlags();
+			SurveyState = SurveyState.NotRunning;
+			_surveySettings = null;
 		}
 
 		/// <summary>
@@ -305,15 +326,15 @@ namespace App
 		{
 			switch (correctionDataSourceType)
 			{
-				case CorrectionDataSourceType.Ntrip:
+				case CorrectionDataSourceType.NTRIP:
 					return new CorrectionDataSourceNTRIPSettings(GetCorrectionDataFormats());
-				case CorrectionDataSourceType.NtripWithVrsPosition:
+				case CorrectionDataSourceType.NTRIPWithVRSPosition:
 					// Takes the latest coordinate seen when the source is created; later position
 					// updates do not reach the returned settings.
 					return new CorrectionDataSourceNTRIPWithVRSPositionSettings(GetCorrectionDataFormats(), _currentCoordinates);
-				case CorrectionDataSourceType.GsmInternal:
+				case CorrectionDataSourceType.GSMInternal:
 					return new CorrectionDataSourceGSMInternalSettings(GetCorrectionDataFormats());
-				case CorrectionDataSourceType.Gsm:
+				case CorrectionDataSourceType.GSM:
 					return new CorrectionDataSourceGSMSettings(GetCorrectionDataFormats());
 				case CorrectionDataSourceType.RadioRover:
 					return new CorrectionDataSourceRadioRoverSettings(GetRadioDataFormats());

@@ -196,7 +196,7 @@ private void OnConnectionStateChanged( object sender, ConnectionStateChangedEven
                         break;
                 }
             }
-            sensor.Simulator.SetSettings(minElevation, trackGPS, trackGlonass, trackGalileo, trackQZSS);
+            sensor.Simulator.SetSettings(minElevation, trackGPS, trackGlonass, trackGalileo, trackBeiDou, trackQZSS);
         }
 
         public override void StartSatelliteStreaming()

@@ -54,9 +54,9 @@ namespace App
             // wrong-state failure.
             this.mockSensor.ThrowSensorErrors();
 
-            // Only the Idle state accepts a reference position. The coordinates are validated but
+            // Only the NotInitialized state accepts a reference position. The coordinates are validated but
             // not stored.
-            if (this.CurrentState != RtxInitializationState.Idle)
+            if (this.CurrentState != RtxInitializationState.NotInitialized)
             {
                 throw new NotSupportedModeException("RTX reference position is not initializable");
             }
@@ -67,7 +67,7 @@ namespace App
         {
             this.mockSensor.ThrowSensorErrors();
 
-            if (this.CurrentState != RtxInitializationState.Idle)
+            if (this.CurrentState != RtxInitializationState.NotInitialized)
             {
                 throw new NotSupportedModeException("RTX reference position initialization is not completable.");
             }

@@ -97,6 +97,11 @@ namespace Brimeto.Types
                 serialize.ParseBinaryStream(reader, 1);
         }
 
+        public static void DebugOut(string message)
+        {
+            System.Diagnostics.Debug.WriteLine(message);
+        }
+
         public static void WriteLength(int length, BinaryWriter writer)
         {
             if (length == 0) { writer.Write((Byte)0); return; }

@@ -24,9 +24,10 @@ namespace Brimeto.Core.Battery
         UnknownBatteryFlag = 0xFF,
 
         /// <summary>
-        /// The power-off reasons use the high bits 16 and 17.
+        /// The power-off reasons use the high bits 16 to 18.
         /// </summary>
         ButtonPowerOff = 0x00010000,
         SoftwarePowerOff = 0x00020000,
+        HardwarePowerOff = 0x00040000,
     }
 }

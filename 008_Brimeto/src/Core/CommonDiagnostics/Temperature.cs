@@ -177,6 +177,21 @@ namespace Brimeto.Core.CommonDiagnostics
             return !(a == b);
         }
 
+        public override void ToBinaryStream(BinaryWriter writer)
+        {
+            try
+            {
+                this.hwCapability.ToBinaryStream(writer);
+                this.id.ToBinaryStream(writer);
+                this.name.ToBinaryStream(writer);
+                this.value.ToBinaryStream(writer);
+            }
+            catch (System.Exception)
+            {
+                throw;
+            }
+        }
+
         /// <summary>
         /// Read binary
         /// </summary>

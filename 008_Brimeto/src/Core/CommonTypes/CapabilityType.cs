@@ -15,5 +15,6 @@ namespace Brimeto.Core.CommonTypes
         Device = 4,        
         Internal = 5,
         Main = 6,
+        Actual = 7,
     }
 }

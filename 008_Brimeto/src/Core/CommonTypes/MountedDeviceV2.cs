@@ -88,6 +88,22 @@ namespace Brimeto.Core.CommonTypes
             return !(a == b);
         }
 
+        public override void ToBinaryStream(BinaryWriter writer)
+        {
+            try
+            {
+                deviceCapabilityId.ToBinaryStream(writer);
+                deviceSerial.ToBinaryStream(writer);
+                deviceType.ToBinaryStream(writer);
+                hubChain.ToBinaryStream(writer);
+                serviceInfo.ToBinaryStream(writer);
+            }
+            catch (System.Exception)
+            {
+                throw;
+            }
+        }
+
         /// <summary>
         /// Reads the fields in declaration order; count is not used. Parsed is set to Complete only
         /// after serviceInfo has been read.

@@ -249,5 +249,24 @@ namespace Brimeto.Core.CommonTypes
                 throw;
             }
         }
+
+        public override void ParseBinaryStream(BinaryReader reader, int count)
+        {
+            try
+            {
+                Globals.UnPack(reader, out this.enabled);
+                Globals.UnPack(reader, out this.name);
+                Globals.UnPack(reader, out this.partNumber);
+                Globals.UnPack(reader, out this.capabilityId);
+                Globals.UnPack(reader, out this.hardwareInterface);
+                Globals.UnPack(reader, out this.serialNumber);
+                Parsed = ParsedStatus.Complete;
+            }
+            catch (System.Exception)
+            {
+                Parsed = ParsedStatus.Failed;
+                throw;
+            }
+        }
     }
 }

@@ -158,5 +158,22 @@ namespace Brimeto.Core.CommonTypes
                 throw;
             }
         }
+
+        public override void ParseBinaryStream(System.IO.BinaryReader reader, int count)
+        {
+            try
+            {
+                Brimeto.Types.Globals.UnPack(reader, out this._tag);
+                Brimeto.Types.Globals.UnPack(reader, out this._major);
+                Brimeto.Types.Globals.UnPack(reader, out this._minor);
+                Brimeto.Types.Globals.UnPack(reader, out this._revision);
+                Parsed = Brimeto.Types.ParsedStatus.Complete;
+            }
+            catch (System.Exception)
+            {
+                Parsed = Brimeto.Types.ParsedStatus.Failed;
+                throw;
+            }
+        }
     }
 }

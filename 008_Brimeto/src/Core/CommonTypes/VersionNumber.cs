@@ -141,6 +141,21 @@ namespace Brimeto.Core.CommonTypes
         {
             return (!(a == b));
         }
+        public override void ToBinaryStream(System.IO.BinaryWriter writer)
+        {
+            try
+            {
+                this._major.ToBinaryStream(writer);
+                this._minor.ToBinaryStream(writer);
+                this._build.ToBinaryStream(writer);
+                this._revision.ToBinaryStream(writer);
+            }
+            catch (System.Exception)
+            {
+                throw;
+            }
+        }
+
         /// <summary>
         /// Read order is major, minor, build, revision, and the writer must use the same order.
         /// count is ignored.

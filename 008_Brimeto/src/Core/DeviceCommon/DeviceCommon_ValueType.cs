@@ -206,6 +206,22 @@ namespace Brimeto.Core.DeviceCommon
             }
             catch (Exception) { throw; }
         }
+
+        public override void ParseBinaryStream(System.IO.BinaryReader reader, int count)
+        {
+            try
+            {
+                Globals.UnPack(reader, out _TraceChannel);
+                Globals.UnPack(reader, out _TraceMask);
+                _TraceStream = (CommonTypes.TraceStream)TrblSerializeRoot.ReadEnum<CommonTypes.TraceStream>(reader);
+                Parsed = ParsedStatus.Complete;
+            }
+            catch (System.Exception)
+            {
+                Parsed = ParsedStatus.Failed;
+                throw;
+            }
+        }
     }
     #endregion
 

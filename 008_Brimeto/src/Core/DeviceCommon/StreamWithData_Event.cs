@@ -138,6 +138,22 @@ get { return mData; }
         {  get { return 2; }
         }
 
+        public override void ToBinaryStream(BinaryWriter writer)
+        {
+            try
+            {
+                mStreamId.ToBinaryStream(writer);
+                mSequenceNumber.ToBinaryStream(writer);
+                mSequenceMax.ToBinaryStream(writer);
+                mDataChecksum.ToBinaryStream(writer);
+                mData.ToBinaryStream(writer);
+            }
+            catch (System.Exception)
+            {
+                throw;
+            }
+        }
+
         /// <summary>
         ///     Parses binary stream
         /// </summary>

@@ -101,6 +101,21 @@ namespace Brimeto.Core.FileTransfer
         public override TU16 DefaultTimeOut { get { return (TU16)(ushort)30; } }
 
 
+        public override void ToBinaryStream(BinaryWriter writer)
+        {
+            try
+            {
+                CalrivoSerializeRoot.WriteEnum<FileArea>(this.fromFileArea, writer);
+                this.fromFileName.ToBinaryStream(writer);
+                CalrivoSerializeRoot.WriteEnum<FileArea>(this.toFileArea, writer);
+                this.toFileName.ToBinaryStream(writer);
+            }
+            catch (System.Exception)
+            {
+                throw;
+            }
+        }
+
         /// <summary>
         /// populate from a reader
         /// </summary>

@@ -148,5 +148,21 @@ namespace Brimeto.Core.OneWireManagement
                 throw;
             }
         }
+
+        public override void ParseBinaryStream(BinaryReader reader, int count)
+        {
+            try
+            {
+                Globals.UnPack(reader, out address);
+                Globals.UnPack(reader, out data);
+                Globals.UnPack(reader, out position);
+                Parsed = ParsedStatus.Complete;
+            }
+            catch (System.Exception)
+            {
+                Parsed = ParsedStatus.Failed;
+                throw;
+            }
+        }
     }
 }

@@ -145,6 +145,23 @@ namespace Brimeto.Core.Supervisor
       }
       catch( Exception e ) { throw; }
     }
+
+    public override void ParseBinaryStream(BinaryReader reader, int count)
+    {
+        try
+        {
+            Globals.UnPack(reader, out deviceType);
+            Globals.UnPack(reader, out serialNumber);
+            Globals.UnPack(reader, out name);
+            Globals.UnPack(reader, out firmwareVersion);
+            Parsed = ParsedStatus.Complete;
+        }
+        catch (System.Exception)
+        {
+            Parsed = ParsedStatus.Failed;
+            throw;
+        }
+    }
     #endregion
   }
 }

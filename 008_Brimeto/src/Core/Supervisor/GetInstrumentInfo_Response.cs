@@ -142,6 +142,22 @@ namespace Brimeto.Core.Supervisor
         public override TU16 DefaultTimeOut { get { return (TU16)(ushort)3; } }
 
 
+        public override void ToBinaryStream(BinaryWriter writer)
+        {
+            try
+            {
+                _FirmwareVersion.ToBinaryStream(writer);
+                _InstrumentName.ToBinaryStream(writer);
+                _ModelName.ToBinaryStream(writer);
+                _ModelNumber.ToBinaryStream(writer);
+                _SerialNumber.ToBinaryStream(writer);
+            }
+            catch (System.Exception)
+            {
+                throw;
+            }
+        }
+
         /// <summary>
         /// Internal function that parses a binary stream and assigns its values to
         /// the current object.

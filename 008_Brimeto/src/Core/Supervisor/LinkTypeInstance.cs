@@ -151,6 +151,22 @@ namespace Brimeto.Core.Supervisor
 				throw;
 			}
 		}
+
+		public override void ParseBinaryStream(BinaryReader reader, int count)
+		{
+			try
+			{
+				type = (LinkTypes)CalrivoSerializeRoot.ReadEnum<LinkTypes>(reader);
+				Globals.UnPack(reader, out adapterName);
+				Globals.UnPack(reader, out adapterDescription);
+				Parsed = ParsedStatus.Complete;
+			}
+			catch (System.Exception)
+			{
+				Parsed = ParsedStatus.Failed;
+				throw;
+			}
+		}
 		#endregion
 	}
 }

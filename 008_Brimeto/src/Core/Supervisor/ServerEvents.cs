@@ -524,6 +524,23 @@ namespace Brimeto.Core.Supervisor
 				throw;
 			}
 		}
+
+		public override void ParseBinaryStream(BinaryReader reader, int count)
+		{
+			try
+			{
+				x_ToState = (DevicePowerState)TrblSerializeRoot.ReadEnum<DevicePowerState>(reader);
+				Globals.UnPack(reader, out x_Device);
+				x_Reason = (DeviceStateChangeEventReason)TrblSerializeRoot.ReadEnum<DeviceStateChangeEventReason>(reader);
+				Globals.UnPack(reader, out x_ToSupervisorStateFlag);
+				Parsed = ParsedStatus.Complete;
+			}
+			catch (System.Exception)
+			{
+				Parsed = ParsedStatus.Failed;
+				throw;
+			}
+		}
 		#endregion
 
 		#region property fields

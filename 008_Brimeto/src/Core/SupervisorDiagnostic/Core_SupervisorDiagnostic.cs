@@ -285,6 +285,21 @@ namespace Brimeto.Core.SupervisorDiagnostic
         /// </summary>
         public override Brimeto.Types.TU16 DefaultTimeOut { get { return ((UInt16)(UInt16)34); } }
 
+        public override void ToBinaryStream(System.IO.BinaryWriter writer)
+        {
+            try
+            {
+                this.deviceType.ToBinaryStream(writer);
+                this.deviceSerial.ToBinaryStream(writer);
+                Brimeto.Types.Devices.TrblSerializeRoot.WriteEnum<Brimeto.Core.XnpInternal.DevicePowerState>(this.fromState, writer);
+                Brimeto.Types.Devices.TrblSerializeRoot.WriteEnum<Brimeto.Core.XnpInternal.DevicePowerState>(this.toSTate, writer);
+            }
+            catch (System.Exception)
+            {
+                throw;
+            }
+        }
+
         /// <summary>
         /// ParseBinaryStream
         /// </summary>
@@ -505,6 +520,22 @@ this.deviceSerial.ToBinaryStream(writer);
             }
             catch (Exception)
             {
+                throw;
+            }
+        }
+
+        public override void ParseBinaryStream(System.IO.BinaryReader reader, int count)
+        {
+            try
+            {
+                Globals.UnPack(reader, out this.testMode);
+                Globals.UnPack(reader, out this.deviceType);
+                Globals.UnPack(reader, out this.deviceSerial);
+                Parsed = ParsedStatus.Complete;
+            }
+            catch (System.Exception)
+            {
+                Parsed = ParsedStatus.Failed;
                 throw;
             }
         }

@@ -184,6 +184,22 @@ namespace Brimeto.Core.SupervisorDiagnostic
                 throw;
             }
         }
+
+        public override void ParseBinaryStream(BinaryReader reader, int count)
+        {
+            try
+            {
+                _stateId = (DevicePowerState)CalrivoSerializeRoot.ReadEnum<DevicePowerState>(reader);
+                _requestStatus = (RequestStatus)CalrivoSerializeRoot.ReadEnum<RequestStatus>(reader);
+                Globals.UnPack(reader, out this._genericError);
+                Parsed = ParsedStatus.Complete;
+            }
+            catch (System.Exception)
+            {
+                Parsed = ParsedStatus.Failed;
+                throw;
+            }
+        }
         #endregion
     }
 

@@ -4,7 +4,6 @@ using Brimeto.Core.Supervisor;
 using Brimeto.Core.CalrivoDeviceSpecificClasses;
 using Brimeto.Types;
 using Brimeto.Types.Devices;
-using Brimeto.Types.Exception;
 using Globals = Brimeto.Types.Globals;
 
 

@@ -5,7 +5,6 @@ using Brimeto.Core.CalrivoDeviceSpecificClasses;
 using Brimeto.Types;
 using Brimeto.Types.Api;
 using Brimeto.Types.Devices;
-using Brimeto.Types.Exception;
 using Globals = Brimeto.Types.Globals;
 
 

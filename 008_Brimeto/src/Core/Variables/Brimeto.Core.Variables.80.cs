@@ -170,6 +170,22 @@ namespace Brimeto.Core.Variables
             }
         }
 
+        public override void ParseBinaryStream(System.IO.BinaryReader reader, int count)
+        {
+            try
+            {
+                Globals.UnPack(reader, out storeTime);
+                Globals.UnPack(reader, out category);
+                Globals.UnPack(reader, out variable_);
+                Parsed = ParsedStatus.Complete;
+            }
+            catch (System.Exception)
+            {
+                Parsed = ParsedStatus.Failed;
+                throw;
+            }
+        }
+
 
         #endregion // Properties
 

@@ -113,6 +113,22 @@ namespace Brimeto.Core.Variables
             {
                 throw;
             }
+        }
+
+        public override void ParseBinaryStream(System.IO.BinaryReader reader, int count)
+        {
+            try
+            {
+                Globals.UnPack(reader, out _interfaceId);
+                Globals.UnPack(reader, out _id);
+                Globals.UnPack(reader, out _data);
+                Parsed = ParsedStatus.Complete;
+            }
+            catch (System.Exception)
+            {
+                Parsed = ParsedStatus.Failed;
+                throw;
+            }
         }//ToBinaryStream
     }
 

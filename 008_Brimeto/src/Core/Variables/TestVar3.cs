@@ -11,7 +11,6 @@ using Brimeto.Types;
 using Brimeto.Types.Api;
 using Brimeto.Types.Devices;
 using Brimeto.Types.DTM_Interfaces;
-using Brimeto.Types.Exception;
 using Globals = Brimeto.Types.Globals;
 
 

@@ -82,6 +82,22 @@ namespace Brimeto.Core.WirelessNetworking
         /// </summary>
         public override TU16 DefaultTimeOut { get { return 2; } }
 
+        public override void ToBinaryStream(BinaryWriter writer)
+        {
+            try
+            {
+                ssid.ToBinaryStream(writer);
+                CalrivoSerializeRoot.WriteEnum<NetworkType>(NetType, writer);
+                CalrivoSerializeRoot.WriteEnum<EncryptionType>(Encryption, writer);
+                CalrivoSerializeRoot.WriteEnum<AuthenticationMode>(Authentication, writer);
+                key.ToBinaryStream(writer);
+            }
+            catch (System.Exception)
+            {
+                throw;
+            }
+        }
+
         /// <summary>
         /// Parses the contained binary stream only and creates an instance of this object with the contents of the serialized binary
         /// </summary>

@@ -488,6 +488,22 @@ namespace Brimeto.Core.WirelessNetworking
                 throw;
             }
         }
+
+        public override void ParseBinaryStream(System.IO.BinaryReader reader, int count)
+        {
+            try
+            {
+                Globals.UnPack(reader, out _band24GHz);
+                Globals.UnPack(reader, out _band5GHz);
+                _regulatoryDomain = (RegulatoryDomain)TrblSerializeRoot.ReadEnum<RegulatoryDomain>(reader);
+                Parsed = ParsedStatus.Complete;
+            }
+            catch (System.Exception)
+            {
+                Parsed = ParsedStatus.Failed;
+                throw;
+            }
+        }
     }
 
     [Variable]

@@ -358,6 +358,22 @@ namespace Brimeto.Core.XnpInternal
 				throw;
 			}
 		}
+
+		public override void ParseBinaryStream(System.IO.BinaryReader reader, int count)
+		{
+			try
+			{
+				Globals.UnPack(reader, out m_Name);
+				Globals.UnPack(reader, out m_PartId);
+				Globals.UnPack(reader, out m_Version);
+				Parsed = ParsedStatus.Complete;
+			}
+			catch (System.Exception)
+			{
+				Parsed = ParsedStatus.Failed;
+				throw;
+			}
+		}
 	}
 	
 	#endregion

@@ -112,6 +112,21 @@ namespace Brimeto.Core.XnpProtocol
             return !(a == b);
         }
 
+        public override void ToBinaryStream(BinaryWriter writer)
+        {
+            try
+            {
+                this._mCKeyA.ToBinaryStream(writer);
+                this._mCKeyB.ToBinaryStream(writer);
+                this._mCType.ToBinaryStream(writer);
+                this._mCVersion.ToBinaryStream(writer);
+            }
+            catch (System.Exception)
+            {
+                throw;
+            }
+        }
+
         /// <summary>
         /// Unpacks the four bytes in the same order as the fields are declared; the count argument
         /// is not used.

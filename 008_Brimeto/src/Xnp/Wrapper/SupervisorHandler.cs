@@ -1,6 +1,7 @@
 using System;
 using Brimeto.Core.CommonDiagnostics;
 using Brimeto.Core.CommonTypes;
+using Brimeto.Core.CoreCommon;
 using Brimeto.Core.Supervisor;
 using Brimeto.Core.SupervisorManagement;
 using Brimeto.Core.XnpProtocol;

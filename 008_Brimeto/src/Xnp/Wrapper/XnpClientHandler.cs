@@ -1,6 +1,7 @@
 using System;
 using System.Net;
 using Brimeto.Core.CommonTypes;
+using CommonTypes = Brimeto.Core.CommonTypes;
 using Brimeto.Core.Supervisor;
 using Brimeto.Types;
 using Brimeto.Types.Devices;

@@ -20,6 +20,9 @@ using Brimeto.Types;
 using Brimeto.Types.Devices;
 using Brimeto.Xnp.Wrapper;
 using Brimeto.Xnp.XnpClient.Interop;
+using GetActiveRadio_Request = Brimeto.Core.WirelessNetworking.GetActiveRadio_Request;
+using GetActiveRadio_Response = Brimeto.Core.WirelessNetworking.GetActiveRadio_Response;
+using SetActiveRadio_Request = Brimeto.Core.WirelessNetworking.SetActiveRadio_Request;
 
 namespace Brimeto.Brasatec.Driver.XNPCommon
 {

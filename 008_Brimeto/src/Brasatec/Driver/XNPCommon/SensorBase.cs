@@ -71,7 +71,7 @@ namespace Brimeto.Brasatec.Driver.XNPCommon
 		/// <summary>
 		/// Gets or sets the Xnp-connection to the instrument.
 		/// </summary>
-		public Brimeto.Xnp.Wrapper.Connection XnpConnection { get; protected set; }
+		public Connection XnpConnection { get; protected set; }
 
 		/// <summary>
 		/// Gets or sets a value indicating whether a CommandIsExecuting.

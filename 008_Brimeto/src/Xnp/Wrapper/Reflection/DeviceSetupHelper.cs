@@ -298,7 +298,14 @@ namespace Brimeto.Xnp.Wrapper.Reflection
 
         private static void LoadAllAssemblies()
         {
+            if (LoadDefaultAssemblies)
+                LoadAssembly(typeof(DeviceSetupHelper).GetTypeInfo().Assembly);
 
+            var assemblies = new List<Assembly>();
+            var paths = AdditionalAssemblyPaths.Select(path => new DirectoryInfo(path)).ToArray();
+            foreach (var searchPattern in AdditionalAssemblySearchPatterns)
+                GetProtocolAssemblies(paths, ref assemblies, searchPattern, null);
+            assemblies.ForEach(LoadAssembly);
         }
 
         #region Type resolution 

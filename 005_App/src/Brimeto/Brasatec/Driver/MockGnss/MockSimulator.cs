@@ -51,7 +51,7 @@ namespace Brimeto.Brasatec.Driver.MockGnss
             // Latitude is drawn in [0, π] and values above π/2 become π/2 - r, so the result falls
             // in (-π/2, π/2]; for example r = 2.0 gives -0.43. Longitude is drawn in [0, 2π) and
             // values above π become π - r, giving (-π, π]. Height always starts at 91.
-            _referenceStationCoordinates = new Coordinates(randomDouble > Math.PI / 2 ? (Math.PI / 2) - randomDouble : randomDouble, randomFloatLongitude > Math.PI ? Math.PI - randomFloatLongitude : randomFloatLongitude, 91);
+            _referenceStationCoordinates = new Coordinates(randomFloatLongitude > Math.PI ? Math.PI - randomFloatLongitude : randomFloatLongitude, randomDouble > Math.PI / 2 ? (Math.PI / 2) - randomDouble : randomDouble, 91);
             InitializeSatellites();
             _disabledSatellites = new List<ISatellite>();
             _maskingAngle = 10d;
@@ -76,7 +76,7 @@ namespace Brimeto.Brasatec.Driver.MockGnss
                 if (_useFullObservations)
                 {
                     var currentTime = DateTime.Now;
-                    container.Add(new HDSolutionTypeObservation(HDSolutionType.RtkFixedHD));
+                    container.Add(new HDSolutionTypeObservation(HDSolutionType.HDRTK));
                     container.Add(GetRandomizedDilutionofPrecision());
                     container.Add(new PrecisionObservation(GetRandomDouble(Rnd, 0.05, 0.1), GetRandomDouble(Rnd, 0.05, 0.1)));
                     container.Add(new CoordinateObservation(GetRandomizedCoordinates()));
@@ -88,7 +88,7 @@ namespace Brimeto.Brasatec.Driver.MockGnss
                 {
                     // Autonomous observations: HDSolutionType, dilutionOfPrecision, precisions, coordinates, nrOfSatellites, gpsTime
                     var currentTime = DateTime.Now;
-                    container.Add(new HDSolutionTypeObservation(HDSolutionType.AutonomousHD));
+                    container.Add(new HDSolutionTypeObservation(HDSolutionType.Autonomous));
                     container.Add(GetRandomizedDilutionofPrecision());
                     container.Add(new PrecisionObservation(GetRandomDouble(Rnd, 0.5, 2.5), GetRandomDouble(Rnd, 0.5, 2.5)));
                     container.Add(new CoordinateObservation(GetRandomizedCoordinates()));
@@ -238,7 +238,7 @@ namespace Brimeto.Brasatec.Driver.MockGnss
                 throw new OperationCanceledException("Tilt calibration has been canceled.");
             }
     
-            NewElectronicBubbleState(this, new ElectronicBubbleStateChangedEventArgs(ElectronicBubbleState.IsReady));
+            NewElectronicBubbleState(this, new ElectronicBubbleStateChangedEventArgs(ElectronicBubbleState.Ok));
         }
 
         internal void StopTiltCalibration()
@@ -348,8 +348,8 @@ namespace Brimeto.Brasatec.Driver.MockGnss
             else
                 _coordinateSign = -1;
             return new Coordinates(
-                _referenceStationCoordinates.Latitude + _coordinateSign * GetRandomDouble(Rnd, 0, 0.00034),
                 _referenceStationCoordinates.Longitude + _coordinateSign * GetRandomDouble(Rnd, 0, 0.00034),
+                _referenceStationCoordinates.Latitude + _coordinateSign * GetRandomDouble(Rnd, 0, 0.00034),
                 _referenceStationCoordinates.Height + _coordinateSign * GetRandomDouble(Rnd, 0, 1));
         }
 
@@ -415,23 +415,34 @@ namespace Brimeto.Brasatec.Driver.MockGnss
         public event EventHandler<ReferenceStationUpdateEventArgs> NewReferenceStationUpdate;
         public event EventHandler<SatelliteUpdateEventArgs> NewSatelliteValues;
 
-        internal void ConfigureSimulation(double maskingAngle, bool isGpsEnabled, bool isGlonassEnabled, bool isGalileoEnabled, bool isBeidouEnabled)
+        internal void GetSettings(out double maskingAngle, out double maxElevation, out bool isGpsEnabled, out bool isGlonassEnabled, out bool isGalileoEnabled, out bool isBeidouEnabled, out bool isQzssEnabled)
+        {
+            maskingAngle = _maskingAngle;
+            maxElevation = 90d;
+            isGpsEnabled = _isGpsEnabled;
+            isGlonassEnabled = _isGlonassEnabled;
+            isGalileoEnabled = _isGalileoEnabled;
+            isBeidouEnabled = _isBeidouEnabled;
+            isQzssEnabled = _isQzssEnabled;
+        }
+
+        internal void SetSettings(double maskingAngle, bool isGpsEnabled, bool isGlonassEnabled, bool isGalileoEnabled, bool isBeidouEnabled, bool isQzssEnabled)
         {
             _maskingAngle = maskingAngle;
             _isGpsEnabled = isGpsEnabled;
             _isGlonassEnabled = isGlonassEnabled;
             _isGalileoEnabled = isGalileoEnabled;
             _isBeidouEnabled = isBeidouEnabled;
-            _isQzssEnabled = isBeidouEnabled;
+            _isQzssEnabled = isQzssEnabled;
         }
 
-        internal void ResumeSatelliteUpdates()
+        internal void StopSatelliteUpdates()
         {
             WaitTimeOut(200);
             _generateSatelliteObservations = false;
         }
 
-        internal void SuspendSatelliteUpdates()
+        internal void StartSatelliteUpdates()
         {
             _generateSatelliteObservations = true;
             WaitTimeOut(200);
@@ -450,7 +461,7 @@ namespace Brimeto.Brasatec.Driver.MockGnss
             }
         }
 
-        internal void SetSatelliteSelected(ISatellite satellite, bool selected)
+        internal void SetSatelliteEnabled(ISatellite satellite, bool selected)
         {
             if (!selected)
             {
