@@ -191,11 +191,15 @@ namespace MockScanner
             switch (ScanningState)
             {
                 case ScanState.NoScanning:
+                case ScanState.Stopped:
                 case ScanState.ScanningSuspended:
                     BeginScan(scanParameter);
                     return;
 
+                // The base moves a scan that has posted data on to WaitingForStopConfirmation; it
+                // still runs.
                 case ScanState.Scanning:
+                case ScanState.WaitingForStopConfirmation:
                     throw new SensorBusyException("Scan task already in progress.");
             }
         }
@@ -221,6 +225,7 @@ namespace MockScanner
             switch (ScanningState)
             {
                 case ScanState.Scanning:
+                case ScanState.WaitingForStopConfirmation:
                     Close();
                     break;
 
@@ -254,6 +259,7 @@ namespace MockScanner
             switch (ScanningState)
             {
                 case ScanState.Scanning:
+                case ScanState.WaitingForStopConfirmation:
                     Suspend();
                     break;
 
@@ -289,12 +295,14 @@ namespace MockScanner
             switch (ScanningState)
             {
                 case ScanState.NoScanning:
+                case ScanState.Stopped:
                     throw new NotSupportedModeException("No scan running");
 
                 case ScanState.ScanningStopRequired:
                     return;
 
                 case ScanState.Scanning:
+                case ScanState.WaitingForStopConfirmation:
                 case ScanState.ScanningSuspendRequired:
                 case ScanState.ScanningStopping:
                     throw new SensorBusyException("Scan task already in progress.");
@@ -745,7 +753,7 @@ namespace MockScanner
 
                     ScanningState = ScanState.ScanningSuspendRequired;
 
-                    FireScanComplete();
+                    ScanningState = ScanState.ScanningSuspended;
                     return;
 
                 }
@@ -768,7 +776,7 @@ namespace MockScanner
                 _calculatingTimer.Stop();
                 _resumeScan.Set();
                 ScanningState = ScanState.ScanningSuspendRequired;
-                FireScanComplete();
+                ScanningState = ScanState.ScanningSuspended;
                 return;
             }
 

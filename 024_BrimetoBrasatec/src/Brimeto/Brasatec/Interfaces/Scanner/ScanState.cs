@@ -53,6 +53,26 @@ namespace Brimeto.Brasatec.Interfaces.Scanner
         /// <summary>
         /// The scan ended with an error.
         /// </summary>
-        Error
+        Error,
+
+        /// <summary>
+        /// A stop of the scan is requested.
+        /// </summary>
+        ScanningStopRequired,
+
+        /// <summary>Same as <see cref="NotScanning"/>.</summary>
+        NoScanning = NotScanning,
+
+        /// <summary>Same as <see cref="Starting"/>.</summary>
+        ScanningStartRequired = Starting,
+
+        /// <summary>Same as <see cref="Suspending"/>.</summary>
+        ScanningSuspendRequired = Suspending,
+
+        /// <summary>Same as <see cref="Suspended"/>.</summary>
+        ScanningSuspended = Suspended,
+
+        /// <summary>Same as <see cref="Stopping"/>.</summary>
+        ScanningStopping = Stopping
     }
 }

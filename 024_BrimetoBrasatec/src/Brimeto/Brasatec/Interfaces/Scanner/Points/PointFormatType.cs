@@ -18,6 +18,19 @@ namespace Brimeto.Brasatec.Interfaces.Scanner.Points
         /// <summary>
         /// Cartesian coordinates, luminance and colour.
         /// </summary>
-        Cartesian3DPointLuminanceRgb
+        Cartesian3DPointLuminanceRgb,
+
+        /// <summary>
+        /// Raw points (coordinates and luminance in the mock scanner).
+        /// </summary>
+        Raw,
+
+        /// <summary>
+        /// Concurrent points (coordinates and luminance in the mock scanner).
+        /// </summary>
+        Concurrent,
+
+        /// <summary>Same as <see cref="Cartesian3DPoint"/>.</summary>
+        Original = Cartesian3DPoint
     }
 }
