@@ -5,8 +5,8 @@ using Brimeto.Brasatec.DriverProxy.Scanner.Bridge;
 
 [assembly: DriverMainclass(typeof (Driver))]
 [assembly: System.CLSCompliant(true)]
-[assembly: System.Reflection.AssemblyCompany(AssemblyMetadata.CompanyName)]
-[assembly: System.Reflection.AssemblyProduct(AssemblyMetadata.ProductName)]
-[assembly: System.Reflection.AssemblyCopyright(AssemblyMetadata.Copyright)]
-[assembly: System.Reflection.AssemblyVersion(AssemblyMetadata.AssemblyVersion)]
-[assembly: System.Reflection.AssemblyFileVersion(AssemblyMetadata.FileVersion)]
+[assembly: System.Reflection.AssemblyCompany(App.Scanning.AssemblyMetadata.CompanyName)]
+[assembly: System.Reflection.AssemblyProduct(App.Scanning.AssemblyMetadata.ProductName)]
+[assembly: System.Reflection.AssemblyCopyright(App.Scanning.AssemblyMetadata.Copyright)]
+[assembly: System.Reflection.AssemblyVersion(App.Scanning.AssemblyMetadata.AssemblyVersion)]
+[assembly: System.Reflection.AssemblyFileVersion(App.Scanning.AssemblyMetadata.FileVersion)]

@@ -1,11 +1,12 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using Brimeto.Brasatec;
-using Brimeto.Brasatec.Connection;
 using Brimeto.Brasatec.DriverProxy.Common.Bridge;
 using Brimeto.Brasatec.DriverProxy.Common.Wrapper;
+using Brimeto.Brasatec.DriverProxy.Scanner.Bridge.Features.Scan;
+using Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision;
 using Brimeto.Brasatec.Interfaces.CommunicationQuality;
+using Brimeto.Brasatec.Interfaces.Scanner;
 using Brimeto.Brasatec.Interfaces.Display;
 using Brimeto.Brasatec.Interfaces.ServiceInfo;
 using Brimeto.Brasatec.Interfaces.StartupConfiguration;
@@ -16,12 +17,13 @@ using Brimeto.Brasatec.Interfaces.TotalStation.Corrections;
 using Brimeto.Brasatec.Interfaces.TotalStation.Observations;
 using Brimeto.Brasatec.Interfaces.TotalStation.TargetAiming;
 using Brimeto.Brasatec.Interfaces.TotalStation.Targets;
+using Brimeto.Brasatec.Interfaces.Vision;
 
 namespace AutolockCalibrationBridge
 {
    /// <summary>
    /// Sensor of the total station driver. Besides the common interfaces of <see cref="ProxySensor"/>
-   /// it builds the total station adapters; their interface identifiers come from
+   /// it builds the total station, vision and scanner adapters; their interface identifiers come from
    /// <see cref="DefaultInterfaceTypeMap"/>.
    /// </summary>
    public class TotalStationSensor : ProxySensor
@@ -46,30 +48,15 @@ namespace AutolockCalibrationBridge
             { typeof(IBrasatecCorrectionValues), proxy => new CorrectionValues2(this, proxy) },
             { typeof(IBrasatecCommunicationQualityBeta), proxy => new CommunicationQualityMonitor(this, proxy) },
             { typeof(IBrasatecTargetAimingBeta), proxy => new TargetAiming2(this, proxy) },
+            { typeof(IBrasatecVision), proxy => new BrasatecVision(this, proxy) },
+            { typeof(IBrasatecScanner), proxy => new BrasatecScanner(this, proxy) },
          };
       }
 
-      /// <summary>
-      /// Builds a total station adapter on first request and caches it like the common ones; every
-      /// other interface is left to <see cref="ProxySensor.GetInterface{T}"/>.
-      /// </summary>
       public override T GetInterface<T>()
       {
-         Func<IBrasatecInterfaceProxy, IBrasatecInterface> factory;
-         if (_interfaceDictionary.ContainsKey(typeof(T)) || !adapterFactories.TryGetValue(typeof(T), out factory))
-            return base.GetInterface<T>();
-
-         if (this.ConnectionState != ConnectionState.Connected)
-            throw new NotConnectedException();
-
-         // The interface object of the supported list names the driver identifier of T.
-         InterfaceType interfaceType = ListSupportedInterfaceTypes().OfType<InterfaceType<T>>().FirstOrDefault();
-         if (interfaceType == null)
-            return default(T);
-
-         IBrasatecInterface adapter = factory(this._sensorProxy.getInterface(DefaultInterfaceTypeMap.Instance.MapKeyToValue(interfaceType)));
-         this._interfaceDictionary.Add(typeof(T), adapter);
-         return (T)adapter;
+         T adapter;
+         return TryGetAdapter(adapterFactories, out adapter) ? adapter : base.GetInterface<T>();
       }
    }
 }

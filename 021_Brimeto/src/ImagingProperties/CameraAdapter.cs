@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using CameraInformationMappingTable = Brimeto.ContractsProxy.Bridge.MappingTable<
+using CameraInformationMappingTable = Brimeto.Brasatec.DriverCommon.MappingTable<
     Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.BrasatecVision.CameraInformationMap,
     Brimeto.Brasatec.Interfaces.Vision.Camera.CameraInformation,
     Brimeto.Brasatec.DriverProxy.Vision.Wrapper.CameraInformationProxy>;
@@ -13,8 +13,6 @@ using Brimeto.Brasatec.DriverProxy.Common.Bridge;
 using Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision;
 using Brimeto.Brasatec.DriverProxy.Vision.Wrapper;
 using Brimeto.Brasatec.Interfaces.Vision.Camera;
-using Brimeto.Brasatec.Interfaces.Vision.CaptureParameter.Implementation;
-using Brimeto.Brasatec.Interfaces.Vision.Property.Implementation;
 using System.Collections;
 
 namespace ImagingProperties
@@ -69,7 +67,7 @@ namespace ImagingProperties
                 Add(ImagingPropertyType.Lens, ImagingPropertyTypeProxy.IPT_Lens);
                 Add(ImagingPropertyType.CameraSpecs, ImagingPropertyTypeProxy.IPT_CameraSpecs);
                 Add(ImagingPropertyType.Orientation, ImagingPropertyTypeProxy.IPT_Orientation);
-                Add(ImagingPropertyType.RelativeToTelescope, ImagingPropertyTypeProxy.IPT_RelativeToTelescope);
+                Add(ImagingPropertyType.RelativeToTelescope, ImagingPropertyTypeProxy.IPT_CameraRelativeToTelescope);
                 Add(ImagingPropertyType.Intrinsic, ImagingPropertyTypeProxy.IPT_Intrinsic);
                 Add(ImagingPropertyType.Distortion, ImagingPropertyTypeProxy.IPT_Distortion);
             }
@@ -79,7 +77,7 @@ namespace ImagingProperties
         /// Provides a mapping for <see cref="GetFeature"/> and <see cref="HasFeature"/> 
         /// from <see cref="CameraFeatureType"/> to <see cref="CameraFeatureTypeProxy"/>
         /// </summary>
-        private sealed class CameraFeatureTypeMap : Brimeto.ContractsProxy.Bridge.MappingTable<CameraFeatureTypeMap, CameraFeatureType, CameraFeatureTypeProxy>
+        private sealed class CameraFeatureTypeMap : Brimeto.Brasatec.DriverCommon.MappingTable<CameraFeatureTypeMap, CameraFeatureType, CameraFeatureTypeProxy>
         {
             /// <summary>
             /// Fills the table.

@@ -2,7 +2,7 @@
 
 using System;
 using System.Collections.Generic;
-using Brimeto.ContractsProxy.Bridge;
+using Brimeto.Brasatec.DriverCommon;
 using Brimeto.Brasatec.DriverProxy.Common.Bridge;
 using Brimeto.Brasatec.DriverProxy.Vision.Wrapper;
 using Brimeto.Brasatec.Interfaces.Vision.CaptureParameter;

@@ -41,7 +41,7 @@ namespace ImagingProperties
 		/// </summary>
 		internal static ICapture WrapCapture(ICaptureProxy captureProxy)
 		{
-			if (captureProxy.getCaptureType() == CaptureTypeProxy.Capture_Image)
+			if (captureProxy.getCaptureType() == CaptureTypeProxy.CT_Image)
 			{
 				// The proxy is cloned so the wrapper holds its own capture rather than the
 				// instance the native call returned.

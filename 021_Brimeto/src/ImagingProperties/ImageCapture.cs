@@ -1,5 +1,5 @@
 using System;
-using Brimeto.ContractsProxy.Bridge;
+using Brimeto.Brasatec.DriverCommon;
 using Brimeto.Brasatec.DriverProxy.Common.Bridge;
 using Brimeto.Brasatec.DriverProxy.Vision.Wrapper;
 using Brimeto.Brasatec.Interfaces.Vision.Image;
@@ -238,7 +238,7 @@ namespace ImagingProperties
             {
                 // Only image captures are mapped, so any other native capture type has no managed
                 // value.
-                base.Add(CaptureType.Image, CaptureTypeProxy.CT_Image);
+                base.Add(CaptureType.ImageCapture, CaptureTypeProxy.CT_Image);
             }
         }
     }

@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
-using Brimeto.ContractsProxy.Bridge;
+using Brimeto.Brasatec.DriverCommon;
 using Brimeto.Brasatec.Interfaces.Vision.CaptureParameter;
 using Brimeto.Brasatec.Interfaces.Vision.Image;
-using Brimeto.Brasatec.Interfaces.Vision.Imager;
 
 using Brimeto.Brasatec.DriverProxy.Vision.Wrapper;
 using Brimeto.Brasatec.DriverProxy.Common.Bridge;
@@ -25,7 +24,7 @@ namespace ImagingProperties
 
         public CaptureParameterType Type
         {
-            get { return CaptureParameterType.VIDEO_RESOLUTION; }
+            get { return CaptureParameterType.VideoResolution; }
         }
 
         public IEnumerable<Resolution> ListSupportedResolutions()

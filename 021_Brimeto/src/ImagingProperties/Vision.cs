@@ -7,9 +7,8 @@ using Brimeto.Brasatec.Interfaces.Vision.CaptureParameter;
 using Brimeto.Brasatec.Interfaces.Vision;
 using Brimeto.Brasatec.Interfaces.Vision.Image;
 using Brimeto.Brasatec.DriverProxy.Common.Wrapper;
-using Brimeto.Brasatec.Interfaces.Vision.CaptureParameter.DeviceCharacteristic;
-using Brimeto.Brasatec.Interfaces.Vision.Property.Location;
-using Brimeto.Contracts.SpatialImaging;
+using Brimeto.Brasatec.DriverCommon;
+using LensType = Brimeto.Vce.Geometry.OpticLens.LensType;
 using Interfaces = Brimeto.Brasatec.Interfaces;
 using Common = Brimeto.Brasatec.DriverProxy.Common;
 
@@ -123,7 +122,7 @@ namespace ImagingProperties
         {
             // The contract property is built once here. Later reads do not query the proxy again;
             // they rely on UpdateFromProxy to refresh it.
-            cameraSpecsProperty = new CameraProperty(proxy.getContractProperty());
+            cameraSpecsProperty = new CameraProperty(IImagePropertyCameraSpecsProxy.getContractProperty(proxy));
         }
 
         #region IImagePropertyCameraSpecs Members
@@ -159,7 +158,7 @@ namespace ImagingProperties
         public CameraRelativeToTelescopeProperty(IImagePropertyExtrinsicCameraRelativeToTelescopeProxy proxy)
             : base(proxy)
         {
-            extrinsicProperty = new ExtrinsicCameraRelativeToTelescopeProperty(proxy.getContractProperty());
+            extrinsicProperty = new ExtrinsicCameraRelativeToTelescopeProperty(IImagePropertyExtrinsicCameraRelativeToTelescopeProxy.getContractProperty(proxy));
         }
 
         #region IImagePropertyExtrinsicCameraRelativeToTelescope Members
@@ -208,7 +207,7 @@ namespace ImagingProperties
         public TelescopeRelativeToInstrumentProperty(IImagePropertyExtrinsicTelescopeRelativeToInstrumentProxy proxy)
             : base(proxy)
         {
-            property = new ExtrinsicTelescopeRelativeToInstrumentProperty(proxy.getContractProperty());
+            property = new ExtrinsicTelescopeRelativeToInstrumentProperty(IImagePropertyExtrinsicTelescopeRelativeToInstrumentProxy.getContractProperty(proxy));
         }
 
         #region IImagePropertyExtrinsicTelescopeRelativeToInstrument Members
@@ -260,7 +259,7 @@ namespace ImagingProperties
         public IntrinsicProperty2(IImagePropertyIntrinsicProxy proxy)
             : base(proxy)
         {
-            intrinsicProperty = new IntrinsicProperty(proxy.getContractProperty());
+            intrinsicProperty = new IntrinsicProperty(IImagePropertyIntrinsicProxy.getContractProperty(proxy));
         }
 
         #region IImagePropertyIntrinsic Members
@@ -312,7 +311,7 @@ namespace ImagingProperties
         public IntrinsicDistortionProperty2(IImagePropertyIntrinsicDistortionProxy proxy)
             : base(proxy)
         {
-            property = new IntrinsicDistortionProperty(proxy.getContractProperty());
+            property = new IntrinsicDistortionProperty(IImagePropertyIntrinsicDistortionProxy.getContractProperty(proxy));
         }
 
         public LensType Lens
@@ -373,7 +372,7 @@ namespace ImagingProperties
         public IntrinsicImageProperty(IImagePropertyIntrinsicImageProxy proxy)
             : base(proxy)
         {
-            property = new ImageProperty(proxy.getContractProperty());
+            property = new ImageProperty(IImagePropertyIntrinsicImageProxy.getContractProperty(proxy));
         }
 
         #region IImagePropertyIntrinsicImage Members
@@ -444,11 +443,11 @@ namespace ImagingProperties
             /// </summary>
             protected override void Fill()
             {
-                Add(Interfaces.Vision.Image.WhiteBalanceType.WB_AUTOMATIC, WhiteBalanceTypeProxy.WBT_Automatic);
-                Add(Interfaces.Vision.Image.WhiteBalanceType.WB_DAYLIGHT, WhiteBalanceTypeProxy.WBT_Daylight);
-                Add(Interfaces.Vision.Image.WhiteBalanceType.WB_LIGHTBULB, WhiteBalanceTypeProxy.WBT_LightBulb);
-                Add(Interfaces.Vision.Image.WhiteBalanceType.WB_FLUROSCENT, WhiteBalanceTypeProxy.WBT_Fluroscent);
-                Add(Interfaces.Vision.Image.WhiteBalanceType.WB_NEON, WhiteBalanceTypeProxy.WBT_Neon);
+                Add(Interfaces.Vision.Image.WhiteBalanceType.Automatic, WhiteBalanceTypeProxy.WBT_Automatic);
+                Add(Interfaces.Vision.Image.WhiteBalanceType.Daylight, WhiteBalanceTypeProxy.WBT_Daylight);
+                Add(Interfaces.Vision.Image.WhiteBalanceType.LightBulb, WhiteBalanceTypeProxy.WBT_LightBulb);
+                Add(Interfaces.Vision.Image.WhiteBalanceType.Fluorescent, WhiteBalanceTypeProxy.WBT_Fluorescent);
+                Add(Interfaces.Vision.Image.WhiteBalanceType.Neon, WhiteBalanceTypeProxy.WBT_Neon);
             }
         }
 
@@ -495,8 +494,8 @@ namespace ImagingProperties
         {
             get
             {
-                // Always reports the image capture parameter type, whatever the proxy holds.
-                return CaptureParameterType.ImageCaptureParameter;
+                // Always reports the brightness type, whatever the proxy holds.
+                return CaptureParameterType.Brightness;
             }
         }
 
@@ -506,7 +505,7 @@ namespace ImagingProperties
         /// </summary>
         public int MinBrightness
         {
-            get { return ProxyObject.getCaptureParameterBrightness().getMinBrightness(); }
+            get { return ICaptureParameterProxy.getCaptureParameterBrightness(ProxyObject).getMinBrightness(); }
         }
 
         /// <summary>
@@ -515,20 +514,20 @@ namespace ImagingProperties
         /// </summary>
         public int MaxBrightness
         {
-            get { return ProxyObject.getCaptureParameterBrightness().getMaxBrightness(); }
+            get { return ICaptureParameterProxy.getCaptureParameterBrightness(ProxyObject).getMaxBrightness(); }
         }
 
         public int Brightness
         {
             get
             {
-                return ProxyObject.getCaptureParameterBrightness().getBrightness();
+                return ICaptureParameterProxy.getCaptureParameterBrightness(ProxyObject).getBrightness();
             }
             set
             {
                 // The value is passed to the driver unchanged, with no check against MinBrightness
                 // or MaxBrightness here. Callers should keep it within that range.
-                ProxyObject.getCaptureParameterBrightness().setBrightness(value);
+                ICaptureParameterProxy.getCaptureParameterBrightness(ProxyObject).setBrightness(value);
             }
         }
 

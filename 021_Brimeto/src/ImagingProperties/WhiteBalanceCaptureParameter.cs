@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
-using Brimeto.ContractsProxy.Bridge;
+using Brimeto.Brasatec.DriverCommon;
 using Brimeto.Brasatec.Interfaces.Vision.CaptureParameter;
 using Brimeto.Brasatec.Interfaces.Vision.Image;
-using Brimeto.Brasatec.Interfaces.Vision.Imager;
 using Brimeto.Brasatec.DriverProxy.Vision.Wrapper;
 using Brimeto.Brasatec.DriverProxy.Common.Bridge;
 
@@ -24,7 +23,7 @@ namespace ImagingProperties
 
         public CaptureParameterType Type
         {
-            get { return CaptureParameterType.WHITEBALANCE; }
+            get { return CaptureParameterType.WhiteBalance; }
         }
 
         public IEnumerable<WhiteBalanceType> ListSupportedWhiteBalanceTypes()

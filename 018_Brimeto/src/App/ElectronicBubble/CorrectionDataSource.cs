@@ -5,7 +5,6 @@ using Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Rtk;
 using Brimeto.Brasatec.DriverProxy.Common.Bridge;
 using Brimeto.Brasatec.DriverProxy.Gnss.Wrapper;
 using Brimeto.Brasatec.Interfaces.Gnss.Rtk;
-using Brimeto.Brasatec.Interfaces.Base.Device;
 using Brimeto.Brasatec.Interfaces.Gnss;
 
 namespace App.ElectronicBubble

@@ -167,9 +167,9 @@ namespace App.ElectronicBubble
         {
             protected override void Fill()
             {
-                Add(CorrectionUserType.eCOR_USER_TYPE_UNKNOWN, ICorrectionDataSourceBrimetoHubSettingsProxy.LocalCorrectionTypeProxy.LocalCorrectionType_Unknown);
-                Add(CorrectionUserType.eCOR_USER_TYPE_NTRIP, ICorrectionDataSourceBrimetoHubSettingsProxy.LocalCorrectionTypeProxy.LocalCorrectionType_NTRIP);
-                Add(CorrectionUserType.eCOR_USER_TYPE_DIRECTIP, ICorrectionDataSourceBrimetoHubSettingsProxy.LocalCorrectionTypeProxy.LocalCorrectionType_DirectIP);
+                Add(CorrectionUserType.InActive, ICorrectionDataSourceBrimetoHubSettingsProxy.LocalCorrectionTypeProxy.LocalCorrectionType_Unknown);
+                Add(CorrectionUserType.NTRIP, ICorrectionDataSourceBrimetoHubSettingsProxy.LocalCorrectionTypeProxy.LocalCorrectionType_NTRIP);
+                Add(CorrectionUserType.DirectIP, ICorrectionDataSourceBrimetoHubSettingsProxy.LocalCorrectionTypeProxy.LocalCorrectionType_DirectIP);
             }
         }
     }

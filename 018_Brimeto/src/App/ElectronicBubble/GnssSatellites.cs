@@ -25,14 +25,14 @@ namespace App.ElectronicBubble
         {
             protected override void Fill()
             {
-                Add(SatelliteMaskParameterType.GPS, SatelliteMaskParameterTypeProxy.TrackGPS);
-                Add(SatelliteMaskParameterType.Galileo, SatelliteMaskParameterTypeProxy.TrackGalileo);
-                Add(SatelliteMaskParameterType.BeiDou, SatelliteMaskParameterTypeProxy.TrackBeiDou);
-                Add(SatelliteMaskParameterType.QZSS, SatelliteMaskParameterTypeProxy.TrackQZSS);
-                Add(SatelliteMaskParameterType.L2C, SatelliteMaskParameterTypeProxy.TrackL2C);
-                Add(SatelliteMaskParameterType.L5, SatelliteMaskParameterTypeProxy.TrackL5);
-                Add(SatelliteMaskParameterType.MinElevation, SatelliteMaskParameterTypeProxy.MinElevation);
-                Add(SatelliteMaskParameterType.GLONASS, SatelliteMaskParameterTypeProxy.TrackGLONASS);
+                Add(SatelliteMaskParameterType.TrackGps, SatelliteMaskParameterTypeProxy.TrackGPS);
+                Add(SatelliteMaskParameterType.TrackGalileo, SatelliteMaskParameterTypeProxy.TrackGalileo);
+                Add(SatelliteMaskParameterType.TrackBeiDou, SatelliteMaskParameterTypeProxy.TrackBeiDou);
+                Add(SatelliteMaskParameterType.TrackQzss, SatelliteMaskParameterTypeProxy.TrackQZSS);
+                Add(SatelliteMaskParameterType.TrackL2C, SatelliteMaskParameterTypeProxy.TrackL2C);
+                Add(SatelliteMaskParameterType.TrackL5, SatelliteMaskParameterTypeProxy.TrackL5);
+                Add(SatelliteMaskParameterType.MinimumElevation, SatelliteMaskParameterTypeProxy.MinElevation);
+                Add(SatelliteMaskParameterType.TrackGlonass, SatelliteMaskParameterTypeProxy.TrackGLONASS);
             }
         }
 

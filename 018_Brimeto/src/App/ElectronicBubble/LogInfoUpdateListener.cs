@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using Brimeto.Brasatec.DriverCommon;
 using Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Antenna;
 using Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.DataLog;
-using Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Receiver;
-using Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.ReceiverFiles;
 using Brimeto.Brasatec.DriverProxy.Common.Bridge;
 using Brimeto.Brasatec.DriverProxy.Gnss.Wrapper;
 using Brimeto.Brasatec.Interfaces.Gnss.Antenna;
@@ -50,18 +48,18 @@ namespace App.ElectronicBubble
                 {
                     case LoggingInfoTypeProxy.LogInfo_LogFileInfo:
                         logInfo = new LogFileInfo(
-                            new ReceiverFileDetails(logInfoProxy.getLogFileInfo().getReceiverFileInfo()));
+                            new ReceiverFileDetails(ILogInfoProxy.getLogFileInfo(logInfoProxy).getReceiverFileInfo()));
                         break;
                     case LoggingInfoTypeProxy.LogInfo_AvailableMemory:
                         logInfo =
                             new AvailableMemory(
-                                logInfoProxy.getAvailableMemory()
+                                (ulong)ILogInfoProxy.getAvailableMemory(logInfoProxy)
                                     .getBytes());
                         break;
                     case LoggingInfoTypeProxy.LogInfo_LoggingTime:
                         logInfo =
                             new LogTime(
-                                logInfoProxy.getLogTime()
+                                ILogInfoProxy.getLogTime(logInfoProxy)
                                     .getTime());
                         break;
                     // The native start time is whole seconds since 1970-01-01; for example 86400
@@ -70,11 +68,11 @@ namespace App.ElectronicBubble
                         logInfo =
                             new LogStartTime(
                                 new DateTime(1970, 1, 1).AddSeconds(
-                                    logInfoProxy.getLogStartTime()
+                                    ILogInfoProxy.getLogStartTime(logInfoProxy)
                                         .getStartTime()));
                         break;
                     case LoggingInfoTypeProxy.LogInfo_LoggingTimeFastStatic:
-                        var logTimeFastStaticProxy = logInfoProxy.getLogTimeFastStatic();
+                        var logTimeFastStaticProxy = ILogInfoProxy.getLogTimeFastStatic(logInfoProxy);
                         // Fast static logging reports one time each for 4, 5 and 6 tracked
                         // satellites, passed on in that order.
                         logInfo = new LogTimeFastStatic(logTimeFastStaticProxy.getTime4SV(), logTimeFastStaticProxy.getTime5SV(), logTimeFastStaticProxy.getTime6SV());
@@ -82,59 +80,59 @@ namespace App.ElectronicBubble
                     case LoggingInfoTypeProxy.LogInfo_LogState:
                         // Maps the native state back to the managed enum through
                         // LogActivityStateMap; only Active and Inactive are listed there.
-                        logInfo = new LogState(LogActivityStateMap.Map.MapValueToKey(logInfoProxy.getLogState().getLogActivityState()));
+                        logInfo = new LogState(LogActivityStateMap.Map.MapValueToKey(ILogInfoProxy.getLogState(logInfoProxy).getLogActivityState()));
                         break;
                     case LoggingInfoTypeProxy.LogInfo_LogTimeToGo:
                         logInfo =
                             new LogTimeToGo(
-                                logInfoProxy.getLogTimeToGo()
+                                ILogInfoProxy.getLogTimeToGo(logInfoProxy)
                                     .getTime());
                         break;
                     case LoggingInfoTypeProxy.LogInfo_SessionState:
                         logInfo =
                             new LogSessionState(
                                 SessionStateMap.Map.MapValueToKey(
-                                    logInfoProxy.getLogSessionState()
+                                    ILogInfoProxy.getLogSessionState(logInfoProxy)
                                         .getSessionState()));
                         break;
                     case LoggingInfoTypeProxy.LogInfo_SurveyMode:
                         logInfo =
                             new LogSurveyMode(
                                 SurveyModeMap.Map.MapValueToKey(
-                                    logInfoProxy.getLogSurveyMode()
+                                    ILogInfoProxy.getLogSurveyMode(logInfoProxy)
                                         .getSurveyMode()));
                         break;
                     case LoggingInfoTypeProxy.LogInfo_SurveyMotionState:
                         logInfo =
                             new LogSurveyMotionState(
                                 SurveyLogSensor.MotionStateMap.Map.MapValueToKey(
-                                    logInfoProxy.getLogSurveyMotionState()
+                                    ILogInfoProxy.getLogSurveyMotionState(logInfoProxy)
                                         .getSurveyMotionState()));
                         break;
                     case LoggingInfoTypeProxy.LogInfo_SurveyType:
                         logInfo =
                             new LogSurveyType(
                                 SurveyTypeMap.Map.MapValueToKey(
-                                    logInfoProxy.getLogSurveyType()
+                                    ILogInfoProxy.getLogSurveyType(logInfoProxy)
                                         .getSurveyType()));
                         break;
                     case LoggingInfoTypeProxy.LogInfo_AntennaHeight:
                     {
-                        var proxy = logInfoProxy.getLogAntennaHeight().getHeightConfiguration();
+                        var proxy = ILogInfoProxy.getLogAntennaHeight(logInfoProxy).getHeightConfiguration();
                         logInfo = new LogAntennaHeight(
                             new AntennaHeightConfiguration(proxy.getAntennaHeight(),
                                 AntennaHeightParameterBridge.MeasurementMethodMap.Map.MapValueToKey(proxy.getMeasurementMethod())));
                         break;
                     }
                     case LoggingInfoTypeProxy.LogInfo_PointName:
-                        logInfo = new LogPointName(logInfoProxy.getLogPointName().getName());
+                        logInfo = new LogPointName(ILogInfoProxy.getLogPointName(logInfoProxy).getName());
                         break;
                     case LoggingInfoTypeProxy.LogInfo_SessionName:
-                        logInfo = new LogSessionName(logInfoProxy.getLogSessionName().getName());
+                        logInfo = new LogSessionName(ILogInfoProxy.getLogSessionName(logInfoProxy).getName());
                         break;
                     case LoggingInfoTypeProxy.LogInfo_Antenna:
                     {
-                        var proxy = logInfoProxy.getLogAntenna().getAntenna();
+                        var proxy = ILogInfoProxy.getLogAntenna(logInfoProxy).getAntenna();
                         // An antenna type other than Internal or External leaves this null, so the
                         // LogAntenna entry then carries a null antenna.
                         antenna = null;
@@ -151,13 +149,13 @@ namespace App.ElectronicBubble
                         break;
                     }
                     case LoggingInfoTypeProxy.LogInfo_EpochInterval:
-                        logInfo = new LogInterval(logInfoProxy.getLogInterval().getInterval());
+                        logInfo = new LogInterval(ILogInfoProxy.getLogInterval(logInfoProxy).getInterval());
                         break;
                     case LoggingInfoTypeProxy.LogInfo_StaticEpochs:
-                        logInfo = new LogStaticEpochs(logInfoProxy.getLogStaticEpochs().getEpochs());
+                        logInfo = new LogStaticEpochs(ILogInfoProxy.getLogStaticEpochs(logInfoProxy).getEpochs());
                         break;
                     case LoggingInfoTypeProxy.LogInfo_ElevationMask: 
-                        logInfo = new LogElevationMask(logInfoProxy.getLogElevationMask().getElevationMask());
+                        logInfo = new LogElevationMask(ILogInfoProxy.getLogElevationMask(logInfoProxy).getElevationMask());
                         break;
                 }
                 logInfoList.Add(logInfo);

@@ -7,7 +7,6 @@ using Brimeto.Brasatec.DriverProxy.Gnss.Bridge;
 using Brimeto.Brasatec.DriverProxy.Gnss.Wrapper;
 using Brimeto.Brasatec.Interfaces;
 using Brimeto.Brasatec.Interfaces.Gnss.Positioning;
-using Brimeto.Brasatec.Interfaces.Gnss.RawData;
 using Connection = Brimeto.Brasatec.Connection;
 
 namespace App.ElectronicBubble

@@ -57,6 +57,25 @@ namespace App.ElectronicBubble
             }
         }
 
+        /// <summary>
+        /// Follows the native streaming state from construction on, so CurrentStreamingState is
+        /// kept up to date.
+        /// </summary>
+        /// <exception cref="NotConnectedException">If the sensor is not connected.</exception>
+        public PositioningDriver(ProxyGnssSensor loggingProxySensor, Brimeto.Brasatec.DriverProxy.Common.Wrapper.IBrasatecInterfaceProxy brasatecInterfaceProxy)
+            : base(loggingProxySensor)
+        {
+            _loggingProxySensor = loggingProxySensor;
+            if (_loggingProxySensor.ConnectionState != Connection.ConnectionState.Connected)
+            {
+                throw new NotConnectedException();
+            }
+            _positioningProxy = IBrasatecPositioningProxy.getBrasatecPositioning(brasatecInterfaceProxy);
+            _newObservationsBridges = new ListenerBridgeContainer<PositioningObservationEventArgs, PositionObservationListener>(loggingProxySensor, _positioningProxy.addPositionListener, _positioningProxy.removePositionListener);
+            _streamingStateChangedBridge = new ListenerBridgeContainer<StreamingStateChangedEventArgs, StreamingStateListener>(loggingProxySensor, _positioningProxy.addStreamingStateChangedListener, _positioningProxy.removeStreamingStateChangedListener);
+            StreamingStateChanged += OnStreamingStateChanged;
+        }
+
         public override event EventHandler<PositioningObservationEventArgs> NewPositioningObservations { add { _newObservationsBridges.Add(value); } remove { _newObservationsBridges.Remove(value); } }
         public sealed override event EventHandler<StreamingStateChangedEventArgs> StreamingStateChanged { add { _streamingStateChangedBridge.Add(value); } remove { _streamingStateChangedBridge.Remove(value); } }
 
@@ -136,7 +155,7 @@ namespace App.ElectronicBubble
 
                     if(proxyObjectHolder != null)
                     {
-                        this._actualSettingsProxy.Add(proxyObjectHolder.ProxyObject);
+                        this._actualSettingsProxy.add(proxyObjectHolder.ProxyObject);
 
                         continue;
                     }

@@ -32,9 +32,9 @@ namespace App.ElectronicBubble
 				Add(Brimeto.Brasatec.Interfaces.Gnss.Satellites.SatelliteType.GPS, SatelliteTypeProxy.GPS);
 				Add(Brimeto.Brasatec.Interfaces.Gnss.Satellites.SatelliteType.SBAS, SatelliteTypeProxy.SBAS);
 				Add(Brimeto.Brasatec.Interfaces.Gnss.Satellites.SatelliteType.GLONASS, SatelliteTypeProxy.GLONASS);
-				Add(Brimeto.Brasatec.Interfaces.Gnss.Satellites.SatelliteType.OMNISTAR, SatelliteTypeProxy.OMNISTAR);
-				Add(Brimeto.Brasatec.Interfaces.Gnss.Satellites.SatelliteType.GALILEO, SatelliteTypeProxy.GALILEO);
-				Add(Brimeto.Brasatec.Interfaces.Gnss.Satellites.SatelliteType.BEIDOU, SatelliteTypeProxy.BEIDOU);
+				Add(Brimeto.Brasatec.Interfaces.Gnss.Satellites.SatelliteType.OmniSTAR, SatelliteTypeProxy.OMNISTAR);
+				Add(Brimeto.Brasatec.Interfaces.Gnss.Satellites.SatelliteType.Galileo, SatelliteTypeProxy.GALILEO);
+				Add(Brimeto.Brasatec.Interfaces.Gnss.Satellites.SatelliteType.BeiDou, SatelliteTypeProxy.BEIDOU);
 				Add(Brimeto.Brasatec.Interfaces.Gnss.Satellites.SatelliteType.QZSS, SatelliteTypeProxy.QZSS);
 			}
 		}

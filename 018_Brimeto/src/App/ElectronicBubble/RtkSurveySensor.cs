@@ -203,6 +203,17 @@ correctionDataReceivedListeners = new ListenerBridgeContainer<CorrectionDataRece
   }
 
   /// <summary>
+  /// Settings must be given; the parts are checked where StartSurvey converts them.
+  /// </summary>
+  void CheckSettings(SurveySettings settings)
+  {
+   if (settings == null)
+   {
+    throw new ArgumentNullException("settings");
+   }
+  }
+
+  /// <summary>
   /// A null holder is skipped. This covers settings parts that the as-cast at the call site could
   /// not convert.
   /// </summary>
@@ -341,13 +352,13 @@ correctionDataReceivedListeners = new ListenerBridgeContainer<CorrectionDataRece
      return new RtxViaSatelliteCorrectionSource(proxy);
     case CorrectionDataSourceType.RadioBase:
      return new RtxViaIpCorrectionSource(proxySensor, proxy);
-    case CorrectionDataSourceType.DirectIP:
+    case CorrectionDataSourceType.DirectIPClient:
      return new NtripVrsCorrectionDataSource(proxySensor, proxy);
     case CorrectionDataSourceType.DirectIPBase:
      return new DirectIpBaseCorrectionDataSource(proxy);
-    case CorrectionDataSourceType.RTXViaIP:
+    case CorrectionDataSourceType.RtxViaIp:
      return new DirectIpCorrectionSource(proxySensor, proxy);
-    case CorrectionDataSourceType.RTXViaSatellite:
+    case CorrectionDataSourceType.RtxViaSatellite:
      return new RtxSatelliteCorrectionDataSource(proxy);
     case CorrectionDataSourceType.SBAS:
      return new CorrectionDataSourceAdapter(proxySensor, proxy);
@@ -620,13 +631,13 @@ correctionDataReceivedListeners = new ListenerBridgeContainer<CorrectionDataRece
 
     Add(CorrectionDataSourceType.RadioBase, CorrectionDataSourceTypeProxy.CorrectionDataSourceType_RadioBase);
 
-    Add(CorrectionDataSourceType.DirectIP, CorrectionDataSourceTypeProxy.CorrectionDataSourceType_DirectIP);
+    Add(CorrectionDataSourceType.DirectIPClient, CorrectionDataSourceTypeProxy.CorrectionDataSourceType_DirectIP);
 
     Add(CorrectionDataSourceType.DirectIPBase, CorrectionDataSourceTypeProxy.CorrectionDataSourceType_DirectIPBase);
 
-    Add(CorrectionDataSourceType.RTXViaSatellite, CorrectionDataSourceTypeProxy.CorrectionDataSourceType_RTXViaSatellite);
+    Add(CorrectionDataSourceType.RtxViaSatellite, CorrectionDataSourceTypeProxy.CorrectionDataSourceType_RTXViaSatellite);
 
-    Add(CorrectionDataSourceType.RTXViaIP, CorrectionDataSourceTypeProxy.CorrectionDataSourceType_RTXViaIP);
+    Add(CorrectionDataSourceType.RtxViaIp, CorrectionDataSourceTypeProxy.CorrectionDataSourceType_RTXViaIP);
 
     Add(CorrectionDataSourceType.SBAS, CorrectionDataSourceTypeProxy.CorrectionDataSourceType_SBAS);
    }

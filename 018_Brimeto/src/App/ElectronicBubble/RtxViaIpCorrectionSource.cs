@@ -36,13 +36,13 @@ namespace App.ElectronicBubble
         {
             /// <summary>
             /// Mapping between managed and native data streams; RTXNA on the native side shows up
-            /// as Other here.
+            /// as ManualRegional here.
             /// </summary>
             protected override void Fill()
             {
-                Add(RTXDataStream.RTXAUTO, RTXDataStreamProxy.RTXDataStream_RTXAUTO);
-                Add(RTXDataStream.RTXIP, RTXDataStreamProxy.RTXDataStream_RTXIP);
-                Add(RTXDataStream.Other, RTXDataStreamProxy.RTXDataStream_RTXNA);
+                Add(RTXDataStream.AutoRegional, RTXDataStreamProxy.RTXDataStream_RTXAUTO);
+                Add(RTXDataStream.Global, RTXDataStreamProxy.RTXDataStream_RTXIP);
+                Add(RTXDataStream.ManualRegional, RTXDataStreamProxy.RTXDataStream_RTXNA);
             }
         }
 
@@ -124,7 +124,7 @@ namespace App.ElectronicBubble
         public CorrectionDataSourceType Type
         {
             // Fixed type, used to tell this source apart from the other correction sources.
-            get { return CorrectionDataSourceType.RTXViaIp; }
+            get { return CorrectionDataSourceType.RtxViaIp; }
         }
 
         /// <summary>

@@ -15,7 +15,7 @@ namespace App.ElectronicBubble
         /// </summary>
         public CorrectionDataSourceType Type
         {
-            get { return CorrectionDataSourceType.RTXViaSatellite; }
+            get { return CorrectionDataSourceType.RtxViaSatellite; }
         }
 
         public RtxViaSatelliteCorrectionSource(ICorrectionDataSourceProxy proxyObject)

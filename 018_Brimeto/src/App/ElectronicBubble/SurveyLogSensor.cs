@@ -9,7 +9,7 @@ using Brimeto.Brasatec.DriverProxy.Common.Wrapper;
 using Brimeto.Brasatec.DriverProxy.Gnss.Bridge;
 using Brimeto.Brasatec.DriverProxy.Gnss.Wrapper;
 using Brimeto.Brasatec.Interfaces.Gnss.DataLog;
-using ILogDiagnosticParameter = Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.DataLog.ILogDiagnosticParameter;
+using ILogDiagnosticParameter = Brimeto.Brasatec.Interfaces.Gnss.DataLog.ILogDiagnosticParameter;
 using LogSettings = Brimeto.Brasatec.Interfaces.Gnss.DataLog.LogSettings;
 
 namespace App.ElectronicBubble

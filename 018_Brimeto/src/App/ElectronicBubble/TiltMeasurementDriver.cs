@@ -40,6 +40,25 @@ namespace App.ElectronicBubble
             }
         }
 
+        /// <summary>
+        /// Follows the native streaming state from construction on, so CurrentStreamingState is
+        /// kept up to date.
+        /// </summary>
+        /// <exception cref="NotConnectedException">If the sensor is not connected.</exception>
+        public TiltMeasurementDriver(ProxyGnssSensor loggingProxySensor, Brimeto.Brasatec.DriverProxy.Common.Wrapper.IBrasatecInterfaceProxy brasatecInterfaceProxy)
+            : base(loggingProxySensor)
+        {
+            _loggingProxySensor = loggingProxySensor;
+            if (_loggingProxySensor.ConnectionState != Connection.ConnectionState.Connected)
+            {
+                throw new NotConnectedException();
+            }
+            _tiltedMeasurementProxy = IBrasatecTiltedMeasurementProxy.getBrasatecTiltedMeasurement(brasatecInterfaceProxy);
+            _newObservationsBridges = new ListenerBridgeContainer<PositioningObservationEventArgs, PositionObservationListener>(loggingProxySensor, _tiltedMeasurementProxy.addPositionListener, _tiltedMeasurementProxy.removePositionListener);
+            _streamingStateChangedBridge = new ListenerBridgeContainer<StreamingStateChangedEventArgs, StreamingStateListener>(loggingProxySensor, _tiltedMeasurementProxy.addStreamingStateChangedListener, _tiltedMeasurementProxy.removeStreamingStateChangedListener);
+            StreamingStateChanged += OnStreamingStateChanged;
+        }
+
         public override event EventHandler<PositioningObservationEventArgs> NewPositioningObservations { add { _newObservationsBridges.Add(value); } remove { _newObservationsBridges.Remove(value); } }
         public sealed override event EventHandler<StreamingStateChangedEventArgs> StreamingStateChanged { add { _streamingStateChangedBridge.Add(value); } remove { _streamingStateChangedBridge.Remove(value); } }
 

@@ -29,7 +29,7 @@ namespace App.Scanning
             protected override void Fill()
             {
                 this.Add(Brimeto.Brasatec.Interfaces.Scanner.PresetType.Coarse, PresetTypeProxy.PresetType_Coarse);
-                this.Add(Brimeto.Brasatec.Interfaces.Scanner.PresetType.Normal, PresetTypeProxy.PresetType_Normal);
+                this.Add(Brimeto.Brasatec.Interfaces.Scanner.PresetType.Normal, PresetTypeProxy.PresetType_Standard);
                 this.Add(Brimeto.Brasatec.Interfaces.Scanner.PresetType.Fine, PresetTypeProxy.PresetType_Fine);
                 this.Add(Brimeto.Brasatec.Interfaces.Scanner.PresetType.SuperFine, PresetTypeProxy.PresetType_SuperFine);
             }
@@ -75,7 +75,7 @@ namespace App.Scanning
         {
             get
             {
-                return ResolutionType.TypePreset;
+                return ResolutionType.AngularPreset;
             }
         }
 

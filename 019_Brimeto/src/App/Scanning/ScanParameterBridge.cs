@@ -260,9 +260,9 @@ namespace App.Scanning
 		{
 			protected override void Fill()
 			{
-				Add(PointFormatType.PointFormat_CartesianCoordinates, PointFormatTypeProxy.PointFormat_CartesianCoordinates);
-				Add(PointFormatType.PointFormat_CartesianCoordinatesAndLuminance, PointFormatTypeProxy.PointFormat_CartesianCoordinatesAndLuminance);
-				Add(PointFormatType.PointFormat_CartesianCoordinatesLuminanceRGB, PointFormatTypeProxy.PointFormat_CartesianCoordinatesLuminanceRGB);
+				Add(PointFormatType.Cartesian3DPoint, PointFormatTypeProxy.PointFormat_CartesianCoordinates);
+				Add(PointFormatType.Cartesian3DPointAndLuminance, PointFormatTypeProxy.PointFormat_CartesianCoordinatesAndLuminance);
+				Add(PointFormatType.Cartesian3DPointLuminanceRgb, PointFormatTypeProxy.PointFormat_CartesianCoordinatesLuminanceRGB);
 			}
 		}
 
@@ -271,12 +271,12 @@ namespace App.Scanning
 		{
 			protected override void Fill()
 			{
-				Add(ResolutionType.ResolutionType_Angular, ResolutionTypeProxy.ResolutionType_Angular);
-				Add(ResolutionType.ResolutionType_Spatial, ResolutionTypeProxy.ResolutionType_Spatial);
-				Add(ResolutionType.ResolutionType_PresetAngles, ResolutionTypeProxy.ResolutionType_PresetAngles);
-				Add(ResolutionType.ResolutionType_PresetSpatials, ResolutionTypeProxy.ResolutionType_PresetSpatials);
-				Add(ResolutionType.ResolutionType_Speed, ResolutionTypeProxy.ResolutionType_Speed);
-				Add(ResolutionType.ResolutionType_TimeBased, ResolutionTypeProxy.ResolutionType_TimeBased);
+				Add(ResolutionType.Angular, ResolutionTypeProxy.ResolutionType_Angular);
+				Add(ResolutionType.Spatial, ResolutionTypeProxy.ResolutionType_Spatial);
+				Add(ResolutionType.AngularPreset, ResolutionTypeProxy.ResolutionType_PresetAngles);
+				Add(ResolutionType.SpatialPreset, ResolutionTypeProxy.ResolutionType_PresetSpatials);
+				Add(ResolutionType.SpeedBased, ResolutionTypeProxy.ResolutionType_Speed);
+				Add(ResolutionType.TimeBased, ResolutionTypeProxy.ResolutionType_TimeBased);
 			}
 		}
 	}

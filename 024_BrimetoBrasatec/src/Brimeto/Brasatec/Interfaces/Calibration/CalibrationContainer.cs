@@ -47,6 +47,16 @@ namespace Brimeto.Brasatec.Interfaces.Calibration
         public abstract ICalibrationParameter CreateParameter(CalibrationParameterType type);
 
         /// <summary>
+        /// Tells whether the calibration takes parameters of the given type.
+        /// </summary>
+        /// <param name="type">The parameter type.</param>
+        /// <returns>True when <see cref="ListSupportedParameterTypes"/> lists the type.</returns>
+        public bool IsSupported(CalibrationParameterType type)
+        {
+            return System.Linq.Enumerable.Contains(ListSupportedParameterTypes(), type);
+        }
+
+        /// <summary>
         /// Lists the types of the requirements of the calibration.
         /// </summary>
         /// <returns>The supported requirement types.</returns>

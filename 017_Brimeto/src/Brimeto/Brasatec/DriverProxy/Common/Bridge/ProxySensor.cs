@@ -310,6 +310,33 @@ namespace Brimeto.Brasatec.DriverProxy.Common.Bridge
 			return (T)(object)this._interfaceDictionary[typeof(T)];
         }
 
+        /// <summary>
+        /// For a sensor that builds more adapters than the common ones: an interface with a factory
+        /// gets its adapter built on first request and cached like the common ones. Returns false,
+        /// leaving the request to <see cref="GetInterface{T}()"/>, for a cached or any other
+        /// interface.
+        /// </summary>
+        protected bool TryGetAdapter<T>(IDictionary<Type, Func<IBrasatecInterfaceProxy, IBrasatecInterface>> adapterFactories, out T adapter) where T : class, IBrasatecInterface
+        {
+            adapter = default(T);
+            Func<IBrasatecInterfaceProxy, IBrasatecInterface> factory;
+            if (this._interfaceDictionary.ContainsKey(typeof(T)) || !adapterFactories.TryGetValue(typeof(T), out factory))
+                return false;
+
+            if (this.ConnectionState != ConnectionState.Connected)
+                throw new NotConnectedException();
+
+            // The interface object of the supported list names the driver identifier of T; an
+            // unsupported interface gives null.
+            InterfaceType interfaceType = this.ListSupportedInterfaceTypes().OfType<InterfaceType<T>>().FirstOrDefault();
+            if (interfaceType == null)
+                return true;
+
+            adapter = (T)factory(this._sensorProxy.getInterface(this.interfaceTypeMap.MapKeyToValue(interfaceType)));
+            this._interfaceDictionary.Add(typeof(T), adapter);
+            return true;
+        }
+
         public override IEnumerable<InterfaceType> ListSupportedInterfaceTypes()
         {
             if (this.ConnectionState != ConnectionState.CST_CONNECTED)

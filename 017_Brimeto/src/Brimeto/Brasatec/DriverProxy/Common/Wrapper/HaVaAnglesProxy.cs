@@ -36,6 +36,22 @@ public class HaVaAnglesProxy : IDisposable {
     }
   }
 
+  public HaVaAnglesProxy(double horizontalAngle, double verticalAngle) : this(TorvaDorCommonPINVOKE.new_HaVaAnglesProxy(horizontalAngle, verticalAngle), true) {
+    if (TorvaDorCommonPINVOKE.SWIGPendingException.Pending) throw TorvaDorCommonPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public double getHorizontalAngle() {
+    double ret = TorvaDorCommonPINVOKE.HaVaAnglesProxy_getHorizontalAngle(swigCPtr);
+    if (TorvaDorCommonPINVOKE.SWIGPendingException.Pending) throw TorvaDorCommonPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public double getVerticalAngle() {
+    double ret = TorvaDorCommonPINVOKE.HaVaAnglesProxy_getVerticalAngle(swigCPtr);
+    if (TorvaDorCommonPINVOKE.SWIGPendingException.Pending) throw TorvaDorCommonPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
 }
 
 }

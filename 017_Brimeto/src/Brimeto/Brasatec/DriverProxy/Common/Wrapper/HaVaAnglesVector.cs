@@ -120,6 +120,15 @@ public class HaVaAnglesVector : global::System.Collections.Generic.IEnumerable<H
     return ret;
   }
 
+  public HaVaAnglesVector() : this(TorvaDorCommonPINVOKE.new_HaVaAnglesVector(), true) {
+    if (TorvaDorCommonPINVOKE.SWIGPendingException.Pending) throw TorvaDorCommonPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public void Add(HaVaAnglesProxy x) {
+    TorvaDorCommonPINVOKE.HaVaAnglesVector_Add(swigCPtr, HaVaAnglesProxy.getCPtr(x));
+    if (TorvaDorCommonPINVOKE.SWIGPendingException.Pending) throw TorvaDorCommonPINVOKE.SWIGPendingException.Retrieve();
+  }
+
 }
 
 }

@@ -36,6 +36,12 @@ public class StreamingStateChangedEventProxy : IDisposable {
     }
   }
 
+  public StreamingStateProxy getStreamingState() {
+    StreamingStateProxy ret = (StreamingStateProxy)TorvaDorCommonPINVOKE.StreamingStateChangedEventProxy_getStreamingState(swigCPtr);
+    if (TorvaDorCommonPINVOKE.SWIGPendingException.Pending) throw TorvaDorCommonPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
 }
 
 }

@@ -1,9 +1,13 @@
 namespace Brimeto.Brasatec.DriverProxy.Common.Wrapper
 {
     /// <summary>
-    /// States of a data stream.
+    /// States of a data stream; the names are those of StreamingState, which StreamingStateMap pairs by name.
     /// </summary>
     public enum StreamingStateProxy
     {
+        Stopped,
+        Starting,
+        Streaming,
+        Stopping,
     }
 }

@@ -1795,6 +1795,35 @@ public class TorvaDorCommonPINVOKE {
 
   [DllImport(LibraryName, EntryPoint="CSharp_SubscriptionTypeVector_size")]
   public static extern uint SubscriptionTypeVector_size(HandleRef jarg1);
+  [DllImport(LibraryName, EntryPoint="CSharp_delete_TimeEstimateProxy")]
+  public static extern void delete_TimeEstimateProxy(HandleRef jarg1);
+
+  [DllImport(LibraryName, EntryPoint="CSharp_HaVaAnglesProxy_getHorizontalAngle")]
+  public static extern double HaVaAnglesProxy_getHorizontalAngle(HandleRef jarg1);
+
+  [DllImport(LibraryName, EntryPoint="CSharp_HaVaAnglesProxy_getVerticalAngle")]
+  public static extern double HaVaAnglesProxy_getVerticalAngle(HandleRef jarg1);
+
+  [DllImport(LibraryName, EntryPoint="CSharp_HaVaAnglesVector_Add")]
+  public static extern void HaVaAnglesVector_Add(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport(LibraryName, EntryPoint="CSharp_new_HaVaAnglesProxy")]
+  public static extern IntPtr new_HaVaAnglesProxy(double jarg1, double jarg2);
+
+  [DllImport(LibraryName, EntryPoint="CSharp_new_HaVaAnglesVector")]
+  public static extern IntPtr new_HaVaAnglesVector();
+
+  [DllImport(LibraryName, EntryPoint="CSharp_StreamingStateChangedEventProxy_getStreamingState")]
+  public static extern int StreamingStateChangedEventProxy_getStreamingState(HandleRef jarg1);
+
+  [DllImport(LibraryName, EntryPoint="CSharp_TimeEstimateProxy_getPredictedDuration")]
+  public static extern double TimeEstimateProxy_getPredictedDuration(HandleRef jarg1);
+
+  [DllImport(LibraryName, EntryPoint="CSharp_TimeEstimateProxy_getTimeElapsed")]
+  public static extern double TimeEstimateProxy_getTimeElapsed(HandleRef jarg1);
+
+  [DllImport(LibraryName, EntryPoint="CSharp_TimeEstimateProxy_getTimeRemaining")]
+  public static extern double TimeEstimateProxy_getTimeRemaining(HandleRef jarg1);
 }
 
 }

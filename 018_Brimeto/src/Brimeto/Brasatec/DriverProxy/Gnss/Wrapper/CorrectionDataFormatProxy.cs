@@ -20,6 +20,7 @@ namespace Brimeto.Brasatec.DriverProxy.Gnss.Wrapper
     CorrectionDataFormat_ATOM_STANDARD = 11,
     CorrectionDataFormat_ATOM_COMPACT = 12,
     CorrectionDataFormat_ATOM_SCOMPACT = 13,
-    CorrectionDataFormat_CMRXVRS = 14
+    CorrectionDataFormat_CMRXVRS = 14,
+    CorrectionDataFormat_Unknown = 15
   }
 }

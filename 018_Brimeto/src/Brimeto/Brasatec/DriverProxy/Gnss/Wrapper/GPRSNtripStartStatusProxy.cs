@@ -20,6 +20,7 @@ namespace Brimeto.Brasatec.DriverProxy.Gnss.Wrapper
     GPRSNTRIP_StartRTXViaIP = 12,
     GPRSNTRIP_RTXViaIPRunning = 13,
     GPRSNTRIP_StartRTXViaSatellite = 14,
-    GPRSNTRIP_RTXViaSatelliteRunning = 15
+    GPRSNTRIP_RTXViaSatelliteRunning = 15,
+    GPRSNTRIP_End = 16
   }
 }

@@ -84,7 +84,8 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Wrapper
 		CPT_VideoStreamMode,
 		CPT_VideoQuality,
 		CPT_PanoramaOverlap,
-		CPT_PanoramaFilePath
+		CPT_PanoramaFilePath,
+		CPT_Panoramic
 	}
 
 	/// <summary>

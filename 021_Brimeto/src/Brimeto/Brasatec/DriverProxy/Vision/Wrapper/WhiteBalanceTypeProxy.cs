@@ -17,6 +17,8 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Wrapper
         /// <summary> optimized for overcast skies, around 6000ºK </summary> 
         WBT_Cloudy,
         /// <summary> automatic selection between <see cref="WhiteBalanceTypeProxy.WBT_Daylight"/> and <see cref="WhiteBalanceTypeProxy.WBT_LightBulb"/> </summary> 
-        WBT_AutomaticSimple
+        WBT_AutomaticSimple,
+        /// <summary> optimized for fluorescent lighting </summary>
+        WBT_Fluorescent
     }
 }

@@ -69,6 +69,17 @@ public class IFrameDecoderProxy :  IDisposable {
         throw global::ImagingProperties.NativeMethods.ErrorState.b();
   }
 
+  /// <summary>
+  /// Hands an encoded frame and the output buffer to the native decoder, with their lengths, and
+  /// returns the number of decoded bytes written to the output buffer.
+  /// </summary>
+  public   virtual int DecodeFrame(byte[] frame, byte[] decodedFrame) {
+    int result = global::ImagingProperties.NativeMethods.IFrameDecoderProxy_DecodeFrame(swigCPtr, frame, frame.Length, decodedFrame, decodedFrame.Length);
+    if (global::ImagingProperties.NativeMethods.ErrorState.c)
+      throw global::ImagingProperties.NativeMethods.ErrorState.b();
+    return result;
+  }
+
   public   virtual void CloseDecoder() {
       global::ImagingProperties.NativeMethods.ma(swigCPtr);
       if (global::ImagingProperties.NativeMethods.ErrorState.c)

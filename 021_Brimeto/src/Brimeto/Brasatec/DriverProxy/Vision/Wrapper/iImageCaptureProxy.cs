@@ -58,6 +58,17 @@ public class IImageCaptureProxy : ICaptureProxy {
     return result;
   }
 
+  /// <summary>
+  /// Copies the image data into the buffer, at most its length, and returns the number of bytes
+  /// copied.
+  /// </summary>
+  public   virtual int getStream(byte[] stream) {
+    int result = global::ImagingProperties.NativeMethods.IImageCaptureProxy_getStream(swigCPtr, stream, stream.Length);
+    if (global::ImagingProperties.NativeMethods.ErrorState.c)
+      throw global::ImagingProperties.NativeMethods.ErrorState.b();
+    return result;
+  }
+
   public   virtual uint getWidth() {
     uint result = global::ImagingProperties.NativeMethods.fy(swigCPtr);
     if (global::ImagingProperties.NativeMethods.ErrorState.c)

@@ -19,7 +19,7 @@ namespace Brimeto.Brasatec.DriverProxy.Gnss.Windows.Bridge
     /// <summary>
     /// Each sensor created here is a GNSS sensor sharing this driver's native proxy.
     /// </summary>
-    protected override Driver.ISensor CreateSensorInternal()
+    protected override ISensor CreateSensorInternal()
     {
       return new ProxyGnssSensor(_driverProxy);
     }

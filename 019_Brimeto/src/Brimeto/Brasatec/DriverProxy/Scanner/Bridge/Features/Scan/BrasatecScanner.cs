@@ -136,9 +136,9 @@ namespace Brimeto.Brasatec.DriverProxy.Scanner.Bridge.Features.Scan
 
             protected override void Fill()
             {
-                Add(ScanState.Idle, ScanStateProxy.ScanState_Idle);
+                Add(ScanState.NotScanning, ScanStateProxy.ScanState_Idle);
                 Add(ScanState.Starting, ScanStateProxy.ScanState_Starting);
-                Add(ScanState.Running, ScanStateProxy.ScanState_Running);
+                Add(ScanState.Scanning, ScanStateProxy.ScanState_Running);
                 Add(ScanState.Suspending, ScanStateProxy.ScanState_Suspending);
                 Add(ScanState.Suspended, ScanStateProxy.ScanState_Suspended);
                 Add(ScanState.Resuming, ScanStateProxy.ScanState_Resuming);

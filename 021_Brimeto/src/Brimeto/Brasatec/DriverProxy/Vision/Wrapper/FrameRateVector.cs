@@ -1,0 +1,78 @@
+namespace Brimeto.Brasatec.DriverProxy.Vision.Wrapper {
+
+using System;
+using System.Runtime.InteropServices;
+using System.Collections;
+using System.Collections.Generic;
+using ImagingProperties;
+using Brimeto.Brasatec.DriverProxy.Common.Wrapper;
+
+/// <summary>
+/// Wraps a native vector of frame rates.
+/// </summary>
+public class FrameRateVector : IEnumerable<FrameRateProxy>, IDisposable {
+  private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+
+  public FrameRateVector(IntPtr cPtr, bool cMemoryOwn) {
+    swigCMemOwn = cMemoryOwn;
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  public static HandleRef getCPtr(FrameRateVector obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  ~FrameRateVector() {
+    Dispose();
+  }
+
+  public virtual void Dispose() {
+    lock(this) {
+      if (swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          NativeMethods.delete_FrameRateVector(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+      GC.SuppressFinalize(this);
+    }
+  }
+
+  public int Count {
+    get {
+      return (int)size();
+    }
+  }
+
+  public FrameRateProxy this[int index] {
+    get {
+      return getitem(index);
+    }
+  }
+
+  // Size and items are read from the native vector on every step.
+  public IEnumerator<FrameRateProxy> GetEnumerator() {
+    for (int i = 0; i < Count; i++)
+      yield return this[i];
+  }
+
+  IEnumerator IEnumerable.GetEnumerator() {
+    return GetEnumerator();
+  }
+
+  public uint size() {
+    uint ret = NativeMethods.FrameRateVector_size(swigCPtr);
+    if (NativeMethods.ErrorState.Pending) throw NativeMethods.ErrorState.Retrieve();
+    return ret;
+  }
+
+  public FrameRateProxy getitem(int index) {
+    FrameRateProxy ret = (FrameRateProxy)NativeMethods.FrameRateVector_getitem(swigCPtr, index);
+    if (NativeMethods.ErrorState.Pending) throw NativeMethods.ErrorState.Retrieve();
+    return ret;
+  }
+}
+
+}
