@@ -64,7 +64,7 @@ namespace App.Variables
 
             // The result is stored in a field because CalculateParameters and
             // RunCalibrationBlocking read it later. They depend on this step having run first.
-            _calibrationResults = _sxInstrument.Instrument.AutoLockPositionDoAndGet();
+            _calibrationResults = _sxInstrument.Instrument.ReadStatusInfo();
 
             bool hasTarget = false;
 
@@ -72,24 +72,24 @@ namespace App.Variables
             // having a target, which is reported if the position is rejected.
             switch (_calibrationResults.State)
             {
-                case CollimationState.Idle:
+                case TargetMeasureState.a:
                     break;
 
-                case CollimationState.Active:
+                case TargetMeasureState.b:
                     hasTarget = true;
                     break;
 
-                case CollimationState.NoPrompt:
+                case TargetMeasureState.c:
                     throw new NoTargetException("No Target");
 
-                case CollimationState.Lost:
+                case TargetMeasureState.d:
                     throw new TargetLostException("Target lost");
 
-                case CollimationState.Rediscovery:
+                case TargetMeasureState.e:
                     hasTarget = true;
                     break;
 
-                case CollimationState.NoDistance:
+                case TargetMeasureState.f:
                     throw new NoTargetException("No distance could be retrieved");
 
                 default:
@@ -185,7 +185,7 @@ namespace App.Variables
                 }
                 else if (runResult == CalibrationState.Finished)
                 {   // calibration was successful
-                    _sxInstrument.Instrument.ApplyCalibrationResults(
+                    _sxInstrument.Instrument.SetOperatingMode(
                         new D64Twin(_calibrationResults.Info.First, _calibrationResults.Info.Second));
                 } // calibration was successful
             }

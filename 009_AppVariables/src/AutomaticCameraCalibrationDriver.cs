@@ -63,7 +63,7 @@ namespace App.Variables
             var measureStep = new CalibrationStepAutomatic(AutomaticAction.ExecuteCameraCalibration, MeasureCameraCalibration);
             // Lets the runner stop the measurement on the instrument when the calibration is
             // cancelled; the other steps get no cancel action.
-            measureStep.SetCancelAction(driver.Instrument.ad);
+            measureStep.SetCancelAction(driver.Instrument.CheckLinkState);
             Step2Measure = measureStep;
             Step3Result = new CalibrationStepResult(ResultFunction);
 
@@ -81,7 +81,7 @@ namespace App.Variables
             SetCameraInformation(parameters);
             // Both angle sets are stored in fields because the result and apply steps run later as
             // separate steps and read them from there.
-            driver.Instrument.ac(cameraInformation, out firstMeasuredAngles, out secondMeasuredAngles);
+            driver.Instrument.PointAtCamera(cameraInformation, out firstMeasuredAngles, out secondMeasuredAngles);
         }
 
         /// <summary>
@@ -100,7 +100,7 @@ namespace App.Variables
             SetCameraInformation(parameters);
             // Needs both angle sets from the measure step; if that step has not run, the stored
             // angles still hold their defaults or the values of an earlier run.
-            driver.Instrument.ag(cameraInformation, firstMeasuredAngles, secondMeasuredAngles, out zd, out hz);
+            driver.Instrument.QueryCameraWindow(cameraInformation, firstMeasuredAngles, secondMeasuredAngles, out zd, out hz);
             // Yielded lazily, so the instrument is only queried when the caller enumerates the
             // results.
             yield return new CalibrationResultCollimationError(zd, hz);
@@ -136,7 +136,7 @@ namespace App.Variables
             SetCameraInformation(parameters);
             // Writes back the same two angle sets the result step used, so the applied values
             // match the results shown only when the camera information is unchanged between steps.
-            driver.Instrument.ah(cameraInformation, firstMeasuredAngles, secondMeasuredAngles);
+            driver.Instrument.SetCameraWindow(cameraInformation, firstMeasuredAngles, secondMeasuredAngles);
         }
         /// <summary>
         /// List all supported calibration parameter types for Camera calibration
@@ -183,11 +183,11 @@ namespace App.Variables
             {
                 // The survey camera is the default selection, and only these three cameras are
                 // offered as choices.
-                return new CalibrationParameterCameraInformation(CameraInformation.SurveyCamera,
+                return new CalibrationParameterCameraInformation(CameraInformation.Measure,
                     new List<CameraInformation>
                     {
-                        CameraInformation.SurveyCamera, CameraInformation.PowerSearchCamera,
-                        CameraInformation.SurveyCameraHighDynamicRangeWeak
+                        CameraInformation.Measure, CameraInformation.Overview,
+                        CameraInformation.Tele
                     });
             }
             throw new NotSupportedException("Calibration parameter type is not supported");
@@ -210,7 +210,7 @@ namespace App.Variables
                 // never block the calibration.
                 var track = driver.GetInterfaceInternal<IBrasatecTargets>().GetTarget() as IPrismAdvancedTarget;
                 // Calibration is refused while the instrument is tracking a prism.
-                if (track != null && track.WorkingMode == WorkingMode.Track)
+                if (track != null && track.WorkingMode == WorkingMode.Autolock)
                     throw new WorkingModeException();
 
                 // Parameters are copied to an array once so every step sees the same set, even if

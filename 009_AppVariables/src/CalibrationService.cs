@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Brimeto.Brasatec.DriverCommon.Interfaces.Calibration;
 using Brimeto.Brasatec.Interfaces.Calibration;
+using Brimeto.Brasatec.Interfaces.Vision.Calibration;
 
 namespace App.Variables
 {
@@ -19,7 +20,7 @@ namespace App.Variables
 
     public CalibrationService( XnpCameraSensor instrument )
     {
-      this._cameraCalibration = new CameraCalibration( instrument, this );
+      this._cameraCalibration = new CameraCalibrator( instrument, this );
       this._atrCalibration = new AutolockCalibrator( instrument, this );
       this._cameraCalibrator = new CameraCalibrator( instrument, this );
       this._autoFocusCalibration = new TotalStationAutoFocusCalibration( instrument, this );

@@ -41,7 +41,7 @@ namespace App.Variables
                 new CalibrationStepAutomatic(AutomaticAction.Measure, MeasureCallback);
             // Only the two measuring steps get a cancel action, which routes cancellation to the
             // instrument's TMCancel.
-            measureOnFace1.SetCancelAction(_device.Instrument.TMCancel);
+            measureOnFace1.SetCancelAction(_device.Instrument.CancelOperation);
             Step2MeasureOnFace1 = measureOnFace1;
 
             Step3ChangeFace =
@@ -52,7 +52,7 @@ namespace App.Variables
 
             CalibrationStepAutomatic measureOnFace2 =
                 new CalibrationStepAutomatic(AutomaticAction.Measure, MeasureCallback2);
-            measureOnFace2.SetCancelAction(_device.Instrument.TMCancel);
+            measureOnFace2.SetCancelAction(_device.Instrument.CancelOperation);
             Step5MeasureOnFace2 = measureOnFace2;
 
             Step6Result =
@@ -131,7 +131,7 @@ namespace App.Variables
                 double indexError;
                 // Uses _cameraInformation and the ordered angles set by CheckParameters just
                 // above, so it must stay after that call.
-                _device.Instrument.CalculateCollimationError(
+                _device.Instrument.QueryCameraWindow(
                     _cameraInformation, _fa1, _fa2, out collimationError, out indexError);
 
                 yield return new CalibrationResultCollimationError(
@@ -212,7 +212,7 @@ namespace App.Variables
             // also makes the step throw if the stored measurements no longer pass.
             this.CheckParameters(parameters);
             
-            _device.Instrument.IntrinsicCalibrate(
+            _device.Instrument.SetCameraWindow(
                 _cameraInformation,
                 _fa1,
                 _fa2
@@ -239,7 +239,7 @@ namespace App.Variables
         /// </summary>
         private void ChangeFaceCallback(IEnumerable<ICalibrationParameter> parameters)
         {
-            _device.Instrument.ChangeFace();
+            _device.Instrument.Reset();
         }
 
         /// <summary>
@@ -303,11 +303,11 @@ namespace App.Variables
             if (type == CalibrationParameterTypeVision.CameraInformation)
             {
                 return new CalibrationParameterCameraInformation(
-                    CameraInformation.FrontCamera,
+                    CameraInformation.Overview,
                     new List<CameraInformation>(new[] {
-                        CameraInformation.FrontCamera,
-                        CameraInformation.RearCamera,
-                        CameraInformation.InstrumentPointingCamera}));
+                        CameraInformation.Overview,
+                        CameraInformation.Plummet,
+                        CameraInformation.Tele}));
             }
 
             throw new NotSupportedException(
@@ -334,7 +334,7 @@ namespace App.Variables
                 {
                     // A prism target in ATA working mode is rejected before any step runs. Other
                     // targets, or a missing target, pass through.
-                    if (prism.WorkingMode == WorkingMode.Ata)
+                    if (prism.WorkingMode == WorkingMode.Autolock)
                     {
                         throw new WorkingModeException();
                     }

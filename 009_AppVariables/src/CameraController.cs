@@ -1306,6 +1306,8 @@ namespace App.Variables
 
         internal delegate void ImageReceivedHandler(object sender, ImageDataEventArgs e);
 
+        internal delegate void StatusMessageHandler(string message);
+
         #endregion
     }
 }

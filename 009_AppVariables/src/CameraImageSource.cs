@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Brimeto.Brasatec.DriverCommon.Interfaces.Vision;
 using Brimeto.Brasatec.DriverCommon.Interfaces.Vision.Image;
 using Brimeto.Brasatec.Interfaces.Vision.CaptureParameter;
 using Brimeto.Brasatec.Interfaces.Vision.Image;
@@ -19,10 +20,8 @@ namespace App.Variables
 
         public override IEnumerable<CaptureParameterType> ListSupportedCaptureParameterTypes()
         {
-            yield return CaptureParameterType.Focus;
             yield return CaptureParameterType.ImageResolution;
             yield return CaptureParameterType.WhiteBalance;
-            yield return CaptureParameterType.Exposure;
             yield return CaptureParameterType.Brightness;
             yield return CaptureParameterType.ImageFormat;
         }
@@ -46,12 +45,12 @@ namespace App.Variables
                 bitmap = this.cameraControlVisionSXSeries.Instrument.CaptureFeature(parameters.OfType<ICaptureParameter>().ToArray(), this.cameraInfoVisionSXSeries.CameraInfo, out capturePointOfView);
                 var captureImageResolutionParam = parameters.OfType<ICaptureParameterImageResolution>().SingleOrDefault();
                 var whiteBalanceParam = parameters.OfType<ICaptureParameterWhiteBalance>().SingleOrDefault();
-                // With no white balance parameter, the result reports SkyOrCloud. Two or more
+                // With no white balance parameter, the result reports Cloudy. Two or more
                 // white balance or resolution parameters make SingleOrDefault throw.
-                var whatteBallanceType = whiteBalanceParam == null ? WhiteBalanceType.SkyOrCloud : whiteBalanceParam.WhiteBalanceType;
+                var whatteBallanceType = whiteBalanceParam == null ? WhiteBalanceType.Cloudy : whiteBalanceParam.WhiteBalanceType;
                 var focus = this.cameraControlVisionSXSeries.Instrument.GetFocus(this.cameraInfoVisionSXSeries.CameraInfo);
                 captureResult = new CapturedImage(
-                    /*imageFormat:*/ ImageFormatType.Vga_640x480_Grey8,
+                    /*imageFormat:*/ ImageFormatType.Raw,
                     /*bitmap:*/      bitmap,
                     /*whatteBallanceType:*/      whatteBallanceType,
                     /*focalLengt:*/  capturePointOfView,
@@ -66,6 +65,29 @@ namespace App.Variables
                 this.cameraControlVisionSXSeries.CommandEnd();
             }
             return captureResult;
+        }
+
+        public override ICaptureParameter CreateCaptureParameter(CaptureParameterType type)
+        {
+            if (!IsSupported(type))
+            {
+                throw new System.ArgumentException("Unsupported capture parameter type.", "type");
+            }
+
+            switch (type)
+            {
+                case CaptureParameterType.ImageResolution:
+                    return new CaptureParameterImageResolution(cameraInfoVisionSXSeries.SupportedResolutions, cameraInfoVisionSXSeries.SupportedResolutions.First());
+                case CaptureParameterType.WhiteBalance:
+                    // The types the instrument maps to its white balance modes; daylight is what
+                    // a capture without this parameter uses.
+                    return new CaptureParameterWhiteBalance(new[] { WhiteBalanceType.Automatic, WhiteBalanceType.Daylight, WhiteBalanceType.Cloudy, WhiteBalanceType.LightBulb, WhiteBalanceType.Fluorescent }, WhiteBalanceType.Daylight);
+                case CaptureParameterType.Brightness:
+                    // CameraConfiguration accepts -10 to 10.
+                    return new CaptureParameterBrightness(-10, 10, 0);
+                default:
+                    return new CaptureParameterImageFormat(new[] { ImageFormatType.Raw }, 100);
+            }
         }
 
         public override bool IsSupported(CaptureParameterType captureParameterType)

@@ -3,10 +3,6 @@ using System.ComponentModel;
 using System.IO;
 using Brimeto.Brasatec.DriverCommon.Interfaces.Scanner.Windows;
 using Brimeto.Brasatec.Interfaces;
-using Brimeto.Brasatec.Interfaces.Portable;
-using Brimeto.Brasatec.Interfaces.Scanner.Portable;
-using Brimeto.Brasatec.Interfaces.TotalStation.Portable;
-using Brimeto.Brasatec.Interfaces.Vision.Portable;
 using Brimeto.Types;
 using Brimeto.Types.Devices;
 

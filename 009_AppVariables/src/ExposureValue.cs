@@ -160,6 +160,15 @@ namespace App.Variables
             	throw;
             }
         }
+
+        public override void ParseBinaryStream(BinaryReader reader, int count)
+        {
+            Globals.UnPack<TBool>(reader, out this.m_bUseExtFocus);
+            Globals.UnPack<TD32>(reader, out this.m_d32FocalPosition);
+            Globals.UnPack<TD32>(reader, out this.m_d32FocusMotorPosition);
+            Globals.UnPack<AngleTripleValue>(reader, out this.m_expParam);
+            Parsed = ParsedStatus.Complete;
+        }
         #endregion
 
     }

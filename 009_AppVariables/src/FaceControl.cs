@@ -24,7 +24,7 @@ namespace App.Variables
       _instrument.CheckConnected();
       try
       {
-        return this._instrument.Instrument.IsOnAxis() ? InstrumentFace.Left : InstrumentFace.Right;
+        return this._instrument.Instrument.IsOnAxis() ? InstrumentFace.Face1 : InstrumentFace.Face2;
       }
       catch ( Exception ex )
       {
@@ -51,8 +51,8 @@ namespace App.Variables
     /// </summary>
     public override IEnumerable< InstrumentFace > ListSupportedInstrumentFaces()
     {
-      yield return InstrumentFace.Left;
-      yield return InstrumentFace.Right;
+      yield return InstrumentFace.Face1;
+      yield return InstrumentFace.Face2;
     }
   }
 }

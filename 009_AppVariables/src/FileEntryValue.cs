@@ -166,5 +166,14 @@ namespace App.Variables
             size.ToBinaryStream(writer);
         }
 
+        public override void ParseBinaryStream(BinaryReader reader, int count)
+        {
+            Globals.UnPack<TStringA>(reader, out label);
+            area = TrblSerializeRoot.ReadEnum<FileArea>(reader);
+            Globals.UnPack<ComplexRecord>(reader, out payload);
+            Globals.UnPack<TU16>(reader, out size);
+            Parsed = ParsedStatus.Complete;
+        }
+
     }
 }

@@ -73,7 +73,7 @@ namespace App.Variables
       {
         // The primary and secondary values become the horizontal and vertical parts of
         // SphericalAngles.
-        OperatingModeValue angle = this._instrument.Instrument.get_idleAngles();
+        OperatingModeValue angle = this._instrument.Instrument.IdleAngles;
         return new SphericalAngles( ( double ) angle.PrimaryValue, ( double ) angle.SecondaryValue );
       }
       catch ( Exception ex )

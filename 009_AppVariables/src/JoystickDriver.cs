@@ -14,16 +14,16 @@ namespace App.Variables
         }
         public override IEnumerable <JoystickTurnType> ListSupportedTurnTypes ( )
         {
-            yield return JoystickTurnType . Preset;
-            yield return JoystickTurnType . Variable;
+            yield return JoystickTurnType . PresetDirection;
+            yield return JoystickTurnType . VariableDirection;
         }
         public override IJoystickTurn CreateTurn ( JoystickTurnType turnType )
         {
             // This runs first, so only supported types reach the branches below. The final throw
             // fires only for a type that is listed as supported but has no branch.
             if ( ! IsSupported ( turnType ) ) throw new ArgumentException ( "Unsupported turn type. Use ListAllTurnTypes() to get supported types." , "turnType" ) ;
-            if ( turnType == JoystickTurnType . Variable ) return new JoystickTurnVariableDirection ( sensor . Instrument . aj ) ;
-            if ( turnType == JoystickTurnType . Preset ) return new JoystickTurnPresetDirection ( sensor . Instrument . aj ) ;
+            if ( turnType == JoystickTurnType . VariableDirection ) return new JoystickTurnVariableDirection ( sensor . Instrument . Offset ) ;
+            if ( turnType == JoystickTurnType . PresetDirection ) return new JoystickTurnPresetDirection ( sensor . Instrument . Offset ) ;
             throw new ArgumentOutOfRangeException ( turnType . ToString ( ) ) ;
         }
         public override void StartJoystick ( IJoystickTurn turn )
@@ -37,16 +37,16 @@ namespace App.Variables
             var verticalSpeed = 0.0 ;
             try
             {
-                // Starting is set before the speeds are computed, so a failure in either step goes
+                // StartingUp is set before the speeds are computed, so a failure in either step goes
                 // through one of the catches and leaves a defined state.
-                TurningState = TurningState . Starting ;
+                TurningState = TurningState . StartingUp ;
                 this . ComputeSpeeds ( turn , out horizontalSpeed , out verticalSpeed ) ;
-                sensor . Instrument . bb ( horizontalSpeed , verticalSpeed ) ;
-                TurningState = TurningState . Started ;
+                sensor . Instrument . Turn ( horizontalSpeed , verticalSpeed ) ;
+                TurningState = TurningState . Turning ;
             }
             catch ( NotConnectedException )
             {
-                TurningState = TurningState . Started ;
+                TurningState = TurningState . Turning ;
                 throw ;
             }
             catch ( Exception )
@@ -73,17 +73,17 @@ namespace App.Variables
             sensor . CommandBegin ( "StopJoystick" ) ;
             try
             {
-                // This is read before StopRequested overwrites the state. Any state other than
-                // Stopped, including Starting or StopRequested, takes the first branch.
+                // This is read before ShuttingDown overwrites the state. Any state other than
+                // Stopped, including StartingUp or ShuttingDown, takes the first branch.
                 bool isRunning = TurningState != TurningState . Stopped ;
-                TurningState = TurningState . StopRequested ;
+                TurningState = TurningState . ShuttingDown ;
                 if ( isRunning )
                 {
-                    sensor . Instrument . bc ( ) ;
+                    sensor . Instrument . Halt ( ) ;
                 }
                 else
                 {
-                    sensor . Instrument . bd ( ) ;
+                    sensor . Instrument . Cancel ( ) ;
                 }
                 TurningState = TurningState . Stopped ;
             }
@@ -94,7 +94,7 @@ namespace App.Variables
             }
             catch ( Exception )
             {
-                TurningState = TurningState . Started ;
+                TurningState = TurningState . Turning ;
                 throw ;
             }
             finally
@@ -106,7 +106,7 @@ namespace App.Variables
         {
             switch ( turn . Type )
             {
-                case JoystickTurnType . Variable :
+                case JoystickTurnType . VariableDirection :
                     // The cast relies on Type matching the interface the turn implements. A turn
                     // that reports Variable without implementing it throws InvalidCastException,
                     // and the state ends as Stopped.
@@ -114,9 +114,9 @@ namespace App.Variables
                     horizontalSpeed = variable . HorizontalSpeed ;
                     verticalSpeed = variable . VerticalSpeed ;
                     break ;
-                case JoystickTurnType . Preset :
+                case JoystickTurnType . PresetDirection :
                     var preset = ( IJoystickTurnPresetDirection ) turn ;
-                    GetPresetDirection ( preset . Preset , sensor . Instrument . at ( ) , out horizontalSpeed , out verticalSpeed ) ;
+                    GetPresetDirection ( preset . Preset , sensor . Instrument . IsOnAxis ( ) , out horizontalSpeed , out verticalSpeed ) ;
                     // Preset components are only -1, 0 or 1, so scaling turns them straight into
                     // speeds. For example, RightUp at Speed 0.5 gives (0.5, -0.5), or (0.5, 0.5)
                     // when the vertical sign is flipped.
@@ -137,30 +137,30 @@ namespace App.Variables
                 case DirectionPreset . Left : horizontal = - 1.0 ;
                     vertical = 0.0 ;
                     break ;
-                case DirectionPreset . LeftUp : horizontal = - 1.0 ;
+                case DirectionPreset . UpLeft : horizontal = - 1.0 ;
                     vertical = - 1.0 ;
                     break ;
                 case DirectionPreset . Up : horizontal = 0.0 ;
                     vertical = - 1.0 ;
                     break ;
-                case DirectionPreset . RightUp : horizontal = 1.0 ;
+                case DirectionPreset . UpRight : horizontal = 1.0 ;
                     vertical = - 1.0 ;
                     break ;
                 case DirectionPreset . Right : horizontal = 1.0 ;
                     vertical = 0.0 ;
                     break ;
-                case DirectionPreset . RightDown : horizontal = 1.0 ;
+                case DirectionPreset . DownRight : horizontal = 1.0 ;
                     vertical = 1.0 ;
                     break ;
                 case DirectionPreset . Down : horizontal = 0.0 ;
                     vertical = 1.0 ;
                     break ;
-                case DirectionPreset . LeftDown : horizontal = - 1.0 ;
+                case DirectionPreset . DownLeft : horizontal = - 1.0 ;
                     vertical = 1.0 ;
                     break ;
                 default : throw new ArgumentOutOfRangeException ( "preset" ) ;
             }
-            // Presets use negative vertical for up. When at() returns false, the vertical sign is
+            // Presets use negative vertical for up. When IsOnAxis() returns false, the vertical sign is
             // flipped, so Up gives (0, 1) instead of (0, -1). Horizontal never changes.
             if ( ! keepVerticalSign ) vertical *= - 1.0 ;
         }

@@ -192,6 +192,15 @@ namespace App.Variables
                 throw;
             }
         }
+
+        public override void ParseBinaryStream(BinaryReader reader, int count)
+        {
+            this.kind = TrblSerializeRoot.ReadEnum<TiltStatus>(reader);
+            Globals.UnPack<TD64>(reader, out this.first);
+            Globals.UnPack<TD64>(reader, out this.second);
+            this.mode = TrblSerializeRoot.ReadEnum<LockState>(reader);
+            Parsed = ParsedStatus.Complete;
+        }
     }
     /// <summary>
     /// Summary snapshot: counter, sync time, tracking mode, mode setting, operating mode and a

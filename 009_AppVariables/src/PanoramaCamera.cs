@@ -2,7 +2,7 @@ using System.Linq;
 
 namespace App.Variables {
     /// <summary>
-    /// StartPanorama and StopPanorama block the caller until the state leaves Busy, and then
+    /// StartPanorama and StopPanorama block the caller until the state leaves Running, and then
     /// rethrow any error recorded for the run.
     /// </summary>
     internal class PanoramaCamera : Brimeto.Brasatec.DriverCommon.Interfaces.Vision.Panorama.CameraFeaturePanoramaBase {
@@ -23,14 +23,14 @@ namespace App.Variables {
             sensor = cameraSensor;
             camera = imagingCamera;
             supportedResolutions = resolutions;
-            // On disconnect the state drops to Standby, which also releases any call blocked in
-            // the Busy wait loops.
+            // On disconnect the state drops to NotRunning, which also releases any call blocked in
+            // the Running wait loops.
             sensor.ConnectionStateChanged += this.OnConnectionStateChanged;
         }
 
         private void OnConnectionStateChanged(object sender, Brimeto.Brasatec.Connection.ConnectionStateChangedEventArgs args) {
             if (args.ConnectionState == Brimeto.Brasatec.Connection.ConnectionState.Disconnected) {
-                State = Brimeto.Brasatec.Interfaces.Vision.Panorama.PanoramaState.Standby;
+                State = Brimeto.Brasatec.Interfaces.Vision.Panorama.PanoramaState.NotRunning;
             }
         }
 
@@ -43,24 +43,24 @@ namespace App.Variables {
         }
 
         /// <summary>
-        /// The completion event is raised while the state is still Busy. Waiters in StartPanorama
-        /// only resume after the switch to Standby that follows.
+        /// The completion event is raised while the state is still Running. Waiters in StartPanorama
+        /// only resume after the switch to NotRunning that follows.
         /// </summary>
         internal void OnPanoramaError(Brimeto.Brasatec.BrasatecException error) {
             base.FirePanoramaCompleteEvent(error);
-            State = Brimeto.Brasatec.Interfaces.Vision.Panorama.PanoramaState.Standby;
+            State = Brimeto.Brasatec.Interfaces.Vision.Panorama.PanoramaState.NotRunning;
         }
 
         public void ReportEstimate(PanoramaUpdateEvent updateEvent) {
-            Brimeto.Brasatec.DriverCommon.Interfaces.Vision.Panorama.PanoramaEstimate estimate = SallnicusTotalStation.BuildEstimate(updateEvent.Status.f, updateEvent.Status.g, panoramaStartTime, updateEvent.Status.i, sensor.XnpConnection.UsesCirronet);
+            Brimeto.Brasatec.DriverCommon.Interfaces.Vision.Panorama.PanoramaEstimate estimate = SallnicusTotalStation.BuildEstimate(updateEvent.Status.Code, updateEvent.Status.Flags, panoramaStartTime, (int)updateEvent.Status.Timestamp, sensor.XnpConnection.UsesCirronet);
             base.FirePanoramaStatusUpdate(new Brimeto.Brasatec.Interfaces.Vision.Panorama.PanoramaStatusUpdateEventArgs(estimate));
         }
 
         public void CapturePanoramaImage(System.IO.Stream imageStream, System.Collections.Generic.IEnumerable<Brimeto.Brasatec.Interfaces.Vision.Property.IImagingProperty> properties, PanoramaUpdateEvent updateEvent) {
-            int cameraValue = sensor.Instrument.cp(camera.CameraInfo);
-            Brimeto.Brasatec.Interfaces.Vision.Image.IImageCapture img = new CapturedImage(Brimeto.Brasatec.Interfaces.Vision.Image.ImageFormatType.Jpeg, imageStream, whiteBalance, updateEvent.Payload, properties, sensor.Instrument.cg(), cameraValue, 0);
+            int cameraValue = sensor.Instrument.GetFocus(camera.CameraInfo);
+            Brimeto.Brasatec.Interfaces.Vision.Image.IImageCapture img = new CapturedImage(Brimeto.Brasatec.Interfaces.Vision.Image.ImageFormatType.Jpeg, imageStream, whiteBalance, updateEvent.Payload, properties, sensor.Instrument.GetAperture(), cameraValue, 0);
             // The cast keeps only the low 16 bits, so status values above 65535 wrap.
-            base.FirePanoramaImageUpdate(new Brimeto.Brasatec.Interfaces.Vision.Panorama.PanoramaUpdateEventArgs(img, (ushort)(updateEvent.Status.f)));
+            base.FirePanoramaImageUpdate(new Brimeto.Brasatec.Interfaces.Vision.Panorama.PanoramaUpdateEventArgs(img, (ushort)(updateEvent.Status.Code)));
         }
 
         public override System.Collections.Generic.IEnumerable<Brimeto.Brasatec.Interfaces.Vision.CaptureParameter.CaptureParameterType> ListSupportedCaptureParameterTypes() {
@@ -130,8 +130,8 @@ namespace App.Variables {
 
             // Waits in one-second slices, so a missed signal delays the exit by at most a second.
             // There is no overall limit: the call returns only once something moves the state out
-            // of Busy, such as OnPanoramaError, a disconnect or SetState.
-            while (State == Brimeto.Brasatec.Interfaces.Vision.Panorama.PanoramaState.Busy) {
+            // of Running, such as OnPanoramaError, a disconnect or SetState.
+            while (State == Brimeto.Brasatec.Interfaces.Vision.Panorama.PanoramaState.Running) {
                 stateChanged.WaitOne(1000);
             }
 
@@ -145,7 +145,7 @@ namespace App.Variables {
             // These checks run outside the try, so a disconnect or a second start throws without
             // touching the state of the run already in progress.
             sensor.CheckConnected();
-            if (State == Brimeto.Brasatec.Interfaces.Vision.Panorama.PanoramaState.Busy) {
+            if (State == Brimeto.Brasatec.Interfaces.Vision.Panorama.PanoramaState.Running) {
                 throw new Brimeto.Brasatec.SensorBusyException("Panorama already running.");
             }
 
@@ -154,15 +154,15 @@ namespace App.Variables {
                 int overlap;
                 Brimeto.Brasatec.Interfaces.Utilities.Frame.IFrame frame;
                 FrameOption exposure;
-                // Parameters are read before the state becomes Busy. A resolution or exposure
+                // Parameters are read before the state becomes Running. A resolution or exposure
                 // outside the mapped values throws here, and the catch below returns the state to
-                // Standby.
+                // NotRunning.
                 this.ReadCaptureParameters(panoramicCaptureParameters, out overlap, out resolution, out frame, out exposure);
 
                 // Recorded before the instrument is commanded. ReportEstimate measures elapsed
                 // time from this value for the rest of the run.
                 panoramaStartTime = System.DateTime.Now;
-                State = Brimeto.Brasatec.Interfaces.Vision.Panorama.PanoramaState.Busy;
+                State = Brimeto.Brasatec.Interfaces.Vision.Panorama.PanoramaState.Running;
                 // Both the type and the interface must match. A Polygonal type on an object
                 // without IFramePolygonal goes to GetFrameBounds and throws NotSupportedException.
                 if (frame is Brimeto.Brasatec.Interfaces.Utilities.Frame.IFramePolygonal && frame.FrameType == Brimeto.Brasatec.Interfaces.Utilities.Types.FrameType.Polygonal) {
@@ -171,14 +171,14 @@ namespace App.Variables {
                     // enumerates them.
                     System.Collections.Generic.IEnumerable<TwoPointValue> collection =
                         vertices.Select(vertex => new TwoPointValue((Brimeto.Types.TD64)vertex.HorizontalAngle, (Brimeto.Types.TD64)vertex.VerticalAngle));
-                    sensor.Instrument.dn(collection, resolution, overlap, exposure);
+                    sensor.Instrument.PlanPolygonRotation(collection, resolution, overlap, exposure);
                 } else {
                     this.GetFrameBounds(frame, out var start, out var end);
 
                     sensor.Instrument.PlanRotation(start, end, resolution, overlap, exposure);
                 }
             } catch (System.Exception) {
-                State = Brimeto.Brasatec.Interfaces.Vision.Panorama.PanoramaState.Standby;
+                State = Brimeto.Brasatec.Interfaces.Vision.Panorama.PanoramaState.NotRunning;
                 throw;
             }
         }
@@ -234,8 +234,8 @@ namespace App.Variables {
         public override void StopPanorama() {
             Exception = null;
             this.CancelPanorama();
-            // Uses the same wait as StartPanorama. If no run is Busy, it returns at once.
-            while (State == Brimeto.Brasatec.Interfaces.Vision.Panorama.PanoramaState.Busy) {
+            // Uses the same wait as StartPanorama. If no run is Running, it returns at once.
+            while (State == Brimeto.Brasatec.Interfaces.Vision.Panorama.PanoramaState.Running) {
                 bool cancelSuccesfull = stateChanged.WaitOne(1000);
             }
 
@@ -260,7 +260,7 @@ namespace App.Variables {
         public override Brimeto.Brasatec.Interfaces.Vision.Panorama.IPanoramaEstimate EstimatePanorama(System.Collections.Generic.IEnumerable<Brimeto.Brasatec.Interfaces.Vision.CaptureParameter.IPanoramicCaptureParameter> captureParameters) {
             Brimeto.Brasatec.Interfaces.Vision.CaptureParameter.IPanoramicCaptureParameter[] captureParameters1 = captureParameters as Brimeto.Brasatec.Interfaces.Vision.CaptureParameter.IPanoramicCaptureParameter[] ?? captureParameters.ToArray();
             sensor.CheckConnected();
-            if (State == Brimeto.Brasatec.Interfaces.Vision.Panorama.PanoramaState.Busy) {
+            if (State == Brimeto.Brasatec.Interfaces.Vision.Panorama.PanoramaState.Running) {
                 throw new Brimeto.Brasatec.SensorBusyException("Panorama already running.");
             }
 

@@ -49,7 +49,7 @@ namespace App.Variables
             // A disconnect ends any scan in progress; the state returns to Ready so a new scan can
             // start after reconnecting.
             if (connectionStateEvent.ConnectionState == ConnectionState.Disconnected)
-                this.ScanningState = ScanState.Ready;
+                this.ScanningState = ScanState.NotScanning;
         }
 
         /// <summary>
@@ -62,10 +62,10 @@ namespace App.Variables
             switch (cancelledState)
             {
                 case ConnectionMode.Succeeded:
-                    this.ScanningState = ScanState.Completed;
+                    this.ScanningState = ScanState.Stopped;
                     break;
                 case ConnectionMode.Cancelled:
-                    this.ScanningState = ScanState.Ready;
+                    this.ScanningState = ScanState.NotScanning;
                     break;
                 case ConnectionMode.Failed:
                     this.ScanningState = ScanState.Error;
@@ -78,7 +78,7 @@ namespace App.Variables
 
             // The writer is closed only when the scan was cancelled; after Completed or Error it
             // stays open.
-            if (this._cloudWriter != null && this.ScanningState == ScanState.Ready)
+            if (this._cloudWriter != null && this.ScanningState == ScanState.NotScanning)
                 TryCloseCloudWriter();
         }
 
@@ -180,14 +180,14 @@ namespace App.Variables
                 throw new ArgumentException("Unsupported scan parameter.");
             if (this._sensor.Instrument.IsTracking())
                 throw new NotSupportedModeException("Scanning cannot be started while tracking is active");
-            if (this.ScanningState == ScanState.InProgress)
+            if (this.ScanningState == ScanState.Scanning)
                 throw new SensorBusyException("Scanning already started!", null);
             try
             {
                 // The writer is set up before the window is sent; a failure below returns the
                 // state to Ready but does not close the writer.
                 this.CheckScanFilePath(scanParameter.ScanFilePath);
-                this.ScanningState = ScanState.Busy;
+                this.ScanningState = ScanState.Starting;
                 IFrame frame = scanParameter.Frame;
                 this._sensor.CommandBegin("Start scan");
                 // Each branch needs both the frame type and the matching interface; a mismatched
@@ -253,7 +253,7 @@ namespace App.Variables
             {
                 // Restores Ready so a failed setup does not block later scans, then rethrows the
                 // original exception.
-                this.ScanningState = ScanState.Ready;
+                this.ScanningState = ScanState.NotScanning;
                 throw;
             }
             finally
@@ -262,8 +262,8 @@ namespace App.Variables
                 // CommandEnd.
                 this._sensor.CommandEnd();
             }
-            // InProgress is set only after the window has been sent and the command has ended.
-            this.ScanningState = ScanState.InProgress;
+            // Scanning is set only after the window has been sent and the command has ended.
+            this.ScanningState = ScanState.Scanning;
         }
 
         internal void SetScanState(ScanState state)
@@ -274,11 +274,11 @@ namespace App.Variables
         private void PrepareResumeScan()
         {
             this._sensor.CheckConnected();
-            if (this.ScanningState == ScanState.InProgress)
+            if (this.ScanningState == ScanState.Scanning)
                 throw new SensorBusyException("Scan task already in progress.", null);
-            // Only a paused scan is resumed; in any other state besides InProgress this is a
+            // Only a paused scan is resumed; in any other state besides Scanning this is a
             // silent no-op.
-            if (this.ScanningState != ScanState.Paused)
+            if (this.ScanningState != ScanState.Suspended)
                 return;
             try
             {
@@ -290,16 +290,54 @@ namespace App.Variables
             {
                 // On failure the state returns to Paused, not Ready, so the resume can be tried
                 // again.
-                this.ScanningState = ScanState.Paused;
+                this.ScanningState = ScanState.Suspended;
                 throw;
             }
             finally
             {
                 this._sensor.CommandEnd();
             }
-            this.ScanningState = ScanState.InProgress;
+            this.ScanningState = ScanState.Scanning;
         }
         
+        public override void StartScan(IScanParameter scanParameter)
+        {
+            this.PrepareStartScan(scanParameter);
+        }
+
+        /// <summary>
+        /// Asks the instrument to stop; the scan settles in Stopped when its complete event arrives.
+        /// </summary>
+        public override void StopScan()
+        {
+            this._sensor.CheckConnected();
+            this.ScanningState = ScanState.Stopping;
+            this._sensor.Instrument.StopScanning();
+        }
+
+        public override void SuspendScan()
+        {
+            this._sensor.CheckConnected();
+            if (this.ScanningState != ScanState.Scanning)
+                return;
+            this.ScanningState = ScanState.Suspending;
+            try
+            {
+                this._sensor.Instrument.QueryStatus();
+            }
+            catch
+            {
+                this.ScanningState = ScanState.Scanning;
+                throw;
+            }
+            this.ScanningState = ScanState.Suspended;
+        }
+
+        public override void ResumeScan()
+        {
+            this.PrepareResumeScan();
+        }
+
         public override IScanParameter CreateScanParameter()
         {
             return new ScanParameter(this, this._sensor.Instrument.CrossTiltOffset,
@@ -311,7 +349,7 @@ namespace App.Variables
             this._sensor.CheckConnected();
             // While a scan is not Ready, the last estimate is reused instead of querying the
             // instrument.
-            if (this.LatestScanEstimate != null && this.ScanningState != ScanState.Ready)
+            if (this.LatestScanEstimate != null && this.ScanningState != ScanState.NotScanning)
                 return this.LatestScanEstimate;
             // Only rectangle frames ask the instrument for horizontal cover.
             bool hzCover = frame.FrameType == FrameType.Rectangle;

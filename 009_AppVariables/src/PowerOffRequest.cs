@@ -7,7 +7,7 @@ using Brimeto.Types.Devices;
 namespace App.Variables
 {
     /// <summary>
-    /// Request for function 31 on interface 14. It has no payload, and StopBubbleTiltResponse is
+    /// Request for function 31 on interface 14. It has no payload, and StopBubbleTiltResponse2 is
     /// the reply.
     /// </summary>
     [Request]

@@ -20,7 +20,7 @@ namespace App.Variables
             get
             {
                 this.sensor.CheckConnected();
-                return this.sensor.Instrument.a_;
+                return this.sensor.Instrument.Latitude;
             }
         }
 
@@ -29,7 +29,7 @@ namespace App.Variables
             get
             {
                 this.sensor.CheckConnected();
-                return this.sensor.Instrument.b_;
+                return this.sensor.Instrument.Longitude;
             }
         }
     }

@@ -59,7 +59,7 @@ namespace App.Variables
             {
                 int channel;
                 int networkId;
-                this.sensor.Instrument.l(out channel, out networkId);
+                this.sensor.Instrument.GetRadioChannels(out channel, out networkId);
                 // The instrument values overwrite the defaults, so the result keeps the standard
                 // ranges whatever the channel and network read back.
                 var radioConfiguration = CreateDefaultConfiguration(RadioMode.FixLength);
@@ -101,7 +101,7 @@ namespace App.Variables
             try
             {
                 // Any instrument error is wrapped in SensorException, and CommandEnd still runs.
-                this.sensor.Instrument.m(radioConfiguration.Channel, radioConfiguration.NetworkId);
+                this.sensor.Instrument.SetRadioChannels(radioConfiguration.Channel, radioConfiguration.NetworkId);
             }
             catch (Exception ex)
             {

@@ -169,5 +169,14 @@ namespace App.Variables
 				throw;
 			}
 		}
+
+		public override void ParseBinaryStream(BinaryReader reader, int count)
+		{
+			Globals.UnPack<TU32>(reader, out this.baseValue);
+			this.mode = CalrivoSerializeRoot.ReadEnum<ReceiverMode>(reader);
+			Globals.UnPack<TU16>(reader, out this.level);
+			Globals.UnPack<TU32>(reader, out this.extra);
+			Parsed = ParsedStatus.Complete;
+		}
 	}
 }

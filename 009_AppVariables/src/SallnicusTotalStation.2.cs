@@ -1,4 +1,5 @@
 using System.Linq;
+using Brimeto.Core.Supervisor;
 using Brimeto.Core.SupervisorManagement;
 using Brimeto.Core.XnpProtocol;
 using Brimeto.Brasatec;
@@ -18,20 +19,6 @@ namespace App.Variables
 {
     internal partial class SallnicusTotalStation : SallnicusInstrument
     {
-        public double CrossTiltOffset { get; }
-        public double LongTiltOffset { get; }
-        public double HeightOffset { get; }
-        public double CollimationHorizontal { get; }
-        public double CollimationVertical { get; }
-        public double SpanValue { get; }
-        public double Offset { get; }
-        public double ScaleValue { get; }
-        public string ProductName { get; }
-        public string AntennaSerial { get; }
-        public string BoardSerial { get; }
-        public string ModemSerial { get; }
-        public string PukCode { get; }
-
         /// <summary>
         /// Brings the attached parts of the instrument in line with the current status.
         /// </summary>
@@ -52,7 +39,7 @@ namespace App.Variables
                 var measurement = host.GetInterfaceInternal<TotalStationMeasurement>();
                 // Stop is sent only when no measurement is running on either side: the status flag
                 // is clear and the measurement interface shows no state.
-                if (measurement != null && !status.FlagG && measurement.MeasurementState == MeasurementState.None)
+                if (measurement != null && !status.FlagG && measurement.MeasurementState == MeasurementState.NotMeasuring)
                 {
                     Stop();
                 }
@@ -137,9 +124,9 @@ namespace App.Variables
                     scanner.SetScanState(ScanState.Scanning);
                 }
 
-                if (status.FlagF && scanner.ScanningState != ScanState.Paused)
+                if (status.FlagF && scanner.ScanningState != ScanState.Suspended)
                 {
-                    scanner.SetScanState(ScanState.Paused);
+                    scanner.SetScanState(ScanState.Suspended);
                 }
 
                 // The status shows scanning has ended while the scanner still thinks it is
@@ -154,7 +141,7 @@ namespace App.Variables
                     }
                     else
                     {
-                        scanner.SetScanState(ScanState.Ready);
+                        scanner.SetScanState(ScanState.NotScanning);
                     }
                 }
             }
@@ -177,7 +164,7 @@ namespace App.Variables
             // camera is put into the active panorama state.
             if (status.FlagL && !panoramaReady)
             {
-                context.cameraProvider.e(CameraInformation.ThermalVision, PanoramaState.Active);
+                context.cameraProvider.SetPanoramaState(CameraInformation.Panorama, PanoramaState.Running);
             }
 
             // Nothing more is done while a panorama is requested or none is ready. The branches
@@ -199,14 +186,14 @@ namespace App.Variables
             // On a partial sync, every panoramic camera is returned to idle.
             foreach (var camera in context.cameraProvider.ListAvailableCameras().Where(context.HasPanoramicCamera))
             {
-                context.cameraProvider.e(camera, PanoramaState.Idle);
+                context.cameraProvider.SetPanoramaState(camera, PanoramaState.NotRunning);
             }
         }
 
         internal void ConfirmLinkReady()
         {
             var request = new StartInstrumentStatusRequest2();
-            request.Status = ColorPalette.d;
+            request.Status = InstrumentStatusMode.d;
 
             StartInstrumentStatusResponse2 response;
             InstrumentStatusEvent2 statusEvent;
@@ -299,13 +286,13 @@ namespace App.Variables
             TemperatureResponse response;
             SendRequestAndReceive<TemperatureResponse>(request, out response);
             // This returns the reply of a temperature request, converted to double.
-            return (double)response.c;
+            return (double)response.mAngle;
         }
 
         public void SetTargetHeight(double height)
         {
             // The height is converted to TD64 before it is sent, and no reply is awaited.
-            var request = new po((TD64)height);
+            var request = new SetHorizontalCircleAdjustRequest2((TD64)height);
             SendRequestOnly(request);
         }
 
@@ -317,8 +304,8 @@ namespace App.Variables
 
             // The first output takes field e and the second takes field d. ReadRawAngles reads
             // them in the opposite order.
-            first = (double)response.c.e;
-            second = (double)response.c.d;
+            first = (double)response.Offset.End;
+            second = (double)response.Offset.Start;
         }
 
         internal void StartMeasurement()
@@ -343,8 +330,8 @@ namespace App.Variables
             SendRequestAndReceive<RawAnglesResponse>(request, out response);
 
             // The first output takes field d and the second takes field e.
-            first = (double)response.c.d;
-            second = (double)response.c.e;
+            first = (double)response.Error.Start;
+            second = (double)response.Error.End;
         }
 
         internal TrackerCollimationErrorCalcComplete ReadStatusInfo()
@@ -397,12 +384,12 @@ namespace App.Variables
                 throw host.MapToException(result.Status, result.ErrorInfo, Connection.RootCauses);
             }
 
-            first = new SphericalAngles((double)completion.FirstMeasurement.d, (double)completion.FirstMeasurement.e);
-            second = new SphericalAngles((double)completion.SecondMeasurement.d, (double)completion.SecondMeasurement.e);
+            first = new SphericalAngles((double)completion.FirstMeasurement.Start, (double)completion.FirstMeasurement.End);
+            second = new SphericalAngles((double)completion.SecondMeasurement.Start, (double)completion.SecondMeasurement.End);
 
             // This runs only after a successful request, because a failure has already thrown
             // above.
-            host.GetInterfaceInternal<CameraInterface>().f(camera);
+            host.GetInterfaceInternal<CameraInterface>().LoadCalibration(camera);
         }
 
         internal void CheckLinkState()
@@ -480,7 +467,7 @@ namespace App.Variables
             }
 
             // This updates the camera interface once the new calibration has been accepted.
-            host.GetInterfaceInternal<CameraInterface>().f(camera);
+            host.GetInterfaceInternal<CameraInterface>().LoadCalibration(camera);
         }
 
         internal void ReadCollimation(out double first, out double second)
@@ -489,8 +476,8 @@ namespace App.Variables
             CollimationResponse response;
             SendRequestAndReceive<CollimationResponse>(request, out response);
 
-            first = (double)response.d;
-            second = (double)response.e;
+            first = (double)response.First;
+            second = (double)response.Second;
         }
 
         internal void ReadHeightOffset(out double heightOffset)
@@ -504,7 +491,7 @@ namespace App.Variables
                 throw host.MapToException(result.Status, result.ErrorInfo, Connection.RootCauses);
             }
 
-            heightOffset = (double)response.c;
+            heightOffset = (double)response.HeightOffset;
         }
 
         internal void SetCollimation(double first, double second)

@@ -54,7 +54,7 @@ namespace App.Variables
 
         public bool IsOnAxis()
         {
-            this.bz();
+            this.UpdateVerticalAngle();
             // Integer division by pi gives the count of whole half-turns, and even means true. A
             // value of 7.0 gives 7.0/pi = 2.23, cast to 2, which is even, so the result is true. A
             // value of 4.0 gives 1.27, cast to 1, which is odd, so the result is false. The cast
@@ -74,7 +74,7 @@ namespace App.Variables
         internal void SetHorizontalAngle(double angle)
         {
             TD64 other = (TD64)0d;
-            TurnToVerticalAngleRequest request = new TurnToVerticalAngleRequest((TD64)MathUtilities.NormalizeAngle(angle), other);
+            TurnToHorizontalAngleRequest request = new TurnToHorizontalAngleRequest((TD64)MathUtilities.NormalizeAngle(angle), other);
             TurnToCompleteEvent2 completed;
             this.SendRequestAndWait<TurnToCompleteEvent2>(request, 5000, out completed);
         }
@@ -82,7 +82,7 @@ namespace App.Variables
         internal void SetVerticalAngle(double angle)
         {
             TD64 other = (TD64)0d;
-            TurnToHorizontalAngleRequest request = new TurnToHorizontalAngleRequest((TD64)MathUtilities.NormalizeAngle(angle), other);
+            TurnToVerticalAngleRequest request = new TurnToVerticalAngleRequest((TD64)MathUtilities.NormalizeAngle(angle), other);
             TurnToCompleteEvent2 completed;
             this.SendRequestAndWait<TurnToCompleteEvent2>(request, 5000, out completed);
         }
@@ -178,9 +178,9 @@ namespace App.Variables
             this.SendRequestAndReceive<GetPrismTargetResponse>(prismRequest, out prismResponse);
             // Only prism mode b maps to long-range advanced prism. Every other mode is reported as
             // a plain reflector.
-            if (prismResponse.Target.Mode != TargetMode.b)
+            if (prismResponse.Target.Mode != DeviceMode.b)
             {
-                target = targets.CreateTarget(TargetType.Reflector);
+                target = targets.CreateTarget(TargetType.Prism);
                 return;
             }
 
@@ -203,9 +203,9 @@ namespace App.Variables
                         return;
                     }
 
-                case TargetType.Reflector:
+                case TargetType.Prism:
                     {
-                        SetActiveTargetPrismRequest request = new SetActiveTargetPrismRequest(new DeviceModeValue { Mode = TargetMode.a });
+                        SetActiveTargetPrismRequest request = new SetActiveTargetPrismRequest(new DeviceModeValue { Mode = DeviceMode.a });
                         this.SendRequestOnly(request);
                         calibration2.a = false;
                         return;
@@ -213,7 +213,7 @@ namespace App.Variables
 
                 default:
                     {
-                        // DirectReflex and Reflector are handled above. Anything else must be an
+                        // DirectReflex and Prism are handled above. Anything else must be an
                         // advanced prism, or the method throws.
                         if (!(target is IPrismAdvancedTarget))
                         {
@@ -221,16 +221,16 @@ namespace App.Variables
                         }
 
                         IPrismAdvancedTarget prism = target as IPrismAdvancedTarget;
-                        TargetMode mode = TargetMode.a;
-                        // Standard keeps mode a, the same mode a Reflector target sends. This
-                        // means GetTarget later reports such a prism as Reflector.
+                        DeviceMode mode = DeviceMode.a;
+                        // Standard keeps mode a, the same mode a Prism target sends. This
+                        // means GetTarget later reports such a prism as Prism.
                         switch (prism.WorkingMode)
                         {
                             case WorkingMode.Standard:
                                 break;
 
                             case WorkingMode.LongRange:
-                                mode = TargetMode.b;
+                                mode = DeviceMode.b;
                                 break;
 
                             default:
@@ -304,7 +304,7 @@ namespace App.Variables
 
         private void Stop()
         {
-            qg request = new qg();
+            StopRequest2 request = new StopRequest2();
             this.SendRequestOnly(request);
         }
 
@@ -320,8 +320,8 @@ namespace App.Variables
                 horizontalAngle = this.GetLastHorizontalAngle();
             }
 
-            double first = bx(horizontalAngle);
-            double second = bx(verticalAngle);
+            double first = ToDeviceUnits(horizontalAngle);
+            double second = ToDeviceUnits(verticalAngle);
             RangeValue range = new RangeValue((TD64)first, (TD64)second);
 
             MeasureRequest2 request = new MeasureRequest2 { Mode = mode, Settings = range };
@@ -346,15 +346,15 @@ namespace App.Variables
             // for angles-only measurements or when the selection mode is not a.
             double scale = 100;
 
-            if (withDistance && snapshot.Detail.d == SelectionMode.a)
+            if (withDistance && snapshot.Detail.Selection == SelectionMode.a)
             {
                 // The distance is read only when distance was requested and the selection mode is
                 // a. Otherwise no distance observations are produced.
-                double distance = bw((uint)snapshot.Detail.e);
+                double distance = ToMetres((uint)snapshot.Detail.Value);
                 scale = distance;
                 observations.Add(new DistanceObservation(distance));
                 observations.Add(new DistanceAccuracyObservation(this.GetDistance(directReflex, false, distance)));
-                double distancePrecision = bw((double)snapshot.Range.First);
+                double distancePrecision = ToMetres((double)snapshot.Range.First);
                 // A precision of zero or near zero is treated as not reported and is left out.
                 if (System.Math.Abs(distancePrecision) > 1e-07)
                 {
@@ -362,19 +362,19 @@ namespace App.Variables
                 }
             }
 
-            if ((byte)snapshot.Header.e == 0)
+            if ((byte)snapshot.Header.Mode == 0)
             {
                 // Angles are added only when this header byte is zero.
-                double horizontal = MathUtilities.NormalizeAngle((double)snapshot.Header.f);
-                double vertical = MathUtilities.NormalizeAngle((double)snapshot.Header.g);
+                double horizontal = MathUtilities.NormalizeAngle((double)snapshot.Header.PrimaryValue);
+                double vertical = MathUtilities.NormalizeAngle((double)snapshot.Header.SecondaryValue);
                 observations.Add(new AngleObservation(horizontal, vertical));
 
                 double horizontalAccuracy;
                 double verticalAccuracy;
-                this.bu(directReflex, false, out horizontalAccuracy, out verticalAccuracy);
+                this.GetAngleAccuracy(directReflex, false, out horizontalAccuracy, out verticalAccuracy);
                 observations.Add(new AngleAccuracyObservation(horizontalAccuracy, verticalAccuracy));
 
-                double directionalPrecision = bw((double)snapshot.Range.Second);
+                double directionalPrecision = ToMetres((double)snapshot.Range.Second);
                 if (System.Math.Abs(directionalPrecision) > 1e-07)
                 {
                     // Directional precision is turned into an angle by dividing by the measured

@@ -52,7 +52,7 @@ namespace App.Variables
             SendRequestAndReceive(request, out reply);
             // Estimate fields: First is the width, Second is the height, Fourth is the total time
             // in milliseconds. The ushort casts keep only the low 16 bits of width and height.
-            return BuildEstimate((ushort)reply.Estimate.First, (ushort)reply.Estimate.Second, DateTime.Now, (int)reply.Estimate.Fourth, host.XnpConnection.UsesCirronet);
+            return BuildEstimate((ushort)reply.Estimate.Code, (ushort)reply.Estimate.Flags, DateTime.Now, (int)reply.Estimate.Timestamp, host.XnpConnection.UsesCirronet);
         }
 
         /// <summary>
@@ -73,8 +73,8 @@ namespace App.Variables
             // reply from the second send is used.
             SendRequestOnly(request);
             SendRequestAndReceive(request, out reply);
-            return BuildEstimate((ushort)reply.Estimate.First, (ushort)reply.Estimate.Second,
-                DateTime.Now, (int)reply.Estimate.Fourth, host.XnpConnection.UsesCirronet);
+            return BuildEstimate((ushort)reply.Estimate.Code, (ushort)reply.Estimate.Flags,
+                DateTime.Now, (int)reply.Estimate.Timestamp, host.XnpConnection.UsesCirronet);
         }
 
         /// <summary>
@@ -126,7 +126,7 @@ namespace App.Variables
         /// <remarks>If an index is not already known the observation point data file is transmitted.</remarks>
         private bool ProcessFileRecords()
         {
-            var obsInFile = ReadFileRecords("Xnp_0206", FileArea.LeicaJob, currentPath);
+            var obsInFile = ReadFileRecords("Xnp_0206", FileArea.Panorama, currentPath);
             var cameraInterface = host.GetInterfaceInternal<CameraInterface>();
             // A record counts as already handled when its Size, cast to ushort, is in
             // completedIds. All other records are read from the device and passed to the camera.
@@ -307,7 +307,7 @@ namespace App.Variables
         {
             // Sets the point format before the scan starts, so points that follow are read in this
             // format.
-            box = pointFormatType;
+            pointFormat = pointFormatType;
             // When the horizontal end is below the start, it is raised by a full turn so the
             // window is swept forward across zero. Example: start 6.0 and limit 0.5 gives a limit
             // of about 6.78.
@@ -334,7 +334,7 @@ namespace App.Variables
         /// <param name="resolution">ScanResolution</param>
         internal void SetScanPolygon(IEnumerable<HaVaAngles> haVa, PointFormatType pointFormatType, IScanResolution resolution)
         {
-            box = pointFormatType;
+            pointFormat = pointFormatType;
 
             var request = new StartScanPlanarFrameAngularResolutionRequest();
             // haVa is enumerated twice, so a lazy sequence must give the same items both times.
@@ -364,7 +364,7 @@ namespace App.Variables
         /// <param name="resolution">ScanResolution</param>
         internal void SetScanVertices(IEnumerable<HaVaAngles> haVa, PointFormatType pointFormatType, IScanResolution resolution)
         {
-            box = pointFormatType;
+            pointFormat = pointFormatType;
 
             var request = new StartScanRequest();
             // Same rule as for the polygon scan: the sequence is counted and then read again,

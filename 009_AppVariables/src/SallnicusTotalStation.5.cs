@@ -69,7 +69,7 @@ internal partial class SallnicusTotalStation : SallnicusInstrument
 		try
 		{
 			BinaryWriter writer = new BinaryWriter(memoryStream);
-			new FileTransferDevice(deviceHandle, null).ReadFileFromDevice(FileArea.TEMP, (string)record.Text, writer);
+			new FileTransferDevice(deviceHandle, null).ReadFileFromDevice(FileArea.Temp, (string)record.Text, writer);
 			// Rewinds so the parser reads from the start of the downloaded file.
 			memoryStream.Position = 0L;
 			IEnumerable<I3DPoint> enumerable = ReadPoints(memoryStream, pointFormat);
@@ -168,7 +168,7 @@ internal partial class SallnicusTotalStation : SallnicusInstrument
 
 	private bool ReceiveScanFiles()
 	{
-		IEnumerable<NumberStringRecord> source = this.ReadScanFileEntries("Xnp_0205", FileArea.TEMP, firmwareVersion);
+		IEnumerable<NumberStringRecord> source = this.ReadScanFileEntries("Xnp_0205", FileArea.Temp, firmwareVersion);
 		PointCloudScanner interfaceInternal = host.GetInterfaceInternal<PointCloudScanner>();
 		foreach (var item in source.Where(IsIgnored))
 		{
@@ -231,13 +231,13 @@ internal partial class SallnicusTotalStation : SallnicusInstrument
 		{
 			switch (resolutionPreset.PresetType)
 			{
-			case PresetType.LOW:
+			case PresetType.Coarse:
 				return ScanResolutionPreset.Low;
-			case PresetType.MEDIUM:
+			case PresetType.Normal:
 				return ScanResolutionPreset.Medium;
-			case PresetType.HIGH:
+			case PresetType.Fine:
 				return ScanResolutionPreset.High;
-			case PresetType.CUBE:
+			case PresetType.SuperFine:
 				return ScanResolutionPreset.Cube;
 			}
 		}

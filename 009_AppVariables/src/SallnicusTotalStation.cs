@@ -213,37 +213,37 @@ namespace App.Variables
             // The response fields do not map in order onto a–e. Third goes to a, first to b,
             // second to c, fifth to d and sixth to e. Keep this pairing in step with the
             // properties that read these fields.
-            calibration.a = limits.ThirdLimit;
-            calibration.b = limits.FirstLimit;
-            calibration.c = limits.SecondLimit;
-            calibration.d = limits.FifthLimit;
-            calibration.e = limits.SixthLimit;
+            calibration.a = (double)limits.ThirdLimit;
+            calibration.b = (double)limits.FirstLimit;
+            calibration.c = (double)limits.SecondLimit;
+            calibration.d = (double)limits.FifthLimit;
+            calibration.e = (double)limits.SixthLimit;
             ChannelPacket sensorRequest = new ChannelPacket();
             SendRequestAndReceive(sensorRequest, out SensorPacket sensor);
             // f and g both scale the same sensor.q value by fixed factors. For example, with q =
             // 10, f ≈ 2.6958 and g ≈ 9.3178.
-            calibration.f = sensor.q * 0.2695780903034789;
-            calibration.g = sensor.q * 0.9317755415316391;
-            calibration.h = sensor.n;
-            calibration.i = sensor.o;
+            calibration.f = (double)sensor.RawV * 0.2695780903034789;
+            calibration.g = (double)sensor.RawV * 0.9317755415316391;
+            calibration.h = (double)sensor.TiltX;
+            calibration.i = (double)sensor.TiltY;
             // Each of the four groups j, l, k and m fills four consecutive calibration fields in
             // the order h, i, f, g.
-            calibration.j = sensor.j.h;
-            calibration.k = sensor.j.i;
-            calibration.l = sensor.j.f;
-            calibration.m = sensor.j.g;
-            calibration.n = sensor.l.h;
-            calibration.o = sensor.l.i;
-            calibration.p = sensor.l.f;
-            calibration.q = sensor.l.g;
-            calibration.r = sensor.k.h;
-            calibration.s = sensor.k.i;
-            calibration.t = sensor.k.f;
-            calibration.u = sensor.k.g;
-            calibration.v = sensor.m.h;
-            calibration.w = sensor.m.i;
-            calibration.x = sensor.m.f;
-            calibration.y = sensor.m.g;
+            calibration.j = (double)sensor.FirstSet.ThirdWord;
+            calibration.k = (double)sensor.FirstSet.FourthWord;
+            calibration.l = (double)sensor.FirstSet.FirstWord;
+            calibration.m = (double)sensor.FirstSet.SecondWord;
+            calibration.n = (double)sensor.ThirdSet.ThirdWord;
+            calibration.o = (double)sensor.ThirdSet.FourthWord;
+            calibration.p = (double)sensor.ThirdSet.FirstWord;
+            calibration.q = (double)sensor.ThirdSet.SecondWord;
+            calibration.r = (double)sensor.SecondSet.ThirdWord;
+            calibration.s = (double)sensor.SecondSet.FourthWord;
+            calibration.t = (double)sensor.SecondSet.FirstWord;
+            calibration.u = (double)sensor.SecondSet.SecondWord;
+            calibration.v = (double)sensor.FourthSet.ThirdWord;
+            calibration.w = (double)sensor.FourthSet.FourthWord;
+            calibration.x = (double)sensor.FourthSet.FirstWord;
+            calibration.y = (double)sensor.FourthSet.SecondWord;
             // Only these capability ids are read, and any other id is ignored. If an id appears
             // more than once, the last one wins. If an id is absent, its serial keeps the previous
             // value.
@@ -276,7 +276,7 @@ namespace App.Variables
         {
             // The client registration uses slot 16 with argument 0. UnregisterDevice must pass the
             // same pair to RemoveDevice.
-            host.XnpConnection.RegisterClient(16, 0u, ref deviceHandle);
+            host.XnpConnection.RegisterClient(16, 0u, out deviceHandle);
             deviceHandle.FiEvent += DispatchEventAsync;
         }
 
@@ -301,7 +301,7 @@ namespace App.Variables
 
         public bool Supports(InstrumentFeature feature)
         {
-            return base.Supports(feature);
+            return base.Supports((Brimeto.Core.CoreCommon.CapabilityId)feature);
         }
 
         /// <summary>
@@ -313,16 +313,16 @@ namespace App.Variables
             PacketRequest request = new PacketRequest();
             SendRequestAndReceive(request, out PacketResponse response);
             FeatureFlags flags = new FeatureFlags();
-            flags.FlagD = response.c.Any(CameraFilters.Instance.MatchesKindE);
-            flags.FlagI = response.c.Any(CameraFilters.Instance.MatchesKindD);
-            flags.FlagH = response.c.Any(CameraFilters.Instance.MatchesKindG);
-            flags.FlagG = response.c.Any(CameraFilters.Instance.MatchesKindF);
-            flags.FlagE = response.c.Any(CameraFilters.Instance.MatchesKindC);
-            flags.FlagC = response.c.Any(CameraFilters.Instance.MatchesKindB);
-            flags.FlagJ = response.c.Any(CameraFilters.Instance.MatchesKindH);
-            flags.FlagK = response.c.Any(CameraFilters.Instance.MatchesKindI);
-            flags.FlagM = response.c.Any(CameraFilters.Instance.MatchesKindK);
-            flags.FlagL = response.c.Any(CameraFilters.Instance.MatchesKindJ);
+            flags.FlagD = response.Tasks.Any(CameraFilters.Instance.MatchesKindE);
+            flags.FlagI = response.Tasks.Any(CameraFilters.Instance.MatchesKindD);
+            flags.FlagH = response.Tasks.Any(CameraFilters.Instance.MatchesKindG);
+            flags.FlagG = response.Tasks.Any(CameraFilters.Instance.MatchesKindF);
+            flags.FlagE = response.Tasks.Any(CameraFilters.Instance.MatchesKindC);
+            flags.FlagC = response.Tasks.Any(CameraFilters.Instance.MatchesKindB);
+            flags.FlagJ = response.Tasks.Any(CameraFilters.Instance.MatchesKindH);
+            flags.FlagK = response.Tasks.Any(CameraFilters.Instance.MatchesKindI);
+            flags.FlagM = response.Tasks.Any(CameraFilters.Instance.MatchesKindK);
+            flags.FlagL = response.Tasks.Any(CameraFilters.Instance.MatchesKindJ);
             // Scan state is queried only when neither FlagE nor FlagL is set. Otherwise FlagF
             // keeps its default value.
             if (!flags.FlagE && !flags.FlagL)
@@ -334,12 +334,12 @@ namespace App.Variables
 
             // The status request is sent only if a kind-A entry exists. Without one, FlagA and
             // FlagB are set to false explicitly. Both flags also require status.e to be true.
-            if (response.c.Any(CameraFilters.Instance.MatchesKindA))
+            if (response.Tasks.Any(CameraFilters.Instance.MatchesKindA))
             {
                 StatusRequest statusRequest = new StatusRequest();
                 SendRequestAndReceive(statusRequest, out StatusResponse status);
-                flags.FlagB = (bool)status.e && status.g == StatusKind.a;
-                flags.FlagA = (bool)status.e && status.g == StatusKind.c;
+                flags.FlagB = (bool)status.mActive && status.mMode == StatusKind.a;
+                flags.FlagA = (bool)status.mActive && status.mMode == StatusKind.c;
             }
             else
             {

@@ -39,7 +39,7 @@ namespace App.Variables {
             // Only advanced prism targets in the default working mode are searchable; every other
             // target type returns false.
             if (target is IPrismAdvancedTarget) {
-                return ((IPrismAdvancedTarget)target).WorkingMode == WorkingMode.Default;
+                return ((IPrismAdvancedTarget)target).WorkingMode == WorkingMode.Standard;
             }
 
             return false;
@@ -80,7 +80,7 @@ namespace App.Variables {
 
         public override void CancelSearch() {
             this.sensor.CheckConnected();
-            this.sensor.Instrument.CancelSearch();
+            this.sensor.Instrument.Activate();
         }
 
         public void HandleSearchState(FeatureFlags flags) {
@@ -89,10 +89,10 @@ namespace App.Variables {
             // do nothing.
             if (flags.FlagM) {
                 if (SearchState == SearchState.Completed) {
-                    this.sensor.Instrument.CancelSearch();
+                    this.sensor.Instrument.Activate();
                 }
             } else if (SearchState == SearchState.Busy) {
-                this.sensor.Instrument.CompleteSearch();
+                this.sensor.Instrument.SignalEvent();
             }
         }
     }

@@ -52,7 +52,7 @@ namespace App.Variables
 			// Cancel checks the connection but does not wrap the call in CommandBegin/CommandEnd,
 			// so it is not bracketed like a turn.
 			this.sensor.CheckConnected();
-			this.sensor.Instrument.j();
+			this.sensor.Instrument.Cancel();
 		}
 		private void ExecuteTurnTo(ITurnToParameter parameter)
 		{
@@ -65,15 +65,15 @@ namespace App.Variables
 				TurnToParameterType turnToParameterType = parameter.Type;
 				if (turnToParameterType == TurnToParameterType.Angle)
 				{
-					this.sensor.Instrument.au(((ITurnToParameterAngle)parameter).Angles);
+					this.sensor.Instrument.SetDirection(((ITurnToParameterAngle)parameter).Angles);
 				}
 				else if (turnToParameterType == TurnToParameterType.HorizontalAngle)
 				{
-					this.sensor.Instrument.aw(((ITurnToParameterHorizontalAngle)parameter).HorizontalAngle);
+					this.sensor.Instrument.SetHorizontalAngle(((ITurnToParameterHorizontalAngle)parameter).HorizontalAngle);
 				}
 				else if (turnToParameterType == TurnToParameterType.VerticalAngle)
 				{
-					this.sensor.Instrument.av(((ITurnToParameterVerticalAngle)parameter).VerticalAngle);
+					this.sensor.Instrument.SetVerticalAngle(((ITurnToParameterVerticalAngle)parameter).VerticalAngle);
 				}
 				else
 				{
@@ -109,7 +109,7 @@ namespace App.Variables
 			{
 				// Angle and vertical parameters are built from four current instrument values; the
 				// horizontal one takes none.
-				return new TurnToParameterAngle(this.sensor.Instrument.ag, this.sensor.Instrument.af, this.sensor.Instrument.ai, this.sensor.Instrument.ah);
+				return new TurnToParameterAngle(this.sensor.Instrument.CollimationHorizontal, this.sensor.Instrument.HeightOffset, this.sensor.Instrument.SpanValue, this.sensor.Instrument.CollimationVertical);
 			}
 			if (turnToParameterType == TurnToParameterType.HorizontalAngle)
 			{
@@ -117,7 +117,7 @@ namespace App.Variables
 			}
 			if (turnToParameterType == TurnToParameterType.VerticalAngle)
 			{
-				return new TurnToParameterVerticalAngle(this.sensor.Instrument.ag, this.sensor.Instrument.af, this.sensor.Instrument.ai, this.sensor.Instrument.ah);
+				return new TurnToParameterVerticalAngle(this.sensor.Instrument.CollimationHorizontal, this.sensor.Instrument.HeightOffset, this.sensor.Instrument.SpanValue, this.sensor.Instrument.CollimationVertical);
 			}
 			throw new ArgumentException("Unknown parameter type.", "turnToParameterType");
 		}

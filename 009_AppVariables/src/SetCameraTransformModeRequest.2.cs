@@ -12,7 +12,7 @@ namespace App.Variables
     /// </summary>
     [Request]
     [Obsolete]
-    internal class SetCameraTransformModeRequest : DeviceRequest<SetCameraTransformModeRequest>
+    internal class SetCameraTransformModeRequest2 : DeviceRequest<SetCameraTransformModeRequest2>
     {
         private CameraTransformMode _Mode;
 
@@ -21,12 +21,12 @@ namespace App.Variables
         /// <summary>
         /// The default constructor starts the mode at CameraTransformMode.a.
         /// </summary>
-        public SetCameraTransformModeRequest()
+        public SetCameraTransformModeRequest2()
         {
             _Mode = CameraTransformMode.a;
         }
 
-        public SetCameraTransformModeRequest(CameraTransformMode mode)
+        public SetCameraTransformModeRequest2(CameraTransformMode mode)
         {
             _Mode = mode;
         }

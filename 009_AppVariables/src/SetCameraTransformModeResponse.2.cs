@@ -11,11 +11,11 @@ namespace App.Variables
     /// </summary>
     [Response]
     [Obsolete]
-    internal class SetCameraTransformModeResponse : DeviceResponse<SetCameraTransformModeResponse>
+    internal class SetCameraTransformModeResponse2 : DeviceResponse<SetCameraTransformModeResponse2>
     {
         public const byte FUNCTION_ID = 32;
 
-        public SetCameraTransformModeResponse()
+        public SetCameraTransformModeResponse2()
         {
         }
 

@@ -10,13 +10,13 @@ namespace App.Variables
     /// Request for function 28 on interface 14. Its single field is one TD64 angle.
     /// </summary>
     [Request]
-    internal class SetHorizontalCircleAdjustRequest : DeviceRequest<SetHorizontalCircleAdjustRequest>
+    internal class SetHorizontalCircleAdjustRequest2 : DeviceRequest<SetHorizontalCircleAdjustRequest2>
     {
         private TD64 _mAngle;
 
         public const byte FUNCTION_ID = 28;
 
-        public SetHorizontalCircleAdjustRequest()
+        public SetHorizontalCircleAdjustRequest2()
         {
             _mAngle = new TD64();
         }
@@ -25,7 +25,7 @@ namespace App.Variables
         /// The angle passed in is stored as given and not copied, so the caller's instance becomes
         /// the field.
         /// </summary>
-        public SetHorizontalCircleAdjustRequest(TD64 mAngle)
+        public SetHorizontalCircleAdjustRequest2(TD64 mAngle)
         {
             _mAngle = mAngle;
         }

@@ -10,11 +10,11 @@ namespace App.Variables
     /// Empty reply to function 28. It only acknowledges the request.
     /// </summary>
     [Response]
-    internal class SetHorizontalCircleAdjustResponse : DeviceResponse<SetHorizontalCircleAdjustResponse>
+    internal class SetHorizontalCircleAdjustResponse2 : DeviceResponse<SetHorizontalCircleAdjustResponse2>
     {
         public const byte FUNCTION_ID = 28;
 
-        public SetHorizontalCircleAdjustResponse()
+        public SetHorizontalCircleAdjustResponse2()
         {
         }
 

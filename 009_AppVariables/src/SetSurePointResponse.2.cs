@@ -11,11 +11,11 @@ namespace App.Variables
     /// message as done.
     /// </summary>
     [Response]
-    internal class SetSurePointResponse : DeviceResponse<SetSurePointResponse>
+    internal class SetSurePointResponse2 : DeviceResponse<SetSurePointResponse2>
     {
         public const byte FUNCTION_ID = 26;
 
-        public SetSurePointResponse()
+        public SetSurePointResponse2()
         {
         }
 

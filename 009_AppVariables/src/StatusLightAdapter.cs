@@ -56,7 +56,7 @@ namespace App.Variables
             {
                 // The read is kept inside try so CommandEnd always pairs with CommandBegin, even
                 // when the call fails and is rewrapped as SensorException.
-                mode = sensor.Instrument.dl();
+                mode = sensor.Instrument.GetSettings();
             }
             catch (Exception ex)
             {
@@ -93,7 +93,7 @@ namespace App.Variables
                     {
                         case StatusLightType.InternalLight:
 
-                            sensor.Instrument.dk(ToOperatingMode(configuration.LightState));
+                            sensor.Instrument.ApplySettings(ToOperatingMode(configuration.LightState));
                             break;
 
                         default:

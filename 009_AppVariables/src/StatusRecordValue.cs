@@ -169,5 +169,14 @@ namespace App.Variables
             timestamp.ToBinaryStream(writer);
         }
 
+        public override void ParseBinaryStream(BinaryReader reader, int count)
+        {
+            Globals.UnPack<TU16>(reader, out code);
+            Globals.UnPack<TU16>(reader, out flags);
+            Globals.UnPack<TU32>(reader, out counter);
+            Globals.UnPack<TU32>(reader, out timestamp);
+            Parsed = ParsedStatus.Complete;
+        }
+
     }
 }

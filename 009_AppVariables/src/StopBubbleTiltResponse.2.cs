@@ -10,11 +10,11 @@ namespace App.Variables
     /// Empty reply to function 31. It only acknowledges the request.
     /// </summary>
     [Response]
-    internal class StopBubbleTiltResponse : DeviceResponse<StopBubbleTiltResponse>
+    internal class StopBubbleTiltResponse2 : DeviceResponse<StopBubbleTiltResponse2>
     {
         public const byte FUNCTION_ID = 31;
 
-        public StopBubbleTiltResponse()
+        public StopBubbleTiltResponse2()
         {
         }
 

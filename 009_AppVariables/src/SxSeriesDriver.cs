@@ -107,11 +107,16 @@ namespace App.Variables
 					}
 					return MapFunctionError(genericError);
 				}
-				// System errors are delegated to a, function errors get instrument fault texts,
-				// and every other status keeps the reply's own text and code.
-				return a(genericError);
+				// System errors are delegated to MapSystemError, function errors get instrument
+				// fault texts, and every other status keeps the reply's own text and code.
+				return MapSystemError(genericError);
 			}
 			return brasatecException;
+		}
+
+		private static BrasatecException MapSystemError(GenericError genericError)
+		{
+			return new BrasatecException("System error " + (string)genericError.ErrorString, (int)genericError.ErrorCode);
 		}
 
 		private static BrasatecException MapFunctionError(GenericError ast)

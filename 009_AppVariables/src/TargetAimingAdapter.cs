@@ -62,8 +62,8 @@ namespace App.Variables
                 throw new ArgumentException("Unsupported parameter type. Use ListSupportedParameterTypes to see which are supported.");
             }
 
-            var minimum = sensor.Instrument.bh();
-            var maximum = sensor.Instrument.bi();
+            var minimum = sensor.Instrument.GetLowerLimit();
+            var maximum = sensor.Instrument.GetUpperLimit();
 
             return new TargetAimingParameterLostTargetFollowTime(minimum, maximum);
         }
@@ -92,7 +92,7 @@ namespace App.Variables
 
             try
             {
-                sensor.Instrument.bk(followTime);
+                sensor.Instrument.SetTimeout(followTime);
             }
             finally
             {
@@ -108,7 +108,7 @@ namespace App.Variables
             {
                 // Returning from inside try still runs finally, so CommandEnd is always called
                 // after the read.
-                return sensor.Instrument.bj();
+                return sensor.Instrument.GetMeasurementTimeout();
             }
             finally
             {

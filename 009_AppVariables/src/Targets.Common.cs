@@ -35,7 +35,7 @@ namespace App.Variables
         public override IEnumerable<TargetType> ListSupportedTargetTypes()
         {
             yield return TargetType.DirectReflex;
-            yield return TargetType.PrismSimple;
+            yield return TargetType.Prism;
             yield return TargetType.PrismAdvanced;
         }
 
@@ -82,12 +82,12 @@ namespace App.Variables
                 throw new ArgumentException("Given target type is not supported.", nameof(targetType));
 
             // Each call returns a new instance, so callers never share a target object.
-            if (targetType.Equals(TargetType.PrismSimple)) return new DefaultPrismTarget();
+            if (targetType.Equals(TargetType.Prism)) return new DefaultPrismTarget();
             if (targetType.Equals(TargetType.DirectReflex)) return new DefaultDirectReflexTarget(false);
             if (targetType.Equals(TargetType.PrismAdvanced))
                 return new DefaultPrismAdvancedTarget(
-                    new[] {WorkingMode.AngleAndOneOrMoreDistances, WorkingMode.AngleAndOneOrMoreSlopeDistances},
-                    WorkingMode.AngleAndOneOrMoreDistances);
+                    new[] {WorkingMode.Standard, WorkingMode.LongRange},
+                    WorkingMode.Standard);
            
             // Reached only if a type passes the support check but has no branch above.
             throw new ArgumentException("Given target type is not supported.", nameof(targetType));
@@ -109,7 +109,7 @@ namespace App.Variables
         internal void ApplyPrismState(bool isStreaming)
         {
             // Streaming frees the prism; otherwise it is locked.
-            TargetState state = isStreaming ? TargetState.Free : TargetState.Locked;
+            TargetState state = isStreaming ? TargetState.Ready : TargetState.Locked;
 
             // Only a real change updates the target and raises TargetChanged, so repeated calls
             // with the same value raise no event.

@@ -138,5 +138,13 @@ namespace App.Variables
 				throw;
 			}
 		}
+
+		public override void ParseBinaryStream(BinaryReader reader, int count)
+		{
+			Globals.UnPack<TD64>(reader, out primaryValue);
+			Globals.UnPack<TD64>(reader, out secondaryValue);
+			Globals.UnPack<TD64>(reader, out tertiaryValue);
+			Parsed = ParsedStatus.Complete;
+		}
 	}
 }

@@ -91,7 +91,7 @@ namespace App.Variables
     /// <param name="value">The current focus.</param>
     private void GetMotorFocusValue(out double value)
     {
-      _xnpInstrument.Instrument.GetFocusMotorData(out value);
+      _xnpInstrument.Instrument.GetPressure(out value);
     }
 
     /// <summary>
@@ -199,7 +199,7 @@ namespace App.Variables
       try
       {
         var firstCamera =
-          _xnpInstrument.GetInterfaceInternal<Brimeto.Brasatec.Interfaces.Vision.IBrasatecVision>().GetCamera(CameraInformation.FirstCamera);
+          _xnpInstrument.GetInterfaceInternal<Brimeto.Brasatec.Interfaces.Vision.IBrasatecVision>().GetCamera(CameraInformation.Default);
         var focus = firstCamera.GetFeature<ICameraFeatureFocus>(CameraFeatureType.Focus);
         // With predefined focus mode the run is refused before any step runs. If the camera has no
         // focus feature, the run goes ahead.

@@ -23,8 +23,8 @@ namespace App.Variables
 
         public override IEnumerable<MeasurementType> ListSupportedMeasurementTypes()
         {
-            yield return MeasurementType.Normal;
-            yield return MeasurementType.WithTarget;
+            yield return MeasurementType.Angles;
+            yield return MeasurementType.AnglesAndDistance;
         }
 
         /// <summary>
@@ -35,10 +35,10 @@ namespace App.Variables
         {
             switch (measurementType)
             {
-                case MeasurementType.Normal:
+                case MeasurementType.Angles:
                     yield return MeasurementParameterType.DirectionalPrecision;
                     yield break;
-                case MeasurementType.WithTarget:
+                case MeasurementType.AnglesAndDistance:
                     yield return MeasurementParameterType.DistancePrecision;
                     yield return MeasurementParameterType.DirectionalPrecision;
                     yield break;
@@ -53,10 +53,10 @@ namespace App.Variables
             {
                 case MeasurementParameterType.DistancePrecision:
                     // The two numbers are passed to the parameter as given, alongside the
-                    // instrument's current setting from bo().
-                    return new MeasurementParameterDistancePrecision(this.sensor.Instrument.bo(), 0.0001, 0.1);
+                    // instrument's current setting from GetLastHorizontalAngle().
+                    return new MeasurementParameterDistancePrecision(this.sensor.Instrument.GetLastHorizontalAngle(), 0.0001, 0.1);
                 case MeasurementParameterType.DirectionalPrecision:
-                    return new MeasurementParameterDirectionalPrecision(this.sensor.Instrument.bp(), 0d, 0.1);
+                    return new MeasurementParameterDirectionalPrecision(this.sensor.Instrument.GetLastVerticalAngle(), 0d, 0.1);
                 default:
                     throw new ArgumentException("Unsupported measurement parameter type.", "measurementParameterType");
             }
@@ -67,8 +67,8 @@ namespace App.Variables
             this.sensor.CheckConnected();
             // The state is set before the instrument is told to stop so that Measure, on
             // returning, sees the cancel and throws instead of returning the result.
-            this.MeasurementState = MeasurementState.CanceledWhileInWork;
-            this.sensor.Instrument.k();
+            this.MeasurementState = MeasurementState.Cancelling;
+            this.sensor.Instrument.DisableTurnMode();
         }
 
         public override IObservationContainer Measure(MeasurementSettings measurementSettings)
@@ -79,8 +79,8 @@ namespace App.Variables
             }
 
             // Checked again here because the settings may carry a type this driver does not list.
-            if (measurementSettings.MeasurementType != MeasurementType.Normal
-                && measurementSettings.MeasurementType != MeasurementType.WithTarget)
+            if (measurementSettings.MeasurementType != MeasurementType.Angles
+                && measurementSettings.MeasurementType != MeasurementType.AnglesAndDistance)
             {
                 throw new ArgumentException("Invalid measurement type.", "measurementSettings");
             }
@@ -93,7 +93,7 @@ namespace App.Variables
 
             // A target measurement without a configured target fails before any command is sent to
             // the instrument.
-            if (this.sensor.GetInterface<IBrasatecTargets>(InterfaceTypeTotalStation.Target).GetTarget() == null && measurementSettings.MeasurementType == MeasurementType.WithTarget)
+            if (this.sensor.GetInterface<IBrasatecTargets>(InterfaceTypeTotalStation.Target).GetTarget() == null && measurementSettings.MeasurementType == MeasurementType.AnglesAndDistance)
             {
                 throw new NoTargetConfiguredException();
             }
@@ -108,10 +108,10 @@ namespace App.Variables
             this.sensor.CommandBegin("Measure");
             try
             {
-                this.MeasurementState = MeasurementState.InWork;
-                var measurement = this.sensor.Instrument.br(measurementSettings.MeasurementType == MeasurementType.WithTarget, dblRequestedDistanceMeasurementStdDev, dblRequestedDirectionalMeasurementStdDev);
-                // A cancel that arrives while br() runs discards whatever br() returned.
-                if (this.MeasurementState == MeasurementState.CanceledWhileInWork)
+                this.MeasurementState = MeasurementState.Measuring;
+                var measurement = this.sensor.Instrument.Measure(measurementSettings.MeasurementType == MeasurementType.Angles, dblRequestedDistanceMeasurementStdDev, dblRequestedDirectionalMeasurementStdDev);
+                // A cancel that arrives while Measure() runs discards whatever Measure() returned.
+                if (this.MeasurementState == MeasurementState.Cancelling)
                 {
                     throw new Brimeto.Brasatec.OperationCanceledException("Measurement has been canceled");
                 }
@@ -120,10 +120,10 @@ namespace App.Variables
             }
             finally
             {
-                // The state is reset to NotInWork in every case, so a cancel left over from this
+                // The state is reset to NotMeasuring in every case, so a cancel left over from this
                 // run cannot affect the next one.
                 this.sensor.CommandEnd();
-                this.MeasurementState = MeasurementState.NotInWork;
+                this.MeasurementState = MeasurementState.NotMeasuring;
             }
         }
     }

@@ -29,13 +29,13 @@ namespace App.Variables
 
         #region Public Methods 
         /// <summary>
-        /// Lock is listed first and serves as the default mode for the overloads that take no mode.
+        /// Normal is listed first and serves as the default mode for the overloads that take no mode.
         /// </summary>
         public override IEnumerable<TrackingMode> ListSupportedTrackingModes()
         {
-            yield return TrackingMode.Lock;
-            yield return TrackingMode.Reflector;
-            yield return TrackingMode.Reflectorless;
+            yield return TrackingMode.Normal;
+            yield return TrackingMode.TenHz;
+            yield return TrackingMode.TwentyHz;
             yield break;
         }
 
@@ -46,9 +46,9 @@ namespace App.Variables
         /// <returns>True if the default tracking mode is supported and a target is given.</returns>
         public override bool IsTargetSupported(ITarget target)
         {
-            // Checks against Lock, which is also the mode StartTracking uses when no mode is
+            // Checks against Normal, which is also the mode StartTracking uses when no mode is
             // given.
-            return IsTargetSupported(target, TrackingMode.Lock);
+            return IsTargetSupported(target, TrackingMode.Normal);
         }
 
         /// <summary>
@@ -83,7 +83,7 @@ namespace App.Variables
         /// supported for the operation required.</exception>
         public override void StartTracking()
         {
-            this.StartTracking(TrackingMode.Lock);
+            this.StartTracking(TrackingMode.Normal);
         }
 
         /// <summary>
@@ -109,19 +109,19 @@ namespace App.Variables
             }
             // Issued before the command block opens, so the device leaves any running tracking
             // mode before the new mode is set.
-            this.instrument.Instrument.cd();
+            this.instrument.Instrument.StopTracking();
             this.instrument.CommandBegin("StartTracking");
             try
             {
                 // Starting is visible to observers only while the device call is in progress; a
-                // failure leaves the state at Stopped rather than Starting.
+                // failure leaves the state at NotTracking rather than Starting.
                 this.TrackingState = TrackingState.Starting;
-                this.instrument.Instrument.cb(this.ToDeviceTrackingMode(speed));
+                this.instrument.Instrument.StartTracking(this.ToDeviceTrackingMode(speed));
                 this.TrackingState = TrackingState.Tracking;
             }
             catch
             {
-                this.TrackingState = TrackingState.Stopped;
+                this.TrackingState = TrackingState.NotTracking;
                 throw;
             }
             finally
@@ -136,11 +136,11 @@ namespace App.Variables
         {
             switch (mode)
             {
-                case TrackingMode.Reflector:
+                case TrackingMode.TenHz:
                     return TrackingMode3.c;
-                case TrackingMode.Reflectorless:
+                case TrackingMode.TwentyHz:
                     return TrackingMode3.d;
-                // Lock and any mode not listed fall through to the device's default mode.
+                // Normal and any mode not listed fall through to the device's default mode.
                 // IsTargetSupported has already rejected modes that are not supported.
                 default:
                     return TrackingMode3.b;
@@ -156,8 +156,8 @@ namespace App.Variables
             try
             {
                 this.TrackingState = TrackingState.Stopping;
-                this.instrument.Instrument.cd();
-                this.TrackingState = TrackingState.Stopped;
+                this.instrument.Instrument.StopTracking();
+                this.TrackingState = TrackingState.NotTracking;
             }
             catch
             {
@@ -166,9 +166,9 @@ namespace App.Variables
                 this.TrackingState = TrackingState.Tracking;
                 throw;
             }
-            // Runs only after the state has already reached Stopped; if the stop call throws, this
+            // Runs only after the state has already reached NotTracking; if the stop call throws, this
             // line is skipped and the state goes back to Tracking.
-            this.instrument.Instrument.ca();
+            this.instrument.Instrument.DisableTurnMode();
         }
 
         /// <summary>
@@ -177,13 +177,13 @@ namespace App.Variables
         /// <param name="status">Device status report.</param>
         internal void ApplyTrackingStatus(FeatureFlags status)
         {
-            // Status reports change only the settled states: Stopped becomes Tracking when FlagA
-            // is set, and Tracking becomes Stopped when it is clear. Starting and Stopping are
+            // Status reports change only the settled states: NotTracking becomes Tracking when FlagA
+            // is set, and Tracking becomes NotTracking when it is clear. Starting and Stopping are
             // left alone, so a report that arrives during a start or stop does not overwrite the
             // transition in progress.
             if (status.FlagA)
             {
-                if (this.TrackingState == TrackingState.Stopped)
+                if (this.TrackingState == TrackingState.NotTracking)
                 {
                     this.TrackingState = TrackingState.Tracking;
                 }
@@ -192,7 +192,7 @@ namespace App.Variables
             {
                 if (this.TrackingState == TrackingState.Tracking)
                 {
-                    this.TrackingState = TrackingState.Stopped;
+                    this.TrackingState = TrackingState.NotTracking;
                 }
             }
         }

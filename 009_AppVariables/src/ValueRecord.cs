@@ -134,5 +134,13 @@ namespace App.Variables
 				throw;
 			}
 		}
+
+		public override void ParseBinaryStream(global::System.IO.BinaryReader reader, int count)
+		{
+			global::Brimeto.Types.Globals.UnPack<global::Brimeto.Types.TD32>(reader, out this.scale);
+			global::Brimeto.Types.Globals.UnPack<global::Brimeto.Types.TU32>(reader, out this.total);
+			global::Brimeto.Types.Globals.UnPack<AngleTripleValue>(reader, out this.stamp);
+			Parsed = global::Brimeto.Types.ParsedStatus.Complete;
+		}
 	}
 }

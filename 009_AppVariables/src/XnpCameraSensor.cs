@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using Brimeto.Brasatec;
+using Brimeto.Brasatec.Connection;
 using Brimeto.Brasatec.Driver.XNPCommon;
 using Brimeto.Brasatec.Driver.XNPCommon.Implementation;
 using Brimeto.Brasatec.Interfaces.TotalStation.Targets;
@@ -62,6 +63,7 @@ namespace App.Variables
             if (Instrument.Supports(InstrumentFeature.Pressure))
             {
                 currentInterfaces.Add(new PressureSensor(this));
+                currentInterfaces.Add(new TemperatureSensor(this));
             }
 
             currentInterfaces.Add(new CalibrationService(this));

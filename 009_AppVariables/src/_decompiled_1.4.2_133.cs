@@ -1,6 +1,6 @@
 using System;
 using System.IO;
-using Brimeto.Sally;
+using CameraS = Brimeto.Sally.CameraS;
 using Brimeto.Types;
 using Brimeto.Types.Devices;
 

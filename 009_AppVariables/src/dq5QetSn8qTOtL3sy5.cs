@@ -538,10 +538,9 @@ namespace App.Variables
         public const int ZeroOffset = 0;
         public const double HalfRatio = 0.5;
         public const double LowRatio = 0.3;
-        public const WhiteBalanceType WhiteBalance = WhiteBalanceType.Custom;
         public const int FrameCountLimit = 10;
         public const EstimateContext DefaultExposureSetting = EstimateContext.a;
-        public const PanoramaExposureMode PanoramaExposure = PanoramaExposureMode.Standard;
+        public const PanoramaExposureMode PanoramaExposure = PanoramaExposureMode.Auto;
         public const double ZeroGain = 0.0;
     }
     internal class DriverInformation : IDriverInformation

@@ -68,7 +68,7 @@ namespace App.Variables {
             ICaptureParameterWhiteBalance captureParameterWhiteBalance = captureParameters.OfType<ICaptureParameterWhiteBalance>().SingleOrDefault();
             WhiteBalanceType whiteBalanceType = captureParameterWhiteBalance != null
                                                     ? captureParameterWhiteBalance.WhiteBalanceType
-                                                    : WhiteBalanceType.SunLight;
+                                                    : WhiteBalanceType.Daylight;
             requestInfo = camera.ChangeVideoWhiteBalance(cameraId, ToWhiteBalanceMode(whiteBalanceType));
             if (!requestInfo.IsOk)
             {
@@ -121,7 +121,7 @@ namespace App.Variables {
             ICaptureParameterVideoDigitalZoom captureParameterDigitalZoom = captureParametersArray.OfType<ICaptureParameterVideoDigitalZoom>().SingleOrDefault();
             // The plummet camera always starts with zoom step 4, and any digital zoom parameter is
             // ignored. Other cameras use the parameter's step, or 1 when none is given.
-            int zoomStep = cameraInformation == CameraInformation.PlummetCamera
+            int zoomStep = cameraInformation == CameraInformation.Plummet
                                ? 4
                                : (int)GetZoomStep(captureParameterDigitalZoom);
             IRequestInfo requestInfo = GetCameraModel(cameraInformation).StartVideo(
@@ -148,7 +148,7 @@ namespace App.Variables {
 
             // Starting the bundle camera sets the paused flag, so later captured frames are
             // attributed to the bundle camera. StopCamera clears the flag.
-            if (cameraInformation == CameraInformation.BundleCamera)
+            if (cameraInformation == CameraInformation.Default)
             {
                 isPaused = true;
             }
@@ -253,17 +253,17 @@ namespace App.Variables {
         {
             switch (cameraInformation)
             {
-                case CameraInformation.BundleCamera:
+                case CameraInformation.Default:
                     return CameraId.BundleCam;
-                case CameraInformation.OverviewCamera:
+                case CameraInformation.Overview:
                     return CameraId.OverviewCamera;
-                case CameraInformation.MeasureCamera:
+                case CameraInformation.Measure:
                     return CameraId.MeasureCamera;
-                case CameraInformation.TelescopicCamera:
+                case CameraInformation.Tele:
                     return CameraId.TeleCamera;
-                case CameraInformation.PanoramaCamera:
+                case CameraInformation.Panorama:
                     return CameraId.PanoramaCamera;
-                case CameraInformation.PlummetCamera:
+                case CameraInformation.Plummet:
                     return CameraId.PlummetCamera;
                
                 default:
@@ -276,17 +276,17 @@ namespace App.Variables {
             switch (cameraInformation)
             {
                 case CameraId.TeleCamera:
-                    return CameraInformation.TelescopicCamera;
+                    return CameraInformation.Tele;
                 case CameraId.OverviewCamera:
-                    return CameraInformation.OverviewCamera;
+                    return CameraInformation.Overview;
                 case CameraId.MeasureCamera:
-                    return CameraInformation.MeasureCamera;
+                    return CameraInformation.Measure;
                 case CameraId.BundleCam:
-                    return CameraInformation.BundleCamera;
+                    return CameraInformation.Default;
                 case CameraId.PanoramaCamera:
-                    return CameraInformation.PanoramaCamera;
+                    return CameraInformation.Panorama;
                 case CameraId.PlummetCamera:
-                    return CameraInformation.PlummetCamera;
+                    return CameraInformation.Plummet;
                
                 default:
                     throw new ArgumentException("Invalid camera ID.", "cameraId");
@@ -314,7 +314,7 @@ namespace App.Variables {
             ICaptureParameterWhiteBalance captureParameterWhiteBalance = parameters.OfType<ICaptureParameterWhiteBalance>().SingleOrDefault();
             builder.Pipeline = captureParameterWhiteBalance != null
                                    ? ToWhiteBalanceMode(captureParameterWhiteBalance.WhiteBalanceType)
-                                   : ToWhiteBalanceMode(WhiteBalanceType.SunLight);
+                                   : ToWhiteBalanceMode(WhiteBalanceType.Daylight);
             return builder;
         }
 
@@ -327,9 +327,9 @@ namespace App.Variables {
             {
                 case WhiteBalanceType.Cloudy:
                     return WhiteBalanceMode2.CLOUDY;
-                case WhiteBalanceType.SunLight:
+                case WhiteBalanceType.Daylight:
                     return WhiteBalanceMode2.SUNLIGHT;
-                case WhiteBalanceType.Halogen:
+                case WhiteBalanceType.LightBulb:
                     return WhiteBalanceMode2.HALOGEN;
                 case WhiteBalanceType.Automatic:
                     return WhiteBalanceMode2.AUTOMATIC;
@@ -362,7 +362,7 @@ namespace App.Variables {
             // camera id the work item carries.
             if (isPaused)
             {
-                cameraInformation = CameraInformation.BundleCamera;
+                cameraInformation = CameraInformation.Default;
             }
 
             host.GetInterfaceInternal<CameraInterface>().TriggerFrameWasRequested(
@@ -414,7 +414,7 @@ namespace App.Variables {
 
             // The id is recorded only after the file has been read and handed on, so completedIds
             // counts only finished transfers.
-            completedIds.Add((ushort)processingQueueArgs.Work.Status.SequentialId);
+            completedIds.Add((ushort)processingQueueArgs.Work.Status.Code);
         }
 
         public void ApplySettings(OperatingMode2 settings)

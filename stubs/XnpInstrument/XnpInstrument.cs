@@ -5,8 +5,10 @@
 // assemblies, freshly constructed (the values a fresh instrument holds) with status Ok; a request
 // without a known response gets ProtocolError with GenericError 7 ("not supported"). A client
 // registering again under a name it registered before is told so (AlreadyRegistered, SameName,
-// SameAddess, Unlocked), as a reconnect expects. SendEvent sends a device event to every client;
-// DropLinks closes the client connections, as an instrument going out of reach does.
+// SameAddess, Unlocked), as a reconnect expects. SetAnswer gives a chosen answer (an instrument's
+// own values, or an error status) for one response type, SetFollowingEvent the event a command ends
+// with. SendEvent sends a device event to every
+// client; DropLinks closes the client connections, as an instrument going out of reach does.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -34,6 +36,8 @@ namespace XnpInstrument
         private readonly TcpListener listener;
         private readonly List<Client> clients = new List<Client>();
         private readonly Dictionary<string, ushort> registeredNames = new Dictionary<string, ushort>();
+        private readonly Dictionary<Type, KeyValuePair<RequestStatus, TrblSerializeRoot>> answers = new Dictionary<Type, KeyValuePair<RequestStatus, TrblSerializeRoot>>();
+        private readonly Dictionary<Type, DeviceFuncBase> followingEvents = new Dictionary<Type, DeviceFuncBase>();
         private ushort nextAddress = 0x0100;
         private bool disposed;
 
@@ -61,13 +65,32 @@ namespace XnpInstrument
         /// <summary>Sends the event, as raised by the device at fromAddress, to every client.</summary>
         public void SendEvent(ushort fromAddress, DeviceFuncBase deviceEvent, byte commandHandle)
         {
-            var header = new FiHeader(deviceEvent.Func_InterfaceId, FiMessageType.DeviceEvent, deviceEvent.Func_Id, 0, commandHandle, RequestStatus.Ok, 0);
-            byte[] message = Serialize(header, deviceEvent);
+            byte[] message = EventMessage(deviceEvent, commandHandle);
             lock (clients)
             {
                 foreach (Client client in clients)
                     Send(client, fromAddress, 0, message);
             }
+        }
+
+        /// <summary>
+        /// Answers the requests whose response is of the given type with this status and body (the
+        /// response to give, or a GenericError for an error status) instead of a fresh response.
+        /// </summary>
+        public void SetAnswer(Type responseType, RequestStatus status, TrblSerializeRoot body)
+        {
+            lock (answers)
+                answers[responseType] = new KeyValuePair<RequestStatus, TrblSerializeRoot>(status, body);
+        }
+
+        /// <summary>
+        /// After answering a request whose response is of the given type, the device sends this
+        /// event with the request's command handle, as an instrument ends a command it started.
+        /// </summary>
+        public void SetFollowingEvent(Type responseType, DeviceFuncBase deviceEvent)
+        {
+            lock (answers)
+                followingEvents[responseType] = deviceEvent;
         }
 
         /// <summary>Closes every client connection; clients may connect again.</summary>
@@ -127,9 +150,14 @@ namespace XnpInstrument
                     stream.ReadExactly(message, 0, message.Length);
                     if (message.Length > 0 && header.Counter != (TU16)(ushort)0)
                     {
-                        byte[] answer = Answer(client, message);
+                        byte[] followingEvent;
+                        byte[] answer = Answer(client, message, out followingEvent);
                         lock (clients)
+                        {
                             Send(client, header.ToAddress, header.Counter, answer);
+                            if (followingEvent != null)
+                                Send(client, header.ToAddress, 0, followingEvent);
+                        }
                     }
                 }
             }
@@ -141,8 +169,9 @@ namespace XnpInstrument
             }
         }
 
-        private byte[] Answer(Client client, byte[] message)
+        private byte[] Answer(Client client, byte[] message, out byte[] followingEvent)
         {
+            followingEvent = null;
             var reader = new BinaryReader(new MemoryStream(message));
             var request = new FiHeader();
             request.ParseBinaryStream(reader);
@@ -154,6 +183,19 @@ namespace XnpInstrument
             {
                 header.RequestStatus = RequestStatus.ProtocolError;
                 return Serialize(header, new GenericError(7, "Requested operation is not supported."));
+            }
+
+            KeyValuePair<RequestStatus, TrblSerializeRoot> answer;
+            DeviceFuncBase deviceEvent;
+            lock (answers)
+            {
+                if (followingEvents.TryGetValue(response.GetType(), out deviceEvent))
+                    followingEvent = EventMessage(deviceEvent, request.CommandHandle);
+                if (answers.TryGetValue(response.GetType(), out answer))
+                {
+                    header.RequestStatus = answer.Key;
+                    return Serialize(header, answer.Value);
+                }
             }
 
             var register = response as RegisterClientToSupervisor2_Response;
@@ -174,6 +216,12 @@ namespace XnpInstrument
                 }
             }
             return Serialize(header, response);
+        }
+
+        private static byte[] EventMessage(DeviceFuncBase deviceEvent, byte commandHandle)
+        {
+            var header = new FiHeader(deviceEvent.Func_InterfaceId, FiMessageType.DeviceEvent, deviceEvent.Func_Id, 0, commandHandle, RequestStatus.Ok, 0);
+            return Serialize(header, deviceEvent);
         }
 
         private static byte[] Serialize(TrblSerializeRoot header, TrblSerializeRoot body)

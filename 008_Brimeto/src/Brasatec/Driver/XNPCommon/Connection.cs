@@ -874,6 +874,15 @@ namespace Brimeto.Brasatec.Driver.XNPCommon
             ApplyChangesCloseAndReconnect();
         }
 
+        public void GetCirronetConfiguration(out int lockoutKey, out int networkNumber)
+        {
+            GetCirronetNetworkConfiguration_Request request = new GetCirronetNetworkConfiguration_Request();
+            GetCirronetNetworkConfiguration_Response response;
+            SendRequest(request, xnpClientUser.SupervisorHandler, out response);
+            lockoutKey = (byte)response.LockoutKey;
+            networkNumber = response.NetworkNumber.Value;
+        }
+
         /// <summary>
         /// Sender wants to apply changes on receiver and afterwards newly connect to the receiver 
         /// </summary>
@@ -960,16 +969,20 @@ namespace Brimeto.Brasatec.Driver.XNPCommon
             }
 
             // Reset before sending so a signal left over from an earlier call cannot end this wait
-            // at once. Nothing in this method sets the event, so the wait ends only when other
-            // code sets EventResetEvent or the timeout passes.
+            // at once. The wait ends when the requested event (or an error event) arrives, when
+            // other code sets EventResetEvent, or when the timeout passes.
             EventResetEvent.Reset();
 
             IEventData requestedEvent = null;
-            // Keeps only the last FI event the device handler raises; earlier events in the same
-            // wait are overwritten.
+            // Keeps the requested event, or an error event, and ends the wait; other FI events the
+            // device handler raises meanwhile are passed over.
             XnpFiEventHandler eventHandler = delegate(object sender, FiHeader header, IEventData data)
             {
-                requestedEvent = data;
+                if (data is TEventData || data is ErrorEvent)
+                {
+                    requestedEvent = data;
+                    EventResetEvent.Set();
+                }
             };
 
             bool hadLinkDown = false;

@@ -11,6 +11,8 @@ namespace Brimeto.Xnp.Common.HelpClasses
         private LogFormat _mLogFormat;
         public LogFormat LogFormat { get { return _mLogFormat; } set { _mLogFormat = value; } }
 
+        public LogMessage(string message) : this(message, LogFormat.None) { }
+
         public LogMessage(string message, LogFormat logFormat)
         {
             Message = message;

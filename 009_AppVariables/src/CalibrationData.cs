@@ -1,0 +1,25 @@
+namespace App.Variables
+{
+    /// <summary>
+    /// Instrument limits, sensor constants and serial numbers SallnicusTotalStation reads at
+    /// connect (ReadCapabilities) and resets to defaults (ResetDefaults).
+    /// </summary>
+    internal struct CalibrationData
+    {
+        public double a, b, c, d, e, f, g, h, i, j, k, l, m, n, o, p, q, r, s, t, u, v, w, x, y;
+
+        public string z, aa, ab, ac, ad;
+    }
+
+    /// <summary>
+    /// Running state of SallnicusTotalStation: whether the active target is the direct reflex
+    /// (a), pressure (b) and temperature (c), the streamed vertical angle (e), and the two values
+    /// the last measurement was asked for (f, g).
+    /// </summary>
+    internal struct CalibrationData2
+    {
+        public bool a;
+
+        public double b, c, e, f, g;
+    }
+}
