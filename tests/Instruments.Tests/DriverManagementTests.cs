@@ -11,8 +11,8 @@ namespace Instruments.Tests
 {
     /// <summary>
     /// 016_Licensing through the DriverManager, whose licensing client always refuses: no license
-    /// exists here. The one driver that passes is <see cref="ExemptDriver"/>, whose license name the
-    /// base class exempts as written; the bad driver assemblies are made in memory.
+    /// exists here, so every driver that needs one is refused. The driver assemblies are made in
+    /// memory.
     /// </summary>
     public class DriverManagementTests
     {
@@ -21,35 +21,16 @@ namespace Instruments.Tests
         private readonly DriverManager _manager = new DriverManager(new Isv());
 
         [Fact]
-        public void CreatesRegisteredDriverThroughNonPublicLicenseConstructor()
-        {
-            var information = _manager.RegisterDriverAssembly(typeof(ExemptDriver).Assembly).Single();
-
-            var driver = Assert.IsType<ExemptDriver>(_manager.CreateDriver(information));
-            Assert.True(driver.Created);
-            Assert.Null(driver.License);
-        }
-
-        [Fact]
-        public void AssemblyRegisteredTwiceIsListedOnce()
-        {
-            _manager.RegisterDriverAssembly(typeof(ExemptDriver).Assembly);
-            _manager.RegisterDriverAssembly(typeof(ExemptDriver).Assembly);
-
-            Assert.Equal(new[] { ExemptInformation.Id }, _manager.ListAvailableDrivers().Select(o => o.UniqueId));
-        }
-
-        [Fact]
         public void DriverNeedingLicenseIsRefusedWithoutLicense()
         {
-            var ex = Assert.Throws<LicenseException>(() => _manager.RegisterDriverAssembly(Emit(SdkVersion, typeof(LicensedInformation))));
+            var ex = Assert.Throws<LicenseException>(() => _manager.RegisterDriverAssembly(Emit(SdkVersion, typeof(TestInformation))));
             Assert.Equal("No license found for driver Licensed test driver", ex.Message);
         }
 
         [Theory]
         [InlineData(false, null, "does not contain any driver")]
         [InlineData(false, typeof(InformationWithoutPublicConstructor), "has no default constructor")]
-        [InlineData(true, typeof(ExemptInformation), "Version does not match")]
+        [InlineData(true, typeof(TestInformation), "Version does not match")]
         public void RegistrationRefusesInvalidDriverAssembly(bool otherVersion, Type information, string error)
         {
             var assembly = Emit(otherVersion ? new Version(1, 0, 0, 0) : SdkVersion, information);
@@ -81,53 +62,18 @@ namespace Instruments.Tests
             public string ApplicationId => "0b7f3f4e-51c2-4d7a-9a0e-6f0c1d2e3a4b";
         }
 
-        public class ExemptInformation : IDriverInformation
+        public class TestInformation : IDriverInformation
         {
-            public static readonly Guid Id = new Guid("6a1d8b8e-2f0c-4e43-9b6a-0d7e5c3f1a22");
-
-            public Guid UniqueId => Id;
-            public virtual string DisplayName => "Exempt test driver";
+            public Guid UniqueId => new Guid("6a1d8b8e-2f0c-4e43-9b6a-0d7e5c3f1a22");
+            public string DisplayName => "Licensed test driver";
             public string Version => "2018.0.0.0";
             public string Copyright => string.Empty;
-            public virtual string LicenseName => "BrimetoMockGNSS";
+            public string LicenseName => "BrimetoMockTS";
         }
 
-        public class LicensedInformation : ExemptInformation
-        {
-            public override string DisplayName => "Licensed test driver";
-            public override string LicenseName => "BrimetoMockTS";
-        }
-
-        public class InformationWithoutPublicConstructor : ExemptInformation
+        public class InformationWithoutPublicConstructor : TestInformation
         {
             private InformationWithoutPublicConstructor()
-            {
-            }
-        }
-
-        [SensorDriver(typeof(ExemptInformation))]
-        public class ExemptDriver : IDriver
-        {
-            public ExemptDriver()
-            {
-            }
-
-            private ExemptDriver(IApplicationLicense license)
-            {
-                License = license;
-                Created = true;
-            }
-
-            public IApplicationLicense License { get; private set; }
-
-            public bool Created { get; private set; }
-
-            public ISensor CreateSensor()
-            {
-                throw new NotSupportedException();
-            }
-
-            public void Dispose()
             {
             }
         }

@@ -30,7 +30,7 @@ namespace Instruments.Tests
 
             // Behind the check the manager calls the non-public license constructor.
             var constructor = typeof(SSeriesDriver).GetConstructor(BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(IApplicationLicense) }, null);
-            var ex = Assert.Throws<TargetInvocationException>(() => constructor.Invoke(new object[] { new License() }));
+            var ex = Assert.Throws<TargetInvocationException>(() => constructor.Invoke(new object[] { null }));
 
             Exception inner = ex;
             while (inner.InnerException != null)
@@ -126,16 +126,6 @@ namespace Instruments.Tests
         {
             public string IsvName => "Tests";
             public string ApplicationId => "0b7f3f4e-51c2-4d7a-9a0e-6f0c1d2e3a4b";
-        }
-
-        private class License : IApplicationLicense
-        {
-            public string ApplicationId => "0b7f3f4e-51c2-4d7a-9a0e-6f0c1d2e3a4b";
-            public string HostSerialNumber => "test";
-            public bool IsSensorDriverAllowed(string sensorModel) => true;
-            public bool IsSensorTypeAllowed(string sensorType) => true;
-            public bool IsGNSSAdvancedAllowed() => true;
-            public bool IsTotalStationAdvancedAllowed() => true;
         }
     }
 }
