@@ -19,7 +19,7 @@ namespace MessageDefine
         GetConnectionState,
         SetTargetSsid,
 
-        // Instrument information, power and weather sensors
+        // Instrument information and power
         GetName,
         GetModel,
         GetSerialNumber,

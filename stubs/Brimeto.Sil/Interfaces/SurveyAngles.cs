@@ -18,7 +18,7 @@ namespace Brimeto.Sil.Interfaces
             z = slopeDistance * Math.Cos(verticalAngle);
         }
 
-        public static void PointToAngles(double x, double y, double z, out double horizontalAngle, out double verticalAngle)
+        internal static void PointToAngles(double x, double y, double z, out double horizontalAngle, out double verticalAngle)
         {
             horizontalAngle = Math.Atan2(x, y);
             if (horizontalAngle < 0)
