@@ -68,7 +68,7 @@ namespace App.Variables
 
             bool hasTarget = false;
 
-            // Idle, Active and Rediscovery pass through. Only Active and Rediscovery count as
+            // States a, b and e pass through. Only b and e count as
             // having a target, which is reported if the position is rejected.
             switch (_calibrationResults.State)
             {

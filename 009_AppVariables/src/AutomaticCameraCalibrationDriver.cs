@@ -181,7 +181,7 @@ namespace App.Variables
                 throw new ArgumentException("Parameter Type is not supported.", "type");
             if (type == CalibrationParameterTypeVision.CameraInformation)
             {
-                // The survey camera is the default selection, and only these three cameras are
+                // The measure camera is the default selection, and only these three cameras are
                 // offered as choices.
                 return new CalibrationParameterCameraInformation(CameraInformation.Measure,
                     new List<CameraInformation>

@@ -7,14 +7,13 @@ using Brimeto.Brasatec.Interfaces.Vision.Calibration;
 namespace App.Variables
 {
   /// <summary>
-  /// Groups the five calibrations built on one instrument and applies feature flags to the step
+  /// Groups the four calibrations built on one instrument and applies feature flags to the step
   /// states of two of them.
   /// </summary>
   internal class CalibrationService : BrasatecCalibrationBase
   {
     private readonly CameraCalibration _cameraCalibration;
     private readonly AutolockCalibrator _atrCalibration;
-    private readonly CameraCalibrator _cameraCalibrator;
     private readonly AutomaticCameraCalibrationDriver _automaticCameraCalibration;
     private readonly TotalStationAutoFocusCalibration _autoFocusCalibration;
 
@@ -22,14 +21,12 @@ namespace App.Variables
     {
       this._cameraCalibration = new CameraCalibrator( instrument, this );
       this._atrCalibration = new AutolockCalibrator( instrument, this );
-      this._cameraCalibrator = new CameraCalibrator( instrument, this );
       this._autoFocusCalibration = new TotalStationAutoFocusCalibration( instrument, this );
       this._automaticCameraCalibration = new AutomaticCameraCalibrationDriver( instrument, this );
     }
 
     /// <summary>
-    /// Yields the calibrations in a fixed order: camera, autolock, camera calibrator, autofocus,
-    /// automatic camera.
+    /// Yields the calibrations in a fixed order: camera, autolock, autofocus, automatic camera.
     /// </summary>
     protected override IEnumerable< CalibrationContainer> Calibrations
     {
@@ -37,7 +34,6 @@ namespace App.Variables
       {
         yield return ( CalibrationContainer ) this._cameraCalibration;
         yield return ( CalibrationContainer ) this._atrCalibration;
-        yield return ( CalibrationContainer ) this._cameraCalibrator;
         yield return ( CalibrationContainer ) this._autoFocusCalibration;
         yield return ( CalibrationContainer ) this._automaticCameraCalibration;
       }

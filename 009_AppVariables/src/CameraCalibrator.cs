@@ -40,7 +40,7 @@ namespace App.Variables
             CalibrationStepAutomatic measureOnFace1 =
                 new CalibrationStepAutomatic(AutomaticAction.Measure, MeasureCallback);
             // Only the two measuring steps get a cancel action, which routes cancellation to the
-            // instrument's TMCancel.
+            // instrument's CancelOperation.
             measureOnFace1.SetCancelAction(_device.Instrument.CancelOperation);
             Step2MeasureOnFace1 = measureOnFace1;
 
@@ -298,8 +298,8 @@ namespace App.Variables
                     "type");
             }
 
-            // The front camera is offered as the default, with the front, rear and instrument
-            // pointing cameras as the choices.
+            // The overview camera is offered as the default, with the overview, plummet and tele
+            // cameras as the choices.
             if (type == CalibrationParameterTypeVision.CameraInformation)
             {
                 return new CalibrationParameterCameraInformation(
@@ -332,7 +332,7 @@ namespace App.Variables
                     GetTarget() as IPrismAdvancedTarget;
                 if (prism != null)
                 {
-                    // A prism target in ATA working mode is rejected before any step runs. Other
+                    // A prism target in Autolock working mode is rejected before any step runs. Other
                     // targets, or a missing target, pass through.
                     if (prism.WorkingMode == WorkingMode.Autolock)
                     {

@@ -16,7 +16,7 @@ namespace App.Variables
     }
 
     /// <summary>
-    /// Reports Left when the instrument is on axis and Right otherwise; read failures are wrapped
+    /// Reports Face1 when the instrument is on axis and Face2 otherwise; read failures are wrapped
     /// in SensorException.
     /// </summary>
     public override InstrumentFace GetFace()
@@ -47,7 +47,7 @@ namespace App.Variables
     }
 
     /// <summary>
-    /// Only Left and Right are ever listed.
+    /// Only Face1 and Face2 are ever listed.
     /// </summary>
     public override IEnumerable< InstrumentFace > ListSupportedInstrumentFaces()
     {

@@ -108,7 +108,7 @@ namespace App.Variables
             {
                 case JoystickTurnType . VariableDirection :
                     // The cast relies on Type matching the interface the turn implements. A turn
-                    // that reports Variable without implementing it throws InvalidCastException,
+                    // that reports VariableDirection without implementing it throws InvalidCastException,
                     // and the state ends as Stopped.
                     var variable = ( IJoystickTurnVariableDirection ) turn ;
                     horizontalSpeed = variable . HorizontalSpeed ;
@@ -118,7 +118,7 @@ namespace App.Variables
                     var preset = ( IJoystickTurnPresetDirection ) turn ;
                     GetPresetDirection ( preset . Preset , sensor . Instrument . IsOnAxis ( ) , out horizontalSpeed , out verticalSpeed ) ;
                     // Preset components are only -1, 0 or 1, so scaling turns them straight into
-                    // speeds. For example, RightUp at Speed 0.5 gives (0.5, -0.5), or (0.5, 0.5)
+                    // speeds. For example, UpRight at Speed 0.5 gives (0.5, -0.5), or (0.5, 0.5)
                     // when the vertical sign is flipped.
                     horizontalSpeed *= preset . Speed ;
                     verticalSpeed *= preset . Speed ;

@@ -39,14 +39,14 @@ namespace App.Variables
             {
                 base.ScanningState = value;
                 // Every state change signals the auto-reset event, so a waiter wakes once per
-                // transition, including transitions back to Ready after a failure or a disconnect.
+                // transition, including transitions back to NotScanning after a failure or a disconnect.
                 this._scanResult.Set();
             }
         }
 
         private void OnConnectionStateChanged(object sender, ConnectionStateChangedEventArgs connectionStateEvent)
         {
-            // A disconnect ends any scan in progress; the state returns to Ready so a new scan can
+            // A disconnect ends any scan in progress; the state returns to NotScanning so a new scan can
             // start after reconnecting.
             if (connectionStateEvent.ConnectionState == ConnectionState.Disconnected)
                 this.ScanningState = ScanState.NotScanning;
@@ -76,7 +76,7 @@ namespace App.Variables
             // call still see an open writer.
             this.FireScanComplete();
 
-            // The writer is closed only when the scan was cancelled; after Completed or Error it
+            // The writer is closed only when the scan was cancelled; after Stopped or Error it
             // stays open.
             if (this._cloudWriter != null && this.ScanningState == ScanState.NotScanning)
                 TryCloseCloudWriter();
@@ -185,7 +185,7 @@ namespace App.Variables
             try
             {
                 // The writer is set up before the window is sent; a failure below returns the
-                // state to Ready but does not close the writer.
+                // state to NotScanning but does not close the writer.
                 this.CheckScanFilePath(scanParameter.ScanFilePath);
                 this.ScanningState = ScanState.Starting;
                 IFrame frame = scanParameter.Frame;
@@ -251,7 +251,7 @@ namespace App.Variables
             }
             catch
             {
-                // Restores Ready so a failed setup does not block later scans, then rethrows the
+                // Restores NotScanning so a failed setup does not block later scans, then rethrows the
                 // original exception.
                 this.ScanningState = ScanState.NotScanning;
                 throw;
@@ -288,7 +288,7 @@ namespace App.Variables
             }
             catch
             {
-                // On failure the state returns to Paused, not Ready, so the resume can be tried
+                // On failure the state returns to Suspended, not NotScanning, so the resume can be tried
                 // again.
                 this.ScanningState = ScanState.Suspended;
                 throw;
@@ -347,7 +347,7 @@ namespace App.Variables
         internal IScanEstimate EstimateScan(IFrame frame, IScanResolution resolution)
         {
             this._sensor.CheckConnected();
-            // While a scan is not Ready, the last estimate is reused instead of querying the
+            // While the state is not NotScanning, the last estimate is reused instead of querying the
             // instrument.
             if (this.LatestScanEstimate != null && this.ScanningState != ScanState.NotScanning)
                 return this.LatestScanEstimate;

@@ -302,7 +302,7 @@ namespace App.Variables
             PositionResponse response;
             SendRequestAndReceive<PositionResponse>(request, out response);
 
-            // The first output takes field e and the second takes field d. ReadRawAngles reads
+            // The first output takes field End and the second takes field Start. ReadRawAngles reads
             // them in the opposite order.
             first = (double)response.Offset.End;
             second = (double)response.Offset.Start;
@@ -329,7 +329,7 @@ namespace App.Variables
             RawAnglesResponse response;
             SendRequestAndReceive<RawAnglesResponse>(request, out response);
 
-            // The first output takes field d and the second takes field e.
+            // The first output takes field Start and the second takes field End.
             first = (double)response.Error.Start;
             second = (double)response.Error.End;
         }

@@ -50,7 +50,7 @@ namespace App.Variables
             // exchange gives the reply that is parsed.
             SendRequestOnly(request);
             SendRequestAndReceive(request, out reply);
-            // Estimate fields: First is the width, Second is the height, Fourth is the total time
+            // Estimate fields: Code is the width, Flags is the height, Timestamp is the total time
             // in milliseconds. The ushort casts keep only the low 16 bits of width and height.
             return BuildEstimate((ushort)reply.Estimate.Code, (ushort)reply.Estimate.Flags, DateTime.Now, (int)reply.Estimate.Timestamp, host.XnpConnection.UsesCirronet);
         }

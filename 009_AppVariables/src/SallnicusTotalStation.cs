@@ -220,14 +220,14 @@ namespace App.Variables
             calibration.e = (double)limits.SixthLimit;
             ChannelPacket sensorRequest = new ChannelPacket();
             SendRequestAndReceive(sensorRequest, out SensorPacket sensor);
-            // f and g both scale the same sensor.q value by fixed factors. For example, with q =
+            // f and g both scale the same sensor.RawV value by fixed factors. For example, with RawV =
             // 10, f ≈ 2.6958 and g ≈ 9.3178.
             calibration.f = (double)sensor.RawV * 0.2695780903034789;
             calibration.g = (double)sensor.RawV * 0.9317755415316391;
             calibration.h = (double)sensor.TiltX;
             calibration.i = (double)sensor.TiltY;
-            // Each of the four groups j, l, k and m fills four consecutive calibration fields in
-            // the order h, i, f, g.
+            // Each of the four sets First, Third, Second and Fourth fills four consecutive calibration
+            // fields in the word order Third, Fourth, First, Second.
             calibration.j = (double)sensor.FirstSet.ThirdWord;
             calibration.k = (double)sensor.FirstSet.FourthWord;
             calibration.l = (double)sensor.FirstSet.FirstWord;
@@ -333,7 +333,7 @@ namespace App.Variables
             }
 
             // The status request is sent only if a kind-A entry exists. Without one, FlagA and
-            // FlagB are set to false explicitly. Both flags also require status.e to be true.
+            // FlagB are set to false explicitly. Both flags also require status.mActive to be true.
             if (response.Tasks.Any(CameraFilters.Instance.MatchesKindA))
             {
                 StatusRequest statusRequest = new StatusRequest();
