@@ -113,21 +113,6 @@ namespace Brimeto.Brasatec.Driver.MockBase
 
         public override void Connect(ConnectionSettings connectionSettings)
         {
-            if (connectionSettings == null)
-            {
-                throw new ArgumentNullException("connectionSettings");
-            }
-
-            if (!IsSupported(connectionSettings.ConnectionType))
-            {
-                throw new ArgumentException("Unsupported connection type.", "connectionSettings");
-            }
-
-            if (ConnectionState == ConnectionState.Connected)
-            {
-                throw new AlreadyConnectedException("The sensor is already connected.");
-            }
-
             cancelConnect = false;
             ConnectionSettings = connectionSettings;
             ConnectionState = ConnectionState.Connecting;

@@ -100,7 +100,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Rtk
         /// </summary>
         public override CorrectionDataSourceType Type
         {
-            // Base settings report the Base type, which sets them apart from the rover settings
+            // Base settings report the BluetoothBase type, which sets them apart from the rover settings
             // that share this Bluetooth base class.
             get { return CorrectionDataSourceType.BluetoothBase; }
         }

@@ -153,7 +153,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Rtk
         /// </summary>
         public override CorrectionDataSourceType Type
         {
-            // Rover settings report the Rover type, even though they share the Bluetooth base
+            // Rover settings report the BluetoothRover type, even though they share the Bluetooth base
             // class with the base settings.
             get { return CorrectionDataSourceType.BluetoothRover; }
         }

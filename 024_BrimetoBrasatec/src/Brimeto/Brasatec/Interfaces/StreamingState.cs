@@ -48,8 +48,8 @@ namespace Brimeto.Brasatec.Interfaces
         /// <summary>Same as <see cref="Stopped"/>.</summary>
         Paused = Stopped,
 
-        /// <summary>Same as <see cref="Stopped"/>.</summary>
-        Idle = Stopped,
+        /// <summary>Same as <see cref="Starting"/>: a paused stream on its way to streaming.</summary>
+        Idle = Starting,
 
         /// <summary>Same as <see cref="Starting"/>.</summary>
         StartPending = Starting,

@@ -21,11 +21,6 @@ namespace Brimeto.Brasatec.Interfaces.TotalStation.Search
         Completed,
 
         /// <summary>
-        /// The search ended without finding all targets.
-        /// </summary>
-        Aborted,
-
-        /// <summary>
         /// A running search is being cancelled.
         /// </summary>
         AbortInProgress,
