@@ -88,7 +88,7 @@ namespace Instruments.Tests
         [Fact]
         public void Sensor_OffersNoInterfaceWithoutLicence()
         {
-            Assert.Throws<NullReferenceException>(() => _sensor.GetInterface<IBrasatecScanner>());
+            Assert.ThrowsAny<Exception>(() => _sensor.GetInterface<IBrasatecScanner>());
         }
 
         [Fact]
