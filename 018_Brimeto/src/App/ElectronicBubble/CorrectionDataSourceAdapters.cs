@@ -7,78 +7,8 @@ using Brimeto.Brasatec.Interfaces.Gnss.Rtk;
 namespace App.ElectronicBubble
 {
     /// <summary>
-    /// A correction source dialled in through the internal GSM modem. As with
-    /// <see cref="GsmCorrectionDataSource"/>, setters write locally and then to the driver, and
-    /// UpdateFromProxy reads the driver back.
-    /// </summary>
-    class InternalGsmCorrectionDataSource : CorrectionDataSourceGSMInternalSettings, IProxyObjectHolder<ICorrectionDataSourceProxy>
-    {
-        public InternalGsmCorrectionDataSource(ICorrectionDataSourceProxy proxy)
-            : base(CorrectionDataFormatMap.ListSupportedFormats(ICorrectionDataSourceProxy.getCorrectionDataSourceAdvanced(proxy)))
-        {
-            ProxyObject = proxy;
-            UpdateFromProxy();
-        }
-
-        public override CorrectionDataFormat DataFormat
-        {
-            get { return base.DataFormat; }
-            set
-            {
-                base.DataFormat = value;
-                ICorrectionDataSourceProxy.getCorrectionDataSourceAdvanced(ProxyObject).setDataFormat(CorrectionDataFormatMap.Map.MapKeyToValue(value));
-            }
-        }
-
-        public override string DialCommand
-        {
-            get { return base.DialCommand; }
-            set
-            {
-                base.DialCommand = value;
-                SettingsProxy.setDialCommand(value ?? string.Empty);
-            }
-        }
-
-        public override string DialInNumber
-        {
-            get { return base.DialInNumber; }
-            set
-            {
-                base.DialInNumber = value;
-                SettingsProxy.setDialInNumber(value ?? string.Empty);
-            }
-        }
-
-        public override string DialInitCommand
-        {
-            get { return base.DialInitCommand; }
-            set
-            {
-                base.DialInitCommand = value;
-                SettingsProxy.setDialInitCommand(value ?? string.Empty);
-            }
-        }
-
-        private ICorrectionDataSourceGSMBaseSettingsProxy SettingsProxy
-        {
-            get { return ICorrectionDataSourceProxy.getCorrectionDataSourceGSMBaseSettings(ProxyObject); }
-        }
-
-        public ICorrectionDataSourceProxy ProxyObject { get; private set; }
-
-        public void UpdateFromProxy()
-        {
-            base.DataFormat = CorrectionDataFormatMap.Map.MapValueToKey(ICorrectionDataSourceProxy.getCorrectionDataSourceAdvanced(ProxyObject).getDataFormat());
-            base.DialCommand = SettingsProxy.getDialCommand();
-            base.DialInNumber = SettingsProxy.getDialInNumber();
-            base.DialInitCommand = SettingsProxy.getDialInitCommand();
-        }
-    }
-
-    /// <summary>
     /// A correction source dialled in through an external GSM modem; the same write-through as
-    /// <see cref="InternalGsmCorrectionDataSource"/>.
+    /// <see cref="GsmCorrectionDataSource"/>.
     /// </summary>
     class ExternalGsmCorrectionDataSource : CorrectionDataSourceGSMSettings, IProxyObjectHolder<ICorrectionDataSourceProxy>
     {
@@ -303,19 +233,74 @@ namespace App.ElectronicBubble
     }
 
     /// <summary>
-    /// RTX corrections received from satellite; the source has no settings.
+    /// A rover receiving corrections over radio; data format and base station index are kept in
+    /// step with the driver.
     /// </summary>
-    class RtxSatelliteCorrectionDataSource : CorrectionDataSourceRtxViaSatelliteSettings, IProxyObjectHolder<ICorrectionDataSourceProxy>
+    class RadioRoverCorrectionDataSource : CorrectionDataSourceRadioRoverSettings, IProxyObjectHolder<ICorrectionDataSourceProxy>
     {
-        public RtxSatelliteCorrectionDataSource(ICorrectionDataSourceProxy proxy)
+        public RadioRoverCorrectionDataSource(ICorrectionDataSourceProxy proxy)
+            : base(CorrectionDataFormatMap.ListSupportedFormats(ICorrectionDataSourceProxy.getCorrectionDataSourceAdvanced(proxy)))
         {
             ProxyObject = proxy;
+            UpdateFromProxy();
+        }
+
+        public override CorrectionDataFormat DataFormat
+        {
+            get { return base.DataFormat; }
+            set
+            {
+                base.DataFormat = value;
+                ICorrectionDataSourceProxy.getCorrectionDataSourceAdvanced(ProxyObject).setDataFormat(CorrectionDataFormatMap.Map.MapKeyToValue(value));
+            }
+        }
+
+        public override short BaseStationIndex
+        {
+            get { return base.BaseStationIndex; }
+            set
+            {
+                base.BaseStationIndex = value;
+                ICorrectionDataSourceProxy.getCorrectionDataSourceRadioRoverSettings(ProxyObject).setBaseStationIndex(value);
+            }
         }
 
         public ICorrectionDataSourceProxy ProxyObject { get; private set; }
 
         public void UpdateFromProxy()
         {
+            base.DataFormat = CorrectionDataFormatMap.Map.MapValueToKey(ICorrectionDataSourceProxy.getCorrectionDataSourceAdvanced(ProxyObject).getDataFormat());
+            base.BaseStationIndex = ICorrectionDataSourceProxy.getCorrectionDataSourceRadioRoverSettings(ProxyObject).getBaseStationIndex();
+        }
+    }
+
+    /// <summary>
+    /// A base sending corrections over radio; only the data format is kept in step with the driver.
+    /// </summary>
+    class RadioBaseCorrectionDataSource : CorrectionDataSourceRadioBaseSettings, IProxyObjectHolder<ICorrectionDataSourceProxy>
+    {
+        public RadioBaseCorrectionDataSource(ICorrectionDataSourceProxy proxy)
+            : base(CorrectionDataFormatMap.ListSupportedFormats(ICorrectionDataSourceProxy.getCorrectionDataSourceAdvanced(proxy)))
+        {
+            ProxyObject = proxy;
+            UpdateFromProxy();
+        }
+
+        public override CorrectionDataFormat DataFormat
+        {
+            get { return base.DataFormat; }
+            set
+            {
+                base.DataFormat = value;
+                ICorrectionDataSourceProxy.getCorrectionDataSourceAdvanced(ProxyObject).setDataFormat(CorrectionDataFormatMap.Map.MapKeyToValue(value));
+            }
+        }
+
+        public ICorrectionDataSourceProxy ProxyObject { get; private set; }
+
+        public void UpdateFromProxy()
+        {
+            base.DataFormat = CorrectionDataFormatMap.Map.MapValueToKey(ICorrectionDataSourceProxy.getCorrectionDataSourceAdvanced(ProxyObject).getDataFormat());
         }
     }
 }

@@ -337,9 +337,9 @@ correctionDataReceivedListeners = new ListenerBridgeContainer<CorrectionDataRece
     case CorrectionDataSourceType.NTRIP:
      return new NtripCorrectionDataSource(proxySensor, proxy);
     case CorrectionDataSourceType.NTRIPWithVRSPosition:
-     return new GsmCorrectionDataSource(proxySensor, proxy);
+     return new NtripVrsCorrectionDataSource(proxySensor, proxy);
     case CorrectionDataSourceType.GSMInternal:
-     return new InternalGsmCorrectionDataSource(proxy);
+     return new GsmCorrectionDataSource(proxySensor, proxy);
     case CorrectionDataSourceType.GSM:
      return new ExternalGsmCorrectionDataSource(proxy);
     case CorrectionDataSourceType.BluetoothRover:
@@ -349,17 +349,17 @@ correctionDataReceivedListeners = new ListenerBridgeContainer<CorrectionDataRece
     case CorrectionDataSourceType.BluetoothBase:
      return new BluetoothBaseCorrectionDataSource(proxy);
     case CorrectionDataSourceType.RadioRover:
-     return new RtxViaSatelliteCorrectionSource(proxy);
+     return new RadioRoverCorrectionDataSource(proxy);
     case CorrectionDataSourceType.RadioBase:
-     return new RtxViaIpCorrectionSource(proxySensor, proxy);
+     return new RadioBaseCorrectionDataSource(proxy);
     case CorrectionDataSourceType.DirectIPClient:
-     return new NtripVrsCorrectionDataSource(proxySensor, proxy);
+     return new DirectIpCorrectionSource(proxySensor, proxy);
     case CorrectionDataSourceType.DirectIPBase:
      return new DirectIpBaseCorrectionDataSource(proxy);
     case CorrectionDataSourceType.RtxViaIp:
-     return new DirectIpCorrectionSource(proxySensor, proxy);
+     return new RtxViaIpCorrectionSource(proxySensor, proxy);
     case CorrectionDataSourceType.RtxViaSatellite:
-     return new RtxSatelliteCorrectionDataSource(proxy);
+     return new RtxViaSatelliteCorrectionSource(proxy);
     case CorrectionDataSourceType.SBAS:
      return new CorrectionDataSourceAdapter(proxySensor, proxy);
 

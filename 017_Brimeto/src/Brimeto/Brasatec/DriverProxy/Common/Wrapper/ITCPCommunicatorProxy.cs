@@ -76,28 +76,6 @@ public class ITCPCommunicatorProxy : ICommunicatorProxy {
   /// Creates and owns a new native object, then wires director callbacks. A pending native
   /// exception is thrown before any registration happens.
   /// </summary>
-  public virtual void pushMessage(byte[] msg) {
-    // The bytes are pinned for the length of the native call, which receives them as address and size.
-    GCHandle pinned = GCHandle.Alloc(msg, GCHandleType.Pinned);
-    try {
-      TorvaDorCommonPINVOKE.ITCPCommunicatorProxy_pushMessage(swigCPtr, new TorvaDorCommonPINVOKE.ArrayAndSizeBundle(pinned.AddrOfPinnedObject(), (uint)msg.Length));
-    } finally {
-      pinned.Free();
-    }
-    if (TorvaDorCommonPINVOKE.SWIGPendingException.Pending) throw TorvaDorCommonPINVOKE.SWIGPendingException.Retrieve();
-  }
-
-  public virtual void onNewMessageReceived(byte[] msg) {
-    // The bytes are pinned for the length of the native call, which receives them as address and size.
-    GCHandle pinned = GCHandle.Alloc(msg, GCHandleType.Pinned);
-    try {
-      TorvaDorCommonPINVOKE.ITCPCommunicatorProxy_onNewMessageReceived(swigCPtr, new TorvaDorCommonPINVOKE.ArrayAndSizeBundle(pinned.AddrOfPinnedObject(), (uint)msg.Length));
-    } finally {
-      pinned.Free();
-    }
-    if (TorvaDorCommonPINVOKE.SWIGPendingException.Pending) throw TorvaDorCommonPINVOKE.SWIGPendingException.Retrieve();
-  }
-
   private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
     System.Reflection.MethodInfo methodInfo = this.GetType().GetMethod(methodName, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, methodTypes, null);
     return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(ITCPCommunicatorProxy));

@@ -1556,12 +1556,6 @@ public class TorvaDorCommonPINVOKE {
   [DllImport(LibraryName, EntryPoint="CSharp_ITCPCommunicatorProxy_director_connect")]
   public static extern void ITCPCommunicatorProxy_director_connect(HandleRef jarg1, global::Brimeto.Brasatec.DriverProxy.Common.Wrapper.ITCPCommunicatorProxy.ConnectCallback jarg2, global::Brimeto.Brasatec.DriverProxy.Common.Wrapper.ITCPCommunicatorProxy.CancelConnectCallback jarg3, global::Brimeto.Brasatec.DriverProxy.Common.Wrapper.ITCPCommunicatorProxy.DisconnectCallback jarg4, global::Brimeto.Brasatec.DriverProxy.Common.Wrapper.ITCPCommunicatorProxy.AddStateListenerCallback jarg5, global::Brimeto.Brasatec.DriverProxy.Common.Wrapper.ITCPCommunicatorProxy.RemoveStateListenerCallback jarg6, global::Brimeto.Brasatec.DriverProxy.Common.Wrapper.ITCPCommunicatorProxy.GetStateCallback jarg7, global::Brimeto.Brasatec.DriverProxy.Common.Wrapper.ITCPCommunicatorProxy.PushMessageCallback jarg8, global::Brimeto.Brasatec.DriverProxy.Common.Wrapper.ITCPCommunicatorProxy.SetReceivedListenerCallback jarg9, global::Brimeto.Brasatec.DriverProxy.Common.Wrapper.ITCPCommunicatorProxy.NewMessageCallback jarg10, global::Brimeto.Brasatec.DriverProxy.Common.Wrapper.ITCPCommunicatorProxy.SetTargetCallback jarg11);
 
-  [DllImport(LibraryName, EntryPoint="CSharp_ITCPCommunicatorProxy_onNewMessageReceived")]
-  public static extern void ITCPCommunicatorProxy_onNewMessageReceived(HandleRef jarg1, global::Brimeto.Brasatec.DriverProxy.Common.Wrapper.TorvaDorCommonPINVOKE.ArrayAndSizeBundle jarg2);
-
-  [DllImport(LibraryName, EntryPoint="CSharp_ITCPCommunicatorProxy_pushMessage")]
-  public static extern void ITCPCommunicatorProxy_pushMessage(HandleRef jarg1, global::Brimeto.Brasatec.DriverProxy.Common.Wrapper.TorvaDorCommonPINVOKE.ArrayAndSizeBundle jarg2);
-
   [DllImport(LibraryName, EntryPoint="CSharp_ITCPCommunicatorProxy_setTarget")]
   public static extern bool ITCPCommunicatorProxy_setTarget(HandleRef jarg1, string jarg2, int jarg3);
 
