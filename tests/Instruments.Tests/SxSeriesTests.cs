@@ -40,6 +40,7 @@ namespace Instruments.Tests
     /// The stand-in reports the simulator capability, so every feature interface is added, and ends
     /// each command the driver waits on with its completion event.
     /// </summary>
+    [Collection("XNP registry")]
     public class SxSeriesTests : IDisposable
     {
         private readonly XnpInstrument.XnpInstrument _instrument = new XnpInstrument.XnpInstrument(0, typeof(SxSeriesDriver).Assembly);

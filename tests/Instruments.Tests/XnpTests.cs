@@ -16,7 +16,9 @@ using Xunit;
 
 namespace Instruments.Tests
 {
-    /// <summary>XNP client SDK (008): wire format, registration, and the client against the instrument stand-in.</summary>
+    /// <summary>XNP client SDK (008): wire format, registration, and the client against the instrument stand-in.
+    /// Shares a collection with SxSeriesTests, which loads its messages into the same static registry.</summary>
+    [Collection("XNP registry")]
     public class XnpTests
     {
         private static byte[] Write(ITrblTypeSerialize value)
