@@ -140,6 +140,7 @@ namespace Instruments.Tests
             var rtk = Connected<IBrasatecRtkSurvey>();
 
             var start = rtk.BeginStartSurvey(NtripSurvey(rtk), null);
+            SpinWait.SpinUntil(() => rtk.SurveyState == SurveyState.Starting, Wait);
             Thread.Sleep(300);
             rtk.CancelStartSurvey();
 

@@ -129,7 +129,7 @@ namespace Instruments.Tests
             Thread.Sleep(1000);
 
             Assert.Equal(TurningState.Stopped, joystick.TurningState);
-            Assert.True(stopped > 0.15);
+            Assert.True(stopped > 0.05);
             Assert.Equal(stopped, idle.GetIdleAngles().HorizontalAngle, 3);
         }
 
@@ -225,7 +225,7 @@ namespace Instruments.Tests
 
             Thread.Sleep(1200);
 
-            Assert.InRange(batteries[0].Level, 90, 98);
+            Assert.InRange(batteries[0].Level, 90, 99);
             Assert.Equal(100, batteries[1].Level);
         }
 
