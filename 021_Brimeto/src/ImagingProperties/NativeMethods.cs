@@ -41,11 +41,6 @@ internal partial class NativeMethods {
       }
     }
 
-    /// <summary>Another name for <see cref="Pending"/>, used by part of the wrappers.</summary>
-    public static bool c {
-      get { return Pending; }
-    }
-
     public static void Set(Exception e) {
       // A second error before the first was taken means a wrapper never checked after a native
       // call; this fails loudly so the earlier error is not lost.
@@ -67,11 +62,6 @@ internal partial class NativeMethods {
         }
       }
       return e;
-    }
-
-    /// <summary>Another name for <see cref="Retrieve"/>, used by part of the wrappers.</summary>
-    public static Exception b() {
-      return Retrieve();
     }
   }
 

@@ -47,16 +47,6 @@ namespace App.ElectronicBubble {
             }
             
             /// <summary>
-            /// Another name for <see cref="HasPendingException"/>, used by part of the wrappers:
-            /// true when an exception waits to be thrown.
-            /// </summary>
-            public static bool Succeeded {
-                get {
-                    return HasPendingException;
-                }
-            }
-            
-            /// <summary>
             ///Speicher Ausnahmen ein.
             ///Diese Methode wird von anderen generierten SWIG-Merkmalsklassen aufgerufen.
             ///</summary>

@@ -124,7 +124,7 @@ namespace Brimeto.Brasatec.DriverProxy.Gnss.Wrapper {
     uint ret = global::App.ElectronicBubble.NativeGnss.CSharp_DoubleVectorGNSS_size(swigCPtr);
     // Native errors are recorded rather than thrown across the boundary; this check rethrows them
     // as .NET exceptions after each call.
-    if (global::App.ElectronicBubble.NativeGnss.PendingException.Succeeded) throw global::App.ElectronicBubble.NativeGnss.PendingException.TakePendingException();
+    if (global::App.ElectronicBubble.NativeGnss.PendingException.HasPendingException) throw global::App.ElectronicBubble.NativeGnss.PendingException.TakePendingException();
     return ret;
   }
 
@@ -136,7 +136,7 @@ namespace Brimeto.Brasatec.DriverProxy.Gnss.Wrapper {
 
   public double getitem(int index) {
     double ret = global::App.ElectronicBubble.NativeGnss.CSharp_DoubleVectorGNSS_getitem(swigCPtr, index);
-    if (global::App.ElectronicBubble.NativeGnss.PendingException.Succeeded) throw global::App.ElectronicBubble.NativeGnss.PendingException.TakePendingException();
+    if (global::App.ElectronicBubble.NativeGnss.PendingException.HasPendingException) throw global::App.ElectronicBubble.NativeGnss.PendingException.TakePendingException();
     return ret;
   }
 
@@ -144,7 +144,7 @@ namespace Brimeto.Brasatec.DriverProxy.Gnss.Wrapper {
   /// The parameterless constructor creates a new native vector that this wrapper owns and deletes.
   /// </summary>
   public DoubleVectorGNSS() : this(global::App.ElectronicBubble.NativeGnss.CSharp_new_DoubleVectorGNSS__SWIG_0(), true) {
-    if (global::App.ElectronicBubble.NativeGnss.PendingException.Succeeded) throw global::App.ElectronicBubble.NativeGnss.PendingException.TakePendingException();
+    if (global::App.ElectronicBubble.NativeGnss.PendingException.HasPendingException) throw global::App.ElectronicBubble.NativeGnss.PendingException.TakePendingException();
   }
 
 }

@@ -55,21 +55,21 @@ public class ElectronicBubbleStateUpdateProxy : IDisposable {
   /// The enum goes to native code as its underlying int value.
   /// </summary>
   public ElectronicBubbleStateUpdateProxy(ElectronicBubbleStateProxy electronicBubbleState) : this(NativeGnss.CSharp_new_ElectronicBubbleStateUpdateProxy__SWIG_0((int)electronicBubbleState), true) {
-  if (NativeGnss.PendingException.Succeeded) throw NativeGnss.PendingException.TakePendingException();
+  if (NativeGnss.PendingException.HasPendingException) throw NativeGnss.PendingException.TakePendingException();
   }
 
   /// <summary>
   /// Creates a separate native object from src; a null src passes a zero pointer on to native code.
   /// </summary>
   public ElectronicBubbleStateUpdateProxy(ElectronicBubbleStateUpdateProxy src) : this(NativeGnss.CSharp_new_ElectronicBubbleStateUpdateProxy__SWIG_1(ElectronicBubbleStateUpdateProxy.GetBubbleUpdateHandle(src)), true) {
-  if (NativeGnss.PendingException.Succeeded) throw NativeGnss.PendingException.TakePendingException();
+  if (NativeGnss.PendingException.HasPendingException) throw NativeGnss.PendingException.TakePendingException();
   }
 
   public ElectronicBubbleStateProxy getElectronicBubbleState() {
     // The native int is cast back to the enum with no range check, so values outside the enum's
     // defined members pass through unchanged.
     ElectronicBubbleStateProxy ret = (ElectronicBubbleStateProxy)NativeGnss.CSharp_ElectronicBubbleStateUpdateProxy_getElectronicBubbleState(swigCPtr);
-    if (NativeGnss.PendingException.Succeeded) throw NativeGnss.PendingException.TakePendingException();
+    if (NativeGnss.PendingException.HasPendingException) throw NativeGnss.PendingException.TakePendingException();
     return ret;
   }
 }

@@ -58,18 +58,18 @@ public class FileImportProgressProxy : IDisposable {
   /// The value is passed to native code unchanged; this wrapper applies no range check.
   /// </summary>
   public FileImportProgressProxy(int progress) : this(NativeGnss.CSharp_new_FileImportProgressProxy__SWIG_0(progress), true) {
-  if (NativeGnss.PendingException.Succeeded) throw NativeGnss.PendingException.TakePendingException();
+  if (NativeGnss.PendingException.HasPendingException) throw NativeGnss.PendingException.TakePendingException();
   }
 
   public int getProgress() {
     int ret = NativeGnss.CSharp_FileImportProgressProxy_getProgress(swigCPtr);
-    if (NativeGnss.PendingException.Succeeded) throw NativeGnss.PendingException.TakePendingException();
+    if (NativeGnss.PendingException.HasPendingException) throw NativeGnss.PendingException.TakePendingException();
     return ret;
   }
 
   public void setProgress(int progress) {
     NativeGnss.CSharp_FileImportProgressProxy_setProgress(swigCPtr, progress);
-    if (NativeGnss.PendingException.Succeeded) throw NativeGnss.PendingException.TakePendingException();
+    if (NativeGnss.PendingException.HasPendingException) throw NativeGnss.PendingException.TakePendingException();
   }
 }
 

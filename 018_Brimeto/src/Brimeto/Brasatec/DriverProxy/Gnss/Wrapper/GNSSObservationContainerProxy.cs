@@ -57,18 +57,18 @@ public class GNSSObservationContainerProxy : IDisposable {
   /// A null observations argument is passed to native code as a zero pointer.
   /// </summary>
   public GNSSObservationContainerProxy(IGNSSObservationVector observations) : this(NativeGnss.CSharp_new_GNSSObservationContainerProxy__SWIG_0(IGNSSObservationVector.getCPtr(observations)), true) {
-  if (NativeGnss.PendingException.Succeeded) throw NativeGnss.PendingException.TakePendingException();
+  if (NativeGnss.PendingException.HasPendingException) throw NativeGnss.PendingException.TakePendingException();
   }
 
   public GNSSObservationContainerProxy() : this(NativeGnss.CSharp_new_GNSSObservationContainerProxy__SWIG_1(), true) {
-  if (NativeGnss.PendingException.Succeeded) throw NativeGnss.PendingException.TakePendingException();
+  if (NativeGnss.PendingException.HasPendingException) throw NativeGnss.PendingException.TakePendingException();
   }
 
   public IGNSSObservationVector getObservations() {
     // The returned vector wrapper owns its native pointer, so the caller should dispose it;
     // disposing the container does not release it.
     IGNSSObservationVector ret = new IGNSSObservationVector(NativeGnss.CSharp_GNSSObservationContainerProxy_getObservations(swigCPtr), true);
-    if (NativeGnss.PendingException.Succeeded) throw NativeGnss.PendingException.TakePendingException();
+    if (NativeGnss.PendingException.HasPendingException) throw NativeGnss.PendingException.TakePendingException();
     return ret;
   }
 
@@ -76,7 +76,7 @@ public class GNSSObservationContainerProxy : IDisposable {
   /// Creates a new owned native container from copyMe; disposing one does not free the other.
   /// </summary>
   public GNSSObservationContainerProxy(GNSSObservationContainerProxy copyMe) : this(NativeGnss.CSharp_new_GNSSObservationContainerProxy__SWIG_2(GNSSObservationContainerProxy.GetObservationContainerHandle(copyMe)), true) {
-  if (NativeGnss.PendingException.Succeeded) throw NativeGnss.PendingException.TakePendingException();
+  if (NativeGnss.PendingException.HasPendingException) throw NativeGnss.PendingException.TakePendingException();
   }
 
 }

@@ -52,12 +52,12 @@ public class IAntennaExternalProxy : IAntennaProxy {
 
   public virtual void setID(int id) {
     NativeGnss.CSharp_IAntennaExternalProxy_setID(swigCPtr, id);
-    if (NativeGnss.PendingException.Succeeded) throw NativeGnss.PendingException.TakePendingException();
+    if (NativeGnss.PendingException.HasPendingException) throw NativeGnss.PendingException.TakePendingException();
   }
 
   public virtual void setSerialNumber(string serialNumber) {
     NativeGnss.CSharp_IAntennaExternalProxy_setSerialNumber(swigCPtr, serialNumber);
-    if (NativeGnss.PendingException.Succeeded) throw NativeGnss.PendingException.TakePendingException();
+    if (NativeGnss.PendingException.HasPendingException) throw NativeGnss.PendingException.TakePendingException();
   }
 
   /// <summary>
@@ -69,7 +69,7 @@ public class IAntennaExternalProxy : IAntennaProxy {
     // The wrapper is built before the error check, so on a native error it is dropped without
     // being returned.
     IAntennaExternalProxy ret = (cPtr == IntPtr.Zero) ? null : new IAntennaExternalProxy(cPtr, false);
-    if (NativeGnss.PendingException.Succeeded) throw NativeGnss.PendingException.TakePendingException();
+    if (NativeGnss.PendingException.HasPendingException) throw NativeGnss.PendingException.TakePendingException();
     return ret;
   }
 }

@@ -63,7 +63,7 @@ public class ILogFileInfoProxy : ILogInfoProxy {
   public virtual ReceiverFileInfoProxy getReceiverFileInfo() {
     // The returned wrapper owns the native result, so disposing it frees that memory.
     ReceiverFileInfoProxy ret = new ReceiverFileInfoProxy(NativeGnss.ILogFileInfoProxy_getReceiverFileInfo(swigCPtr), true);
-    if (NativeGnss.PendingException.Succeeded) throw NativeGnss.PendingException.TakePendingException();
+    if (NativeGnss.PendingException.HasPendingException) throw NativeGnss.PendingException.TakePendingException();
     return ret;
   }
 

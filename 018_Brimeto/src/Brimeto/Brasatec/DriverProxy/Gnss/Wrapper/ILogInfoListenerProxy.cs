@@ -72,7 +72,7 @@ public class ILogInfoListenerProxy : IDisposable {
 /// <returns>none</returns>
   public virtual void onLogInfoUpdate(LogInfoUpdateProxy logInfoUpdate) {
     NativeGnss.ILogInfoListenerProxy_onLogInfoUpdate(swigCPtr, LogInfoUpdateProxy.GetCPtr(logInfoUpdate));
-    if (NativeGnss.PendingException.Succeeded) throw NativeGnss.PendingException.TakePendingException();
+    if (NativeGnss.PendingException.HasPendingException) throw NativeGnss.PendingException.TakePendingException();
   }
 
 
@@ -81,7 +81,7 @@ public class ILogInfoListenerProxy : IDisposable {
 /// can process Logfile information as it becomes available.
 /// </summary>
   public ILogInfoListenerProxy() : this(NativeGnss.new_ILogInfoListenerProxy(), true) {
-    if (NativeGnss.PendingException.Succeeded) throw NativeGnss.PendingException.TakePendingException();
+    if (NativeGnss.PendingException.HasPendingException) throw NativeGnss.PendingException.TakePendingException();
     SwigDirectorConnect();
   }
 

@@ -64,11 +64,11 @@ public class ITiltValuesListenerProxy : IDisposable {
 
   public virtual void onTiltValuesUpdate(TiltValuesUpdateProxy tiltValueUpdate) {
     NativeGnss.CSharp_ITiltValuesListenerProxy_onTiltValuesUpdate(swigCPtr, TiltValuesUpdateProxy.GetCPtr(tiltValueUpdate));
-    if (NativeGnss.PendingException.Succeeded) throw NativeGnss.PendingException.TakePendingException();
+    if (NativeGnss.PendingException.HasPendingException) throw NativeGnss.PendingException.TakePendingException();
   }
 
   public ITiltValuesListenerProxy() : this((IntPtr) NativeGnss.CSharp_new_ITiltValuesListenerProxy(), true) {
-    if (NativeGnss.PendingException.Succeeded) throw NativeGnss.PendingException.TakePendingException();
+    if (NativeGnss.PendingException.HasPendingException) throw NativeGnss.PendingException.TakePendingException();
     // This runs only after a failed construction has thrown, so a half-built object is never
     // registered.
     SwigDirectorConnect();

@@ -144,20 +144,20 @@ public class RadioProtocolTypeVector :  IEnumerable<RadioProtocolTypeProxy>
 
   public uint size() {
     uint ret = NativeGnss.CSharp_RadioProtocolTypeVector_size(swigCPtr);
-    if (NativeGnss.PendingException.Succeeded) throw NativeGnss.PendingException.TakePendingException();
+    if (NativeGnss.PendingException.HasPendingException) throw NativeGnss.PendingException.TakePendingException();
     return ret;
   }
 
   public RadioProtocolTypeProxy getitem(int index) {
     // Native range errors surface through the pending exception check below.
     int ret = NativeGnss.CSharp_RadioProtocolTypeVector_getitem(swigCPtr, index);
-    if (NativeGnss.PendingException.Succeeded) throw NativeGnss.PendingException.TakePendingException();
+    if (NativeGnss.PendingException.HasPendingException) throw NativeGnss.PendingException.TakePendingException();
     // The native int is cast directly to the enum, with no check that the value is defined.
     return (RadioProtocolTypeProxy)ret;
   }
 
   public RadioProtocolTypeVector() : this((IntPtr) NativeGnss.CSharp_new_RadioProtocolTypeVector(), true) {
-    if (NativeGnss.PendingException.Succeeded) throw NativeGnss.PendingException.TakePendingException();
+    if (NativeGnss.PendingException.HasPendingException) throw NativeGnss.PendingException.TakePendingException();
   }
 
 }

@@ -144,20 +144,20 @@ public class RadioSensitivityModeVector :  IEnumerable<RadioSensitivityModeProxy
 
   public uint size() {
     uint ret = NativeGnss.CSharp_RadioSensitivityModeVector_size(swigCPtr);
-    if (NativeGnss.PendingException.Succeeded) throw NativeGnss.PendingException.TakePendingException();
+    if (NativeGnss.PendingException.HasPendingException) throw NativeGnss.PendingException.TakePendingException();
     return ret;
   }
 
   public RadioSensitivityModeProxy getitem(int index) {
     // Native range errors surface through the pending exception check below.
     int ret = NativeGnss.CSharp_RadioSensitivityModeVector_getitem(swigCPtr, index);
-    if (NativeGnss.PendingException.Succeeded) throw NativeGnss.PendingException.TakePendingException();
+    if (NativeGnss.PendingException.HasPendingException) throw NativeGnss.PendingException.TakePendingException();
     // The native int is cast directly to the enum, with no check that the value is defined.
     return (RadioSensitivityModeProxy)ret;
   }
 
   public RadioSensitivityModeVector() : this((IntPtr) NativeGnss.CSharp_new_RadioSensitivityModeVector(), true) {
-    if (NativeGnss.PendingException.Succeeded) throw NativeGnss.PendingException.TakePendingException();
+    if (NativeGnss.PendingException.HasPendingException) throw NativeGnss.PendingException.TakePendingException();
   }
 
 }

@@ -235,56 +235,56 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Wrapper {
         global::ImagingProperties.NativeMethods.bs(swigCPtr);
         // This check follows every native call: the native side records a failure in ErrorState
         // instead of throwing across the boundary, and b() builds the exception to raise.
-        if (global::ImagingProperties.NativeMethods.ErrorState.c) {
-          throw global::ImagingProperties.NativeMethods.ErrorState.b();
+        if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
+          throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
       }
 
       public void Add(ICaptureParameterProxy x) {
         global::ImagingProperties.NativeMethods.bt(swigCPtr, ICaptureParameterProxy.GetCPtr(x));
-        if (global::ImagingProperties.NativeMethods.ErrorState.c) {
-          throw global::ImagingProperties.NativeMethods.ErrorState.b();
+        if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
+          throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
       }
 
       private uint size() {
         uint ret = global::ImagingProperties.NativeMethods.bu(swigCPtr);
-        if (global::ImagingProperties.NativeMethods.ErrorState.c) {
-          throw global::ImagingProperties.NativeMethods.ErrorState.b();
+        if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
+          throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
         return ret;
       }
 
       private uint capacity() {
         uint ret = global::ImagingProperties.NativeMethods.bv(swigCPtr);
-        if (global::ImagingProperties.NativeMethods.ErrorState.c) {
-          throw global::ImagingProperties.NativeMethods.ErrorState.b();
+        if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
+          throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
         return ret;
       }
 
       private void reserve(uint n) {
         global::ImagingProperties.NativeMethods.bw(swigCPtr, n);
-        if (global::ImagingProperties.NativeMethods.ErrorState.c) {
-          throw global::ImagingProperties.NativeMethods.ErrorState.b();
+        if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
+          throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
       }
 
       public ICaptureParameterVector() : this(global::ImagingProperties.NativeMethods.bx(), true) {
-        if (global::ImagingProperties.NativeMethods.ErrorState.c) {
-          throw global::ImagingProperties.NativeMethods.ErrorState.b();
+        if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
+          throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
       }
 
       public ICaptureParameterVector(ICaptureParameterVector other) : this(global::ImagingProperties.NativeMethods.by(ICaptureParameterVector.GetCPtr(other)), true) {
-        if (global::ImagingProperties.NativeMethods.ErrorState.c) {
-          throw global::ImagingProperties.NativeMethods.ErrorState.b();
+        if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
+          throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
       }
 
       public ICaptureParameterVector(int capacity) : this(global::ImagingProperties.NativeMethods.bz(capacity), true) {
-        if (global::ImagingProperties.NativeMethods.ErrorState.c) {
-          throw global::ImagingProperties.NativeMethods.ErrorState.b();
+        if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
+          throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
       }
 
@@ -293,8 +293,8 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Wrapper {
         // The returned proxy does not own the element, so its lifetime is tied to this vector. A
         // zero pointer comes back as null.
         ICaptureParameterProxy ret = (cPtr == System.IntPtr.Zero) ? null : new ICaptureParameterProxy(cPtr, false);
-        if (global::ImagingProperties.NativeMethods.ErrorState.c) {
-          throw global::ImagingProperties.NativeMethods.ErrorState.b();
+        if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
+          throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
         return ret;
       }
@@ -302,23 +302,23 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Wrapper {
       private ICaptureParameterProxy getitem(int y) {
         System.IntPtr cPtr = global::ImagingProperties.NativeMethods.cb(swigCPtr, y);
         ICaptureParameterProxy ret = (cPtr == System.IntPtr.Zero) ? null : new ICaptureParameterProxy(cPtr, false);
-        if (global::ImagingProperties.NativeMethods.ErrorState.c) {
-          throw global::ImagingProperties.NativeMethods.ErrorState.b();
+        if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
+          throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
         return ret;
       }
 
       private void setitem(int index, ICaptureParameterProxy val) {
         global::ImagingProperties.NativeMethods.cc(swigCPtr, index, ICaptureParameterProxy.GetCPtr(val));
-        if (global::ImagingProperties.NativeMethods.ErrorState.c) {
-          throw global::ImagingProperties.NativeMethods.ErrorState.b();
+        if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
+          throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
       }
 
       public void AddRange(ICaptureParameterVector values) {
         global::ImagingProperties.NativeMethods.cd(swigCPtr, ICaptureParameterVector.GetCPtr(values));
-        if (global::ImagingProperties.NativeMethods.ErrorState.c) {
-          throw global::ImagingProperties.NativeMethods.ErrorState.b();
+        if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
+          throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
       }
 
@@ -327,37 +327,37 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Wrapper {
         // The slice is a new native list that this wrapper owns and frees on Dispose. It is not a
         // view into the source list.
         ICaptureParameterVector ret = (cPtr == System.IntPtr.Zero) ? null : new ICaptureParameterVector(cPtr, true);
-        if (global::ImagingProperties.NativeMethods.ErrorState.c) {
-          throw global::ImagingProperties.NativeMethods.ErrorState.b();
+        if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
+          throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
         return ret;
       }
 
       public void Insert(int index, ICaptureParameterProxy x) {
         global::ImagingProperties.NativeMethods.cf(swigCPtr, index, ICaptureParameterProxy.GetCPtr(x));
-        if (global::ImagingProperties.NativeMethods.ErrorState.c) {
-          throw global::ImagingProperties.NativeMethods.ErrorState.b();
+        if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
+          throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
       }
 
       public void InsertRange(int index, ICaptureParameterVector values) {
         global::ImagingProperties.NativeMethods.cg(swigCPtr, index, ICaptureParameterVector.GetCPtr(values));
-        if (global::ImagingProperties.NativeMethods.ErrorState.c) {
-          throw global::ImagingProperties.NativeMethods.ErrorState.b();
+        if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
+          throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
       }
 
       public void RemoveAt(int index) {
         global::ImagingProperties.NativeMethods.ch(swigCPtr, index);
-        if (global::ImagingProperties.NativeMethods.ErrorState.c) {
-          throw global::ImagingProperties.NativeMethods.ErrorState.b();
+        if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
+          throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
       }
 
       public void RemoveRange(int index, int count) {
         global::ImagingProperties.NativeMethods.ci(swigCPtr, index, count);
-        if (global::ImagingProperties.NativeMethods.ErrorState.c) {
-          throw global::ImagingProperties.NativeMethods.ErrorState.b();
+        if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
+          throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
       }
 
@@ -365,61 +365,61 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Wrapper {
         System.IntPtr cPtr = global::ImagingProperties.NativeMethods.cj(ICaptureParameterProxy.GetCPtr(value), count);
         // The vector returned owns its native list, so the caller is expected to dispose it.
         ICaptureParameterVector ret = (cPtr == System.IntPtr.Zero) ? null : new ICaptureParameterVector(cPtr, true);
-        if (global::ImagingProperties.NativeMethods.ErrorState.c) {
-          throw global::ImagingProperties.NativeMethods.ErrorState.b();
+        if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
+          throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
         return ret;
       }
 
       public void Reverse() {
         global::ImagingProperties.NativeMethods.ck(swigCPtr);
-        if (global::ImagingProperties.NativeMethods.ErrorState.c) {
-          throw global::ImagingProperties.NativeMethods.ErrorState.b();
+        if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
+          throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
       }
 
       public void Reverse(int index, int count) {
         global::ImagingProperties.NativeMethods.cl(swigCPtr, index, count);
-        if (global::ImagingProperties.NativeMethods.ErrorState.c) {
-          throw global::ImagingProperties.NativeMethods.ErrorState.b();
+        if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
+          throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
       }
 
       public void SetRange(int index, ICaptureParameterVector values) {
         global::ImagingProperties.NativeMethods.cm(swigCPtr, index, ICaptureParameterVector.GetCPtr(values));
-        if (global::ImagingProperties.NativeMethods.ErrorState.c) {
-          throw global::ImagingProperties.NativeMethods.ErrorState.b();
+        if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
+          throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
       }
 
       public bool Contains(ICaptureParameterProxy value) {
         bool ret = global::ImagingProperties.NativeMethods.cn(swigCPtr, ICaptureParameterProxy.GetCPtr(value));
-        if (global::ImagingProperties.NativeMethods.ErrorState.c) {
-          throw global::ImagingProperties.NativeMethods.ErrorState.b();
+        if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
+          throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
         return ret;
       }
 
       public int IndexOf(ICaptureParameterProxy value) {
         int ret = global::ImagingProperties.NativeMethods.co(swigCPtr, ICaptureParameterProxy.GetCPtr(value));
-        if (global::ImagingProperties.NativeMethods.ErrorState.c) {
-          throw global::ImagingProperties.NativeMethods.ErrorState.b();
+        if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
+          throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
         return ret;
       }
 
       public int LastIndexOf(ICaptureParameterProxy value) {
         int ret = global::ImagingProperties.NativeMethods.cp(swigCPtr, ICaptureParameterProxy.GetCPtr(value));
-        if (global::ImagingProperties.NativeMethods.ErrorState.c) {
-          throw global::ImagingProperties.NativeMethods.ErrorState.b();
+        if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
+          throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
         return ret;
       }
 
       public bool Remove(ICaptureParameterProxy value) {
         bool ret = global::ImagingProperties.NativeMethods.cq(swigCPtr, ICaptureParameterProxy.GetCPtr(value));
-        if (global::ImagingProperties.NativeMethods.ErrorState.c) {
-          throw global::ImagingProperties.NativeMethods.ErrorState.b();
+        if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
+          throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
         return ret;
       }

@@ -62,24 +62,24 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Wrapper {
 
       public virtual int getNumberOfSteps() {
         int ret = global::ImagingProperties.NativeMethods.jn(swigCPtr);
-        if (global::ImagingProperties.NativeMethods.ErrorState.c) {
-          throw global::ImagingProperties.NativeMethods.ErrorState.b();
+        if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
+          throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
         return ret;
       }
 
       public virtual int getZoomStep() {
         int ret = global::ImagingProperties.NativeMethods.jo(swigCPtr);
-        if (global::ImagingProperties.NativeMethods.ErrorState.c) {
-          throw global::ImagingProperties.NativeMethods.ErrorState.b();
+        if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
+          throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
         return ret;
       }
 
       public virtual void setZoomStep(int step) {
         global::ImagingProperties.NativeMethods.jp(swigCPtr, step);
-        if (global::ImagingProperties.NativeMethods.ErrorState.c) {
-          throw global::ImagingProperties.NativeMethods.ErrorState.b();
+        if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
+          throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
       }
 
@@ -89,8 +89,8 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Wrapper {
       /// </summary>
       public virtual double getMagnification(int zoomStep) {
         double ret = global::ImagingProperties.NativeMethods.jq(swigCPtr, zoomStep);
-        if (global::ImagingProperties.NativeMethods.ErrorState.c) {
-          throw global::ImagingProperties.NativeMethods.ErrorState.b();
+        if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
+          throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
         return ret;
       }

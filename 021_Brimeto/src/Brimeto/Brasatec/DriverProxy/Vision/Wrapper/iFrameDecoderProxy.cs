@@ -58,15 +58,15 @@ public class IFrameDecoderProxy :  IDisposable {
     int result = ImagingProperties.NativeMethods.ly(swigCPtr);
     // Native calls report failure through a flag rather than a return value; it must be checked
     // right after each call, before the result is trusted.
-    if (global::ImagingProperties.NativeMethods.ErrorState.c)
-      throw global::ImagingProperties.NativeMethods.ErrorState.b();
+    if (global::ImagingProperties.NativeMethods.ErrorState.Pending)
+      throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
     return (FrameDecoderTypeProxy)result;
   }
 
   public   virtual void InitDecoder(int width, int height) {
       global::ImagingProperties.NativeMethods.lz(swigCPtr, width, height);
-      if (global::ImagingProperties.NativeMethods.ErrorState.c)
-        throw global::ImagingProperties.NativeMethods.ErrorState.b();
+      if (global::ImagingProperties.NativeMethods.ErrorState.Pending)
+        throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
   }
 
   /// <summary>
@@ -75,15 +75,15 @@ public class IFrameDecoderProxy :  IDisposable {
   /// </summary>
   public   virtual int DecodeFrame(byte[] frame, byte[] decodedFrame) {
     int result = global::ImagingProperties.NativeMethods.IFrameDecoderProxy_DecodeFrame(swigCPtr, frame, frame.Length, decodedFrame, decodedFrame.Length);
-    if (global::ImagingProperties.NativeMethods.ErrorState.c)
-      throw global::ImagingProperties.NativeMethods.ErrorState.b();
+    if (global::ImagingProperties.NativeMethods.ErrorState.Pending)
+      throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
     return result;
   }
 
   public   virtual void CloseDecoder() {
       global::ImagingProperties.NativeMethods.ma(swigCPtr);
-      if (global::ImagingProperties.NativeMethods.ErrorState.c)
-        throw global::ImagingProperties.NativeMethods.ErrorState.b();
+      if (global::ImagingProperties.NativeMethods.ErrorState.Pending)
+        throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
   }
 }
 

@@ -21,8 +21,8 @@ public class IImageCaptureParameterVector : IEnumerable<IImageCaptureParameterPr
   /// The public constructor creates a new native vector and always takes ownership of it.
   /// </summary>
   public IImageCaptureParameterVector() : this(global::ImagingProperties.NativeMethods.aw(), true) {
-    if (global::ImagingProperties.NativeMethods.ErrorState.c)
-      throw global::ImagingProperties.NativeMethods.ErrorState.b();
+    if (global::ImagingProperties.NativeMethods.ErrorState.Pending)
+      throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
   }
 
   internal static HandleRef getCPtr(IImageCaptureParameterVector obj) {
@@ -48,8 +48,8 @@ public class IImageCaptureParameterVector : IEnumerable<IImageCaptureParameterPr
 
   public uint size() {
     uint result = global::ImagingProperties.NativeMethods.au(swigCPtr);
-    if (global::ImagingProperties.NativeMethods.ErrorState.c)
-      throw global::ImagingProperties.NativeMethods.ErrorState.b();
+    if (global::ImagingProperties.NativeMethods.ErrorState.Pending)
+      throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
     return result;
   }
 
@@ -62,8 +62,8 @@ public class IImageCaptureParameterVector : IEnumerable<IImageCaptureParameterPr
     // The error flag is checked after wrapping, so a failed lookup throws even if a wrapper was
     // built.
     IImageCaptureParameterProxy ret = (cPtr == IntPtr.Zero) ? null : new IImageCaptureParameterProxy(cPtr, false);
-    if (global::ImagingProperties.NativeMethods.ErrorState.c)
-      throw global::ImagingProperties.NativeMethods.ErrorState.b();
+    if (global::ImagingProperties.NativeMethods.ErrorState.Pending)
+      throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
     return ret;
   }
 

@@ -53,8 +53,8 @@ public class IImageCaptureProxy : ICaptureProxy {
   /// </summary>
   public   virtual int getStreamLength() {
     int result = global::ImagingProperties.NativeMethods.fw(swigCPtr);
-    if (global::ImagingProperties.NativeMethods.ErrorState.c)
-      throw global::ImagingProperties.NativeMethods.ErrorState.b();
+    if (global::ImagingProperties.NativeMethods.ErrorState.Pending)
+      throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
     return result;
   }
 
@@ -64,36 +64,36 @@ public class IImageCaptureProxy : ICaptureProxy {
   /// </summary>
   public   virtual int getStream(byte[] stream) {
     int result = global::ImagingProperties.NativeMethods.IImageCaptureProxy_getStream(swigCPtr, stream, stream.Length);
-    if (global::ImagingProperties.NativeMethods.ErrorState.c)
-      throw global::ImagingProperties.NativeMethods.ErrorState.b();
+    if (global::ImagingProperties.NativeMethods.ErrorState.Pending)
+      throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
     return result;
   }
 
   public   virtual uint getWidth() {
     uint result = global::ImagingProperties.NativeMethods.fy(swigCPtr);
-    if (global::ImagingProperties.NativeMethods.ErrorState.c)
-      throw global::ImagingProperties.NativeMethods.ErrorState.b();
+    if (global::ImagingProperties.NativeMethods.ErrorState.Pending)
+      throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
     return result;
   }
 
   public   virtual uint getHeight() {
     uint result = global::ImagingProperties.NativeMethods.fz(swigCPtr);
-    if (global::ImagingProperties.NativeMethods.ErrorState.c)
-      throw global::ImagingProperties.NativeMethods.ErrorState.b();
+    if (global::ImagingProperties.NativeMethods.ErrorState.Pending)
+      throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
     return result;
   }
 
   public   virtual ImageFormatTypeProxy getFormat() {
     int result = global::ImagingProperties.NativeMethods.ga(swigCPtr);
-    if (global::ImagingProperties.NativeMethods.ErrorState.c)
-      throw global::ImagingProperties.NativeMethods.ErrorState.b();
+    if (global::ImagingProperties.NativeMethods.ErrorState.Pending)
+      throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
     return (ImageFormatTypeProxy)result;
   }
 
   public   virtual long getTimeStamp() {
     long result = global::ImagingProperties.NativeMethods.gb(swigCPtr);
-    if (global::ImagingProperties.NativeMethods.ErrorState.c)
-      throw global::ImagingProperties.NativeMethods.ErrorState.b();
+    if (global::ImagingProperties.NativeMethods.ErrorState.Pending)
+      throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
     return result;
   }
 
@@ -103,8 +103,8 @@ public class IImageCaptureProxy : ICaptureProxy {
   /// </summary>
   public   virtual bool hasProperty(ImagingPropertyTypeProxy type) {
     bool result = global::ImagingProperties.NativeMethods.gc(swigCPtr, (int)type);
-    if (global::ImagingProperties.NativeMethods.ErrorState.c)
-      throw global::ImagingProperties.NativeMethods.ErrorState.b();
+    if (global::ImagingProperties.NativeMethods.ErrorState.Pending)
+      throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
     return result;
   }
 
@@ -112,8 +112,8 @@ public class IImageCaptureProxy : ICaptureProxy {
     IntPtr cPtr = global::ImagingProperties.NativeMethods.gd(swigCPtr, (int)type);
     // The property wrapper does not own its memory and depends on this capture staying alive.
     IImagingPropertyProxy ret = (cPtr == IntPtr.Zero) ? null : new IImagingPropertyProxy(cPtr, false);
-    if (global::ImagingProperties.NativeMethods.ErrorState.c)
-      throw global::ImagingProperties.NativeMethods.ErrorState.b();
+    if (global::ImagingProperties.NativeMethods.ErrorState.Pending)
+      throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
     return ret;
   }
 
@@ -126,8 +126,8 @@ public class IImageCaptureProxy : ICaptureProxy {
     // The returned wrapper is non-owning, so disposing it leaves the original capture's memory
     // intact.
     IImageCaptureProxy ret = (cPtr == IntPtr.Zero) ? null : new IImageCaptureProxy(cPtr, false);
-    if (global::ImagingProperties.NativeMethods.ErrorState.c)
-      throw global::ImagingProperties.NativeMethods.ErrorState.b();
+    if (global::ImagingProperties.NativeMethods.ErrorState.Pending)
+      throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
     return ret;
   }
 }

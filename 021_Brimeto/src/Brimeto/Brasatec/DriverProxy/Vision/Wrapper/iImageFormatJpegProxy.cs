@@ -53,8 +53,8 @@ public class IImageFormatJpegProxy : IImageFormatProxy {
 
   public   virtual double getQuality() {
     double result = global::ImagingProperties.NativeMethods.ft(swigCPtr);
-    if (global::ImagingProperties.NativeMethods.ErrorState.c)
-      throw global::ImagingProperties.NativeMethods.ErrorState.b();
+    if (global::ImagingProperties.NativeMethods.ErrorState.Pending)
+      throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
     return result;
   }
 
@@ -64,8 +64,8 @@ public class IImageFormatJpegProxy : IImageFormatProxy {
   /// </summary>
   public   virtual void setQuality(double quality) {
       global::ImagingProperties.NativeMethods.fu(swigCPtr, quality);
-      if (global::ImagingProperties.NativeMethods.ErrorState.c)
-        throw global::ImagingProperties.NativeMethods.ErrorState.b();
+      if (global::ImagingProperties.NativeMethods.ErrorState.Pending)
+        throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
   }
 }
 
