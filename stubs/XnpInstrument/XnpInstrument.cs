@@ -7,7 +7,7 @@
 // registering again under a name it registered before is told so (AlreadyRegistered, SameName,
 // SameAddess, Unlocked), as a reconnect expects. SetAnswer gives a chosen answer (an instrument's
 // own values, or an error status) for one response type, SetFollowingEvent the event a command ends
-// with. SendEvent sends a device event to every
+// with. Received gives the last request of a type as the instrument decoded it. SendEvent sends a device event to every
 // client; DropLinks closes the client connections, as an instrument going out of reach does.
 using System;
 using System.Collections.Generic;
@@ -38,6 +38,7 @@ namespace XnpInstrument
         private readonly Dictionary<string, ushort> registeredNames = new Dictionary<string, ushort>();
         private readonly Dictionary<Type, KeyValuePair<RequestStatus, TrblSerializeRoot>> answers = new Dictionary<Type, KeyValuePair<RequestStatus, TrblSerializeRoot>>();
         private readonly Dictionary<Type, DeviceFuncBase> followingEvents = new Dictionary<Type, DeviceFuncBase>();
+        private readonly Dictionary<Type, DeviceFuncBase> received = new Dictionary<Type, DeviceFuncBase>();
         private ushort nextAddress = 0x0100;
         private bool disposed;
 
@@ -91,6 +92,14 @@ namespace XnpInstrument
         {
             lock (answers)
                 followingEvents[responseType] = deviceEvent;
+        }
+
+        /// <summary>The last request of this type, as the instrument decoded it; null when none came.</summary>
+        public T Received<T>() where T : DeviceFuncBase
+        {
+            DeviceFuncBase request;
+            lock (answers)
+                return received.TryGetValue(typeof(T), out request) ? (T)request : null;
         }
 
         /// <summary>Closes every client connection; clients may connect again.</summary>
@@ -175,6 +184,17 @@ namespace XnpInstrument
             var reader = new BinaryReader(new MemoryStream(message));
             var request = new FiHeader();
             request.ParseBinaryStream(reader);
+            DeviceFuncBase decoded = request.GetDeviceFuncBase();
+            try
+            {
+                decoded.ParseBinaryStream(new BinaryReader(new MemoryStream(message, (int)reader.BaseStream.Position, message.Length - (int)reader.BaseStream.Position)));
+                lock (answers)
+                    received[decoded.GetType()] = decoded;
+            }
+            catch (Exception)
+            {
+                // a request the instrument cannot decode is still answered below
+            }
             var header = new FiHeader(request.InterfaceId, FiMessageType.Response, request.MessageId, request.Timeout, request.CommandHandle, RequestStatus.Ok, 0);
 
             request.MessageType = FiMessageType.Response;
