@@ -17,8 +17,9 @@ namespace G3DTools
         public static bool IsEnablePlummetCamera { get; set; }
 
         /// <summary>
-        /// Loads the driver, then connects, levels and shows the live view in turn; the tool ends
-        /// when one of them is closed.
+        /// Loads the driver, then connects, levels and shows the live view in turn; closing the
+        /// level or the live view leads back to the connection window. The tool ends when no driver
+        /// loads, or when the connection window is closed with no instrument connected.
         /// </summary>
         protected override void OnStartup(StartupEventArgs e)
         {
@@ -31,16 +32,26 @@ namespace G3DTools
             TiltManager.NotifyTiltState = state => SensorControlManager.NotifyTiltState?.Invoke(ToTiltState(state));
             VisionManager.NotifyVisionStreamData = data => SensorControlManager.NotifyVisionStreamData?.Invoke(data);
 
-            // The first driver the driver manager lists.
-            DriverManager.ReloadDriver();
-
-            if (ViewAdapter.ShowManage())
+            // The first driver the driver manager lists; ReloadDriver has logged why there is none.
+            if (!DriverManager.ReloadDriver())
             {
-                // The managers that follow the instrument on their own start once it is connected.
-                TargetsManager.Initialize();
-                TiltManager.StartStreaming();
-                AngleManager.StartIdleAnglesStream();
-                StatusManager.StartLoggingSensorPowerSource();
+                Shutdown();
+                return;
+            }
+
+            // The connection window returns true only for a connect made in it; closed while still
+            // connected, it leads on to the level again.
+            bool isNewConnect;
+            while ((isNewConnect = ViewAdapter.ShowManage()) || ConnectionManager.IsConnected)
+            {
+                if (isNewConnect)
+                {
+                    // The managers that follow the instrument on their own start once it is connected.
+                    TargetsManager.Initialize();
+                    TiltManager.StartStreaming();
+                    AngleManager.StartIdleAnglesStream();
+                    StatusManager.StartLoggingSensorPowerSource();
+                }
 
                 if (ViewAdapter.ShowBubble())
                 {
