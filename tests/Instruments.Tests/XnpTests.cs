@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Threading;
 using Brimeto.Core.Battery;
 using Brimeto.Core.CommonTypes;
+using Brimeto.Core.FileTransfer;
 using Brimeto.Core.Supervisor;
 using Brimeto.Core.XnpProtocol;
 using Brimeto.Types;
@@ -188,6 +189,24 @@ namespace Instruments.Tests
                 Assert.True(states.TryTake(out XnpConnectionState up, 10000));
                 Assert.Equal(XnpConnectionState.Connected, up);
                 Assert.True(client.SupervisorHandler.SendRequest(new GetState_Request(), out GetState_Response state).IsOk);
+            }
+        }
+
+        [Fact]
+        public void FileWriteReachesTheInstrumentWithItsValues()
+        {
+            using (var instrument = new XnpInstrument.XnpInstrument(0))
+            using (XnpClientHandler client = Connect(instrument))
+            {
+                var request = new WriteFile_Request(3u, new TBlob(new byte[] { 7, 8, 9 }), FileArea.Temp, "job/a.txt", 60000u);
+                Assert.True(client.SupervisorHandler.SendRequest(request, out WriteFile_Response response).IsOk);
+
+                WriteFile_Request received = instrument.Received<WriteFile_Request>();
+                Assert.Equal(3u, (uint)received.Count);
+                Assert.Equal(new byte[] { 7, 8, 9 }, (byte[])received.Buffer);
+                Assert.Equal(FileArea.Temp, received.FileArea);
+                Assert.Equal("job/a.txt", (string)received.FileName);
+                Assert.Equal(60000u, (uint)received.Offset);
             }
         }
     }

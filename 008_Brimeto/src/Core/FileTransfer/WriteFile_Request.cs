@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.ComponentModel;
 using Brimeto.Types;
 using Brimeto.Types.Devices;
@@ -114,6 +115,58 @@ namespace Brimeto.Core.FileTransfer
         public override TU16 DefaultTimeOut
         {
             get { return 30; }
+        }
+
+        /// <summary>
+        /// The wire order is count, buffer, file area, file name, offset. ParseBinaryStream reads
+        /// them in the same sequence, and both must change together.
+        /// </summary>
+        public override void ToBinaryStream(BinaryWriter writer)
+        {
+            try
+            {
+                count.ToBinaryStream(writer);
+
+                buffer.ToBinaryStream(writer);
+
+                TrblSerializeRoot.WriteEnum(fileArea, writer);
+
+                fileName.ToBinaryStream(writer);
+
+                offset.ToBinaryStream(writer);
+            }
+            catch (System.Exception)
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// The byte-count argument shadows the count field, so this.count is used to unpack the
+        /// count to write.
+        /// </summary>
+        public override void ParseBinaryStream(BinaryReader reader, int count)
+        {
+            try
+            {
+                Globals.UnPack(reader, out this.count);
+
+                Globals.UnPack(reader, out buffer);
+
+                this.fileArea = (FileArea)TrblSerializeRoot.ReadEnum<FileArea>(reader);
+
+                Globals.UnPack(reader, out fileName);
+
+                Globals.UnPack(reader, out offset);
+
+                Parsed = ParsedStatus.Complete;
+
+            }
+            catch (System.Exception)
+            {
+                Parsed = ParsedStatus.Failed;
+                throw;
+            }
         }
     }
 
