@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -125,9 +126,9 @@ namespace Instruments.Tests
             public override byte Func_InterfaceId { get { return 0x77; } }
         }
 
-        private static XnpClientHandler Connect(XnpInstrument.XnpInstrument instrument)
+        private static XnpClientHandler Connect(XnpInstrument.XnpInstrument instrument, string name = null)
         {
-            var client = new XnpClientHandler("XnpTests " + Guid.NewGuid());
+            var client = new XnpClientHandler(name ?? "XnpTests " + Guid.NewGuid());
             var link = new XnpTcpLinkInfo(new IPEndPoint(IPAddress.Loopback, 0), new IPEndPoint(IPAddress.Loopback, instrument.Port));
             IRequestInfo info = client.Connect(link, InstrumentAccessLevel.User, (level, seed) => 0u, (PinPukCallback)null);
             Assert.True(info.IsOk, info.ToString());
@@ -207,6 +208,44 @@ namespace Instruments.Tests
                 Assert.Equal(FileArea.Temp, received.FileArea);
                 Assert.Equal("job/a.txt", (string)received.FileName);
                 Assert.Equal(60000u, (uint)received.Offset);
+            }
+        }
+
+        [Fact]
+        public void WrapperTraceFileTurnsOnTheTrafficTrace()
+        {
+            // The marker and the trace sit in the working folder; no other collection makes XNP clients.
+            string name = "XnpTests " + Guid.NewGuid();
+            string traceFile = "XnpClientTraffic_" + name + ".trace";
+            File.WriteAllText("wrapper.trace", "");
+            try
+            {
+                using (var instrument = new XnpInstrument.XnpInstrument(0))
+                using (XnpClientHandler client = Connect(instrument, name))
+                    Assert.True(client.SupervisorHandler.SendRequest(new GetState_Request(), out GetState_Response state).IsOk);
+
+                var sent = new List<byte>();
+                using (var reader = new BinaryReader(File.OpenRead(traceFile)))
+                {
+                    while (reader.BaseStream.Position < reader.BaseStream.Length)
+                    {
+                        var record = new Trace_Event();
+                        record.ParseBinaryStream(reader);
+                        if (record.TraceHeader.DataTypeId == TrafficLogClient.TypeId)
+                        {
+                            TrafficLogClient traffic = Read<TrafficLogClient>(record.TraceData.Data);
+                            Assert.Equal(name, (string)traffic.From.Name);
+                            sent.Add(traffic.FiHead.MessageId);
+                        }
+                    }
+                }
+                Assert.Contains(new GetState_Request().Func_Id, sent);
+            }
+            finally
+            {
+                File.Delete("wrapper.trace");
+                File.Delete(traceFile);
+                File.Delete("XnpClientTrace_" + name + ".txt");
             }
         }
     }

@@ -227,7 +227,7 @@ namespace Brimeto.Xnp.Wrapper
                 }
             }
            
-            if (!this.IsClientTrafficTraceEnabled)
+            if (this.IsClientTrafficTraceEnabled)
             {
                 return;
             }
