@@ -212,7 +212,7 @@ namespace Instruments.Tests
         }
 
         [Fact]
-        public void WrapperTraceFileTurnsOnTheTrafficTrace()
+        public void WrapperTraceFileTurnsOnTheTrafficAndTextTraces()
         {
             // The marker and the trace sit in the working folder; no other collection makes XNP clients.
             string name = "XnpTests " + Guid.NewGuid();
@@ -240,6 +240,7 @@ namespace Instruments.Tests
                     }
                 }
                 Assert.Contains(new GetState_Request().Func_Id, sent);
+                Assert.Contains("Client trace enabled.", File.ReadAllText("XnpClientTrace_" + name + ".txt"));
             }
             finally
             {

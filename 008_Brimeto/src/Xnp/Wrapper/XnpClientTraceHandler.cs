@@ -142,7 +142,7 @@ namespace Brimeto.Xnp.Wrapper
                 }
             }
            
-            if (!this.IsClientTraceEnabled)
+            if (this.IsClientTraceEnabled)
             {
                 return;
             }
