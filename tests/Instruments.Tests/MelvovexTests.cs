@@ -114,6 +114,16 @@ namespace Instruments.Tests
             Assert.Equal(20.0, r.Hd, 9);
             Assert.Equal(20 / Math.Cos(Math.PI / 6), r.Sd, 3);
             Assert.Equal(20 * Math.Tan(Math.PI / 6), r.Vd, 3);
+
+            // Radius 3, centre 25 m away at Ha 40°: the face is 22 m off, the edges asin(0.12) to
+            // either side. Melvovex keeps whole seconds, hence 3 places.
+            double c = 40 * Math.PI / 180, e = Math.Asin(0.12);
+            Assert.True(CenteringCalc.GeneratePlane(new CenteringFace(c, Math.PI / 2, 22.0),
+                new CenteringLine(c - e, Math.PI / 2, CenteringLineDirection.Left), new CenteringLine(c + e, Math.PI / 2, CenteringLineDirection.Right)));
+            r = CenteringCalc.Centering(new CenteringMeasurement(c, Math.PI / 2));
+            Assert.Equal(c, r.Ha, 5);
+            Assert.Equal(3.0, r.Radius, 3);
+            Assert.Equal(25.0, r.Hd, 3);
         }
 
         [Fact]

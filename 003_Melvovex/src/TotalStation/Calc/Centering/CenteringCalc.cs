@@ -243,7 +243,7 @@ namespace Melvovex.TotalStation.Calc.Centering
 
             // 半径計算
             double dCog_dblResultH = dbl_dblBasicSurvey / dSin_VAngle2 * (dSin_VAngle0 + dSin_VAngle1 + sResult);
-            double dCog_dblResultP = (1.0 - Math.Cos(radP - radB)) / (dSin_VAngle2 * dCog_dblResultH);
+            double dCog_dblResultP = (1.0 - Math.Cos(radP - radB)) * dCog_dblResultH / dSin_VAngle2;
 
             // 円中心座標計算
             double xp = (dCog_dblResultH * Math.Cos(radB)) - (dCog_dblResultP * Math.Sin(radB));
