@@ -124,6 +124,19 @@ namespace Instruments.Tests
             Assert.Equal(c, r.Ha, 5);
             Assert.Equal(3.0, r.Radius, 3);
             Assert.Equal(25.0, r.Hd, 3);
+
+            // The same column face and edge read from the horizon: face 0, edge 10° up.
+            BasicCalc.VerticalOffset = VerticalOffset.H0;
+            try
+            {
+                Assert.True(CenteringCalc.GeneratePlane(new CenteringFace(c, 0.0, 22.0)));
+                r = CenteringCalc.Centering(new CenteringMeasurement(c + e, Math.PI / 18));
+                Assert.Equal((c, 3.0, 25.0), (r.Ha, r.Radius, r.Hd));
+            }
+            finally
+            {
+                BasicCalc.VerticalOffset = VerticalOffset.T0;
+            }
         }
 
         [Fact]

@@ -125,7 +125,8 @@ namespace Melvovex.TotalStation.Calc.Centering
                 return null;
             }
 
-            double hd = BasicCalc.HorizontalDistance(cad.Sd, cad.Va);
+            // BasicCalc reads Va the way VerticalOffset says, so it takes the face's own Va.
+            double hd = BasicCalc.HorizontalDistance(cad.Sd, _centeringFace.Va);
             // The face–measurement angle θ is taken as half the angle the object subtends, so sin
             // θ = r / (hd + r). hd 10 at θ 30° gives r 10.
             double centeringRadius = Round.Numeric(hd * angSin1 / (1.0 - angSin1));
