@@ -1,5 +1,4 @@
-using System;
-
+using Brimeto.Brasatec.Interfaces;
 using Brimeto.Brasatec.Interfaces.TotalStation;
 
 namespace Brimeto.Brasatec.DriverCommon.Interfaces.TotalStation
@@ -9,8 +8,8 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.TotalStation
     /// so synchronous and asynchronous requests from several threads reach the instrument one at a time.
     /// </summary>
     /// <remarks>
-    /// GetIdleAnglesSynchronized must be overridden. Streaming is not supported unless
-    /// StartStreamingIdleAnglesSynchronized and StopStreamingIdleAnglesSynchronized are overridden.
+    /// GetIdleAnglesSynchronized must be overridden. A driver whose instrument pushes idle angles
+    /// subscribes StreamIdleAngles to them; the stream then forwards them from start until stop.
     /// </remarks>
     public abstract class SynchronizedBrasatecIdleAnglesBase : BrasatecIdleAnglesBase
     {
@@ -51,19 +50,30 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.TotalStation
         /// <summary>
         /// Starts streaming idle angles; called under the lock.
         /// </summary>
-        /// <exception cref="NotSupportedException">The driver does not stream idle angles.</exception>
         protected virtual void StartStreamingIdleAnglesSynchronized()
         {
-            throw new NotSupportedException("Streaming idle angles is not supported.");
+            CurrentStreamingState = StreamingState.Streaming;
         }
 
         /// <summary>
         /// Stops streaming idle angles; called under the lock.
         /// </summary>
-        /// <exception cref="NotSupportedException">The driver does not stream idle angles.</exception>
         protected virtual void StopStreamingIdleAnglesSynchronized()
         {
-            throw new NotSupportedException("Streaming idle angles is not supported.");
+            CurrentStreamingState = StreamingState.Stopped;
+        }
+
+        /// <summary>
+        /// Raises IdleAnglesChanged with the idle angles the instrument pushes, while the stream runs.
+        /// </summary>
+        /// <param name="sender"> The instrument's event source. </param>
+        /// <param name="e"> The pushed idle angles. </param>
+        protected void StreamIdleAngles(object sender, IdleAnglesEventArgs e)
+        {
+            if (CurrentStreamingState == StreamingState.Streaming)
+            {
+                OnIdleAnglesChanged(this, e);
+            }
         }
     }
 }

@@ -103,6 +103,30 @@ namespace Instruments.Tests
         }
 
         [Fact]
+        public void IdleAnglesStream_FollowsATurnUntilStopped()
+        {
+            var idle = Connected<IBrasatecIdleAngles>();
+            var servo = Connected<IBrasatecServo>();
+            var parameter = (ITurnToParameterAngle)servo.CreateTurnToParameter(TurnToParameterType.Angle);
+            parameter.Angles = new SphericalAngles(60 * Math.PI / 200, Math.PI / 2);
+            SphericalAngles streamed = null;
+            var count = 0;
+            idle.IdleAnglesChanged += (s, e) => { streamed = e.Angles; Interlocked.Increment(ref count); };
+
+            idle.StartStreamingIdleAngles();
+            servo.TurnTo(parameter);
+
+            Assert.True(SpinWait.SpinUntil(() => streamed != null && Math.Abs(streamed.HorizontalAngle - 60 * Math.PI / 200) < 1e-3, 10000));
+            idle.StopStreamingIdleAngles();
+            var ticks = new SemaphoreSlim(0);
+            ((MockSensor)_sensor).Simulator.TimerTicks += (s, e) => ticks.Release();
+            Assert.True(ticks.Wait(10000)); // one whole tick after the stop: no delivery is in flight
+            var delivered = count;
+            Assert.True(ticks.Wait(10000) && ticks.Wait(10000));
+            Assert.Equal(delivered, count);
+        }
+
+        [Fact]
         public void ChangeFace_GoesFromFace1ToFace2()
         {
             var face = Connected<IBrasatecFace>();

@@ -12,6 +12,7 @@ namespace Adapters
         public IdleAnglesAdapter(MockSensor sensor)
         {
             this.sensor = sensor;
+            this.sensor.Simulator.IdleAnglesChanged += this.StreamIdleAngles;
         }
 
         /// <summary>
