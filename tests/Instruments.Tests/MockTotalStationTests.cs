@@ -171,6 +171,18 @@ namespace Instruments.Tests
         }
 
         [Fact]
+        public void HorizontalSearch_KeepsTheVerticalAngle()
+        {
+            var targets = Connected<IBrasatecTargets>();
+            targets.SetTarget(targets.CreateTarget(TargetType.PrismAdvanced));
+            var search = Connected<IBrasatecSearch>();
+
+            search.Search(search.CreateParameter(SearchParameterType.HorizontalAngle));
+
+            Assert.InRange(Connected<IBrasatecIdleAngles>().GetIdleAngles().VerticalAngle, Math.PI / 2 - 0.05, Math.PI / 2 + 0.05);
+        }
+
+        [Fact]
         public void Tracking_RaisesObservationsUntilStopped()
         {
             var tracking = Connected<IBrasatecTracking>();

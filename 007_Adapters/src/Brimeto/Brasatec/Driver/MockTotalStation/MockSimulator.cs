@@ -172,8 +172,8 @@ namespace Brimeto.Brasatec.Driver.MockTotalStation
             var currentHorz = startHorz;
             while (currentHorz <= endHorz)
             {
-                // The horizontal sweep keeps the vertical angle at zero for every step.
-                IdleAngles = new SphericalAngles(currentHorz, 0.0);
+                // The horizontal sweep keeps the current vertical angle for every step.
+                IdleAngles = new SphericalAngles(currentHorz, idle.VerticalAngle);
                 WaitTimeOut(200);
                 if (_shouldCancelSearch)
                 {
