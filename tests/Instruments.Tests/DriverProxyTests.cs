@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Threading;
 using Brimeto.Brasatec;
 using Brimeto.Brasatec.Connection;
@@ -10,6 +11,10 @@ using Brimeto.Brasatec.Driver.CarpoBased.Driver.SSeries.Windows;
 using Brimeto.Brasatec.DriverManagement;
 using Brimeto.Brasatec.DriverProxy.Common.Bridge;
 using Brimeto.Brasatec.DriverProxy.Common.Wrapper;
+using Brimeto.Brasatec.Interfaces;
+using Brimeto.Brasatec.Interfaces.TotalStation;
+using Brimeto.Brasatec.Interfaces.TotalStation.Search;
+using AutolockCalibrationBridge;
 using Xunit;
 
 namespace Instruments.Tests
@@ -37,6 +42,23 @@ namespace Instruments.Tests
                 inner = inner.InnerException;
             var missing = Assert.IsType<DllNotFoundException>(inner);
             Assert.Contains("Brimeto.Brasatec.CSWrapped.Common.dll", missing.Message);
+        }
+
+        [Fact]
+        public void ListedTotalStationInterfacesAreBuiltOverTheirNativeProxies()
+        {
+            var sensor = RuntimeHelpers.GetUninitializedObject(typeof(TotalStationSensor));
+            var proxy = new IBrasatecInterfaceProxy(new IntPtr(1), false);
+            var listed = new[] { typeof(IBrasatecSearch), typeof(IBrasatecMultiTargetSearch), typeof(IBrasatecReticle), typeof(IBrasatecTemperature), typeof(IBrasatecPressure),
+                typeof(IBrasatecIdleAngles), typeof(IBrasatecHorizontalAngleAdjustment), typeof(IBrasatecPpmCorrectionParameter) };
+
+            foreach (var interfaceType in listed)
+            {
+                // The sensor's adapter for the interface takes the interface from the total station library.
+                var adapter = typeof(TotalStationSensor).Assembly.GetTypes().Single(t => interfaceType.IsAssignableFrom(t));
+                var ex = Assert.Throws<TargetInvocationException>(() => Activator.CreateInstance(adapter, new[] { sensor, proxy }));
+                AssertMissingLibrary(ex, "Brimeto.Brasatec.CSWrapped.TotalStation.dll");
+            }
         }
 
         [Fact]
@@ -113,6 +135,14 @@ namespace Instruments.Tests
             Assert.Equal(new byte[] { 0x01, 0x02 }, bits);
             var tooWide = Assert.Throws<TargetInvocationException>(() => loadStream.Invoke(null, new object[] { new MemoryStream(bmp), 127, 1, 10 }));
             Assert.IsType<ArgumentOutOfRangeException>(tooWide.InnerException);
+        }
+
+        private static void AssertMissingLibrary(Exception ex, string library)
+        {
+            while (ex.InnerException != null)
+                ex = ex.InnerException;
+            var missing = Assert.IsType<DllNotFoundException>(ex);
+            Assert.Contains(library, missing.Message);
         }
 
         public class Listener : IListenerBridge<EventArgs>

@@ -5,6 +5,7 @@ using Brimeto.Brasatec.DriverProxy.Common.Bridge;
 using Brimeto.Brasatec.DriverProxy.Common.Wrapper;
 using Brimeto.Brasatec.DriverProxy.Scanner.Bridge.Features.Scan;
 using Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision;
+using Brimeto.Brasatec.Interfaces;
 using Brimeto.Brasatec.Interfaces.CommunicationQuality;
 using Brimeto.Brasatec.Interfaces.Scanner;
 using Brimeto.Brasatec.Interfaces.Display;
@@ -15,6 +16,7 @@ using Brimeto.Brasatec.Interfaces.Tilt;
 using Brimeto.Brasatec.Interfaces.TotalStation;
 using Brimeto.Brasatec.Interfaces.TotalStation.Corrections;
 using Brimeto.Brasatec.Interfaces.TotalStation.Observations;
+using Brimeto.Brasatec.Interfaces.TotalStation.Search;
 using Brimeto.Brasatec.Interfaces.TotalStation.TargetAiming;
 using Brimeto.Brasatec.Interfaces.TotalStation.Targets;
 using Brimeto.Brasatec.Interfaces.Vision;
@@ -50,6 +52,14 @@ namespace AutolockCalibrationBridge
             { typeof(IBrasatecTargetAimingBeta), proxy => new TargetAiming2(this, proxy) },
             { typeof(IBrasatecVision), proxy => new BrasatecVision(this, proxy) },
             { typeof(IBrasatecScanner), proxy => new BrasatecScanner(this, proxy) },
+            { typeof(IBrasatecSearch), proxy => new SearchAdapter(this, proxy) },
+            { typeof(IBrasatecMultiTargetSearch), proxy => new MultiTargetSearchAdapter(this, proxy) },
+            { typeof(IBrasatecReticle), proxy => new ReticleAdapter(this, proxy) },
+            { typeof(IBrasatecTemperature), proxy => new TemperatureAdapter(this, proxy) },
+            { typeof(IBrasatecPressure), proxy => new PressureAdapter(this, proxy) },
+            { typeof(IBrasatecIdleAngles), proxy => new IdleAnglesAdapter(this, proxy) },
+            { typeof(IBrasatecHorizontalAngleAdjustment), proxy => new HorizontalAngleAdjustmentAdapter(this, proxy) },
+            { typeof(IBrasatecPpmCorrectionParameter), proxy => new PpmCorrectionParameterAdapter(this, proxy) },
          };
       }
 
