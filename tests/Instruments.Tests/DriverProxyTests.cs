@@ -10,6 +10,7 @@ using Brimeto.Brasatec.Core;
 using Brimeto.Brasatec.Driver.CarpoBased.Driver.SSeries.Windows;
 using Brimeto.Brasatec.DriverManagement;
 using Brimeto.Brasatec.DriverProxy.Common.Bridge;
+using Brimeto.Brasatec.DriverProxy.Common.Bridge.Features.Calibration;
 using Brimeto.Brasatec.DriverProxy.Common.Wrapper;
 using Brimeto.Brasatec.Interfaces;
 using Brimeto.Brasatec.Interfaces.TotalStation;
@@ -59,6 +60,17 @@ namespace Instruments.Tests
                 var ex = Assert.Throws<TargetInvocationException>(() => Activator.CreateInstance(adapter, new[] { sensor, proxy }));
                 AssertMissingLibrary(ex, "Brimeto.Brasatec.CSWrapped.TotalStation.dll");
             }
+        }
+
+        [Fact]
+        public void TotalStationCalibrationsAreTakenFromTheTotalStationLibrary()
+        {
+            // The calibration interface the total station sensor builds.
+            var calibration = RuntimeHelpers.GetUninitializedObject(typeof(TotalStationSensor).Assembly.GetType("AutolockCalibrationBridge.TotalStationCalibration", true));
+            var mapCalibration = typeof(BrasatecCalibration).GetMethod("MapCalibration", BindingFlags.NonPublic | BindingFlags.Instance);
+
+            var ex = Assert.Throws<TargetInvocationException>(() => mapCalibration.Invoke(calibration, new object[] { new ICalibrationContainerProxy(new IntPtr(1), false) }));
+            AssertMissingLibrary(ex, "Brimeto.Brasatec.CSWrapped.TotalStation.dll");
         }
 
         [Fact]

@@ -25,6 +25,13 @@ namespace AutolockCalibrationBridge
         private readonly ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener> stepChangedListeners;
 		#endregion
 
+		public AutolockCalibration2(ProxySensor proxySensor, IAutolockAutomaticCalibrationProxy calibration)
+		{
+			calibrationProxy = calibration;
+			stepMapper = new CalibrationStepMapper(proxySensor);
+			stepChangedListeners = new ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>(proxySensor, calibration.addCalibrationStepChangedListener, calibration.removeCalibrationStepChangedListener);
+		}
+
 		public override sealed IEnumerable<ICalibrationStep> Steps
 		{
 			get

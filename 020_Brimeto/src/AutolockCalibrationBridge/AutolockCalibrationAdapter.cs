@@ -22,6 +22,13 @@ namespace AutolockCalibrationBridge
         private readonly CalibrationStepMapper stepMapper;
         private readonly ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener> listenerContainer;
 
+        public AutolockCalibrationAdapter(ProxySensor proxySensor, IAutolockCalibrationProxy calibration)
+        {
+            proxy = calibration;
+            stepMapper = new CalibrationStepMapper(proxySensor);
+            listenerContainer = new ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>(proxySensor, calibration.addCalibrationStepChangedListener, calibration.removeCalibrationStepChangedListener);
+        }
+
         public override event EventHandler<CalibrationStepChangedEventArgs> CalibrationStepChanged
         {
             add

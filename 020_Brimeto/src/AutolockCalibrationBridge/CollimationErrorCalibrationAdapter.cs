@@ -32,6 +32,13 @@ namespace AutolockCalibrationBridge
         /// </summary>
         private ICalibrationStepVector _stepVector = null;
 
+        public CollimationErrorCalibrationAdapter(ProxySensor proxySensor, ICollimationErrorCalibrationProxy calibration)
+        {
+            _collimationErrorCalibrationProxy = calibration;
+            _calibrationStepMapper = new CalibrationStepMapper(proxySensor);
+            _calibrationStepChangedListenerContainer = new ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>(proxySensor, calibration.addCalibrationStepChangedListener, calibration.removeCalibrationStepChangedListener);
+        }
+
         public sealed override IEnumerable<ICalibrationStep> Steps
         {
             get

@@ -28,6 +28,13 @@ namespace AutolockCalibrationBridge
         private List<ICalibrationStep> _steps;
         private ICalibrationStepVector _stepVector = null;
 
+        public CompensatorCalibrationAdapter(ProxySensor proxySensor, ITiltCompensatorCalibrationProxy calibration)
+        {
+            _tiltCompensatorCalibrationProxy = calibration;
+            _calibrationStepMapper = new CalibrationStepMapper(proxySensor);
+            _calibrationStepChangedListenerContainer = new ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>(proxySensor, calibration.addCalibrationStepChangedListener, calibration.removeCalibrationStepChangedListener);
+        }
+
         public sealed override IEnumerable<ICalibrationStep> Steps
         {
             get

@@ -6,6 +6,7 @@ using Brimeto.Brasatec.DriverProxy.Common.Wrapper;
 using Brimeto.Brasatec.DriverProxy.Scanner.Bridge.Features.Scan;
 using Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision;
 using Brimeto.Brasatec.Interfaces;
+using Brimeto.Brasatec.Interfaces.Calibration;
 using Brimeto.Brasatec.Interfaces.CommunicationQuality;
 using Brimeto.Brasatec.Interfaces.Scanner;
 using Brimeto.Brasatec.Interfaces.Display;
@@ -37,6 +38,7 @@ namespace AutolockCalibrationBridge
       {
          adapterFactories = new Dictionary<Type, Func<IBrasatecInterfaceProxy, IBrasatecInterface>>
          {
+            { typeof(IBrasatecCalibration), proxy => new TotalStationCalibration(this, proxy) },
             { typeof(IBrasatecTilt), proxy => new TiltSensor(this, proxy) },
             { typeof(IBrasatecTiltCompensator), proxy => new TiltCompensator(this, proxy) },
             { typeof(IBrasatecTargets), proxy => new TotalStationTargets(this, proxy) },
