@@ -11,8 +11,10 @@ using Brimeto.Brasatec.Driver.CarpoBased.Driver.SSeries.Windows;
 using Brimeto.Brasatec.DriverManagement;
 using Brimeto.Brasatec.DriverProxy.Common.Bridge;
 using Brimeto.Brasatec.DriverProxy.Common.Bridge.Features.Calibration;
+using Brimeto.Brasatec.DriverProxy.Common.Bridge.Features.Subscriptions;
 using Brimeto.Brasatec.DriverProxy.Common.Wrapper;
 using Brimeto.Brasatec.Interfaces;
+using Brimeto.Brasatec.Interfaces.Gnss.Subscriptions;
 using Brimeto.Brasatec.Interfaces.TotalStation;
 using Brimeto.Brasatec.Interfaces.TotalStation.Search;
 using AutolockCalibrationBridge;
@@ -71,6 +73,17 @@ namespace Instruments.Tests
 
             var ex = Assert.Throws<TargetInvocationException>(() => mapCalibration.Invoke(calibration, new object[] { new ICalibrationContainerProxy(new IntPtr(1), false) }));
             AssertMissingLibrary(ex, "Brimeto.Brasatec.CSWrapped.TotalStation.dll");
+        }
+
+        [Fact]
+        public void SubscriptionsOfTheSensorAreAskedOfTheCommonLibrary()
+        {
+            Assert.Equal("ST_RTX", BrasatecSubscriptions.SubscriptionTypeMap.Map.MapKeyToValue(SubscriptionTypeGnss.RTX).ToString());
+
+            // The sensor builds its subscriptions through the two-argument constructor.
+            var sensor = RuntimeHelpers.GetUninitializedObject(typeof(ConnectedSensor));
+            var ex = Assert.ThrowsAny<Exception>(() => new BrasatecSubscriptions((ProxySensor)sensor, new IBrasatecInterfaceProxy(new IntPtr(1), false)).HasSubscription(SubscriptionTypeGnss.xFill));
+            AssertMissingLibrary(ex, "Brimeto.Brasatec.CSWrapped.Common.dll");
         }
 
         [Fact]
@@ -155,6 +168,18 @@ namespace Instruments.Tests
                 ex = ex.InnerException;
             var missing = Assert.IsType<DllNotFoundException>(ex);
             Assert.Contains(library, missing.Message);
+        }
+
+        /// <summary>
+        /// A total station sensor that reports itself connected; no native sensor is behind it.
+        /// </summary>
+        private class ConnectedSensor : TotalStationSensor
+        {
+            private ConnectedSensor() : base(null)
+            {
+            }
+
+            public override ConnectionState ConnectionState => ConnectionState.Connected;
         }
 
         public class Listener : IListenerBridge<EventArgs>

@@ -5,5 +5,7 @@ namespace Brimeto.Brasatec.DriverProxy.Common.Wrapper
     /// </summary>
     public enum SubscriptionTypeProxy
     {
+        ST_RTX,
+        ST_xFill,
     }
 }

@@ -4,6 +4,7 @@ using Brimeto.Brasatec.Connection;
 using Brimeto.Brasatec.DriverCommon;
 using Brimeto.Brasatec.DriverCommon.Interfaces.Subscriptions;
 using Brimeto.Brasatec.DriverProxy.Common.Wrapper;
+using Brimeto.Brasatec.Interfaces.Gnss.Subscriptions;
 using Brimeto.Brasatec.Interfaces.Subscriptions;
 
 namespace Brimeto.Brasatec.DriverProxy.Common.Bridge.Features.Subscriptions
@@ -21,7 +22,6 @@ namespace Brimeto.Brasatec.DriverProxy.Common.Bridge.Features.Subscriptions
     /// values in both directions.
     /// </summary>
     private readonly BrasatecSubscriptions.SubscriptionTypeMap sv;
-    private IBrasatecInterfaceProxy _brasatecInterfaceProxy;
 
     public BrasatecSubscriptions(ProxySensor proxySensor, IBrasatecInterfaceProxy interfaceProxy, BrasatecSubscriptions.SubscriptionTypeMap map)
     {
@@ -37,7 +37,7 @@ namespace Brimeto.Brasatec.DriverProxy.Common.Bridge.Features.Subscriptions
       this._sensor = proxySensor;
       if (this._sensor.ConnectionState != ConnectionState.Connected)
         throw new NotConnectedException();
-      this._brasatecInterfaceProxy = brasatecInterfaceProxy;
+      this._interface = IBrasatecSubscriptionsProxy.getBrasatecSubscriptions(brasatecInterfaceProxy);
       this.sv = BrasatecSubscriptions.SubscriptionTypeMap.Map;
     }
 
@@ -86,6 +86,8 @@ namespace Brimeto.Brasatec.DriverProxy.Common.Bridge.Features.Subscriptions
     {
       protected override void Fill()
       {
+        Add(SubscriptionTypeGnss.RTX, SubscriptionTypeProxy.ST_RTX);
+        Add(SubscriptionTypeGnss.xFill, SubscriptionTypeProxy.ST_xFill);
       }
     }
   }
