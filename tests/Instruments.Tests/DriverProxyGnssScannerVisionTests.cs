@@ -66,6 +66,26 @@ namespace Instruments.Tests
         }
 
         [Fact]
+        public void BaseCorrectionSourcesHandTheirStationToTheReceiver()
+        {
+            var proxyType = GnssType("Brimeto.Brasatec.DriverProxy.Gnss.Wrapper.ICorrectionDataSourceProxy");
+            var proxy = Activator.CreateInstance(proxyType, Private, null, new object[] { new IntPtr(1), false }, null);
+            var station = new (string, object)[] { ("Coordinates", new Coordinates(0.1, 0.8, 300)), ("AntennaHeight", 1.8), ("Name", "Base"), ("Code", "B1"), ("StationIndex", (short)3) };
+
+            foreach (var source in new[] { "BluetoothBase", "RadioBase", "DirectIpBase" })
+            {
+                var sourceType = GnssType("App.ElectronicBubble." + source + "CorrectionDataSource");
+                var adapter = RuntimeHelpers.GetUninitializedObject(sourceType);
+                sourceType.GetProperty("ProxyObject").SetValue(adapter, proxy);
+                foreach (var (property, value) in station)
+                {
+                    var handed = Assert.Throws<TargetInvocationException>(() => sourceType.GetProperty(property).SetValue(adapter, value));
+                    AssertMissingLibrary(handed, "Brimeto.Brasatec.CSWrapped.GNSS.dll");
+                }
+            }
+        }
+
+        [Fact]
         public void DecodedFrameIsWrappedInATopDownBitmap()
         {
             var convert = typeof(BrasatecVision).GetMethod("ConvertRawFrame", BindingFlags.NonPublic | BindingFlags.Static);

@@ -144,8 +144,9 @@ namespace App.ElectronicBubble
     }
 
     /// <summary>
-    /// A base sending corrections to a rover over Bluetooth; only the data format is kept in step
-    /// with the driver.
+    /// A base sending corrections to a rover over Bluetooth; the data format is kept in step with the
+    /// driver, and the base's coordinates, antenna height, name, code and station index are handed
+    /// to it.
     /// </summary>
     class BluetoothBaseCorrectionDataSource : CorrectionDataSourceBluetoothBaseSettings, IProxyObjectHolder<ICorrectionDataSourceProxy>
     {
@@ -166,6 +167,61 @@ namespace App.ElectronicBubble
             }
         }
 
+        public override Brimeto.Brasatec.Interfaces.Gnss.Coordinates Coordinates
+        {
+            get { return base.Coordinates; }
+            set
+            {
+                base.Coordinates = value;
+                BaseSettingsProxy.setCoordinates(new CoordinatesProxy(value.Latitude, value.Longitude, value.Height));
+            }
+        }
+
+        public override double AntennaHeight
+        {
+            get { return base.AntennaHeight; }
+            set
+            {
+                base.AntennaHeight = value;
+                BaseSettingsProxy.setAntennaHeight(value);
+            }
+        }
+
+        public override string Name
+        {
+            get { return base.Name; }
+            set
+            {
+                base.Name = value;
+                BaseSettingsProxy.setName(value ?? string.Empty);
+            }
+        }
+
+        public override string Code
+        {
+            get { return base.Code; }
+            set
+            {
+                base.Code = value;
+                BaseSettingsProxy.setCode(value ?? string.Empty);
+            }
+        }
+
+        public override short StationIndex
+        {
+            get { return base.StationIndex; }
+            set
+            {
+                base.StationIndex = value;
+                BaseSettingsProxy.setStationIndex(value);
+            }
+        }
+
+        private ICorrectionDataSourceBaseSettingsProxy BaseSettingsProxy
+        {
+            get { return ICorrectionDataSourceProxy.getCorrectionDataSourceBaseSettings(ProxyObject); }
+        }
+
         public ICorrectionDataSourceProxy ProxyObject { get; private set; }
 
         public void UpdateFromProxy()
@@ -176,7 +232,8 @@ namespace App.ElectronicBubble
 
     /// <summary>
     /// A base sending corrections over a direct IP connection; data format, server address and
-    /// port are kept in step with the driver.
+    /// port are kept in step with the driver, and the base's coordinates, antenna height, name, code
+    /// and station index are handed to it.
     /// </summary>
     class DirectIpBaseCorrectionDataSource : CorrectionDataSourceDirectIPBaseSettings, IProxyObjectHolder<ICorrectionDataSourceProxy>
     {
@@ -220,6 +277,61 @@ namespace App.ElectronicBubble
         private ICorrectionDataSourceDirectIPBaseSettingsProxy SettingsProxy
         {
             get { return ICorrectionDataSourceProxy.getCorrectionDataSourceDirectIPBaseSettings(ProxyObject); }
+        }
+
+        public override Brimeto.Brasatec.Interfaces.Gnss.Coordinates Coordinates
+        {
+            get { return base.Coordinates; }
+            set
+            {
+                base.Coordinates = value;
+                BaseSettingsProxy.setCoordinates(new CoordinatesProxy(value.Latitude, value.Longitude, value.Height));
+            }
+        }
+
+        public override double AntennaHeight
+        {
+            get { return base.AntennaHeight; }
+            set
+            {
+                base.AntennaHeight = value;
+                BaseSettingsProxy.setAntennaHeight(value);
+            }
+        }
+
+        public override string Name
+        {
+            get { return base.Name; }
+            set
+            {
+                base.Name = value;
+                BaseSettingsProxy.setName(value ?? string.Empty);
+            }
+        }
+
+        public override string Code
+        {
+            get { return base.Code; }
+            set
+            {
+                base.Code = value;
+                BaseSettingsProxy.setCode(value ?? string.Empty);
+            }
+        }
+
+        public override short StationIndex
+        {
+            get { return base.StationIndex; }
+            set
+            {
+                base.StationIndex = value;
+                BaseSettingsProxy.setStationIndex(value);
+            }
+        }
+
+        private ICorrectionDataSourceBaseSettingsProxy BaseSettingsProxy
+        {
+            get { return ICorrectionDataSourceProxy.getCorrectionDataSourceBaseSettings(ProxyObject); }
         }
 
         public ICorrectionDataSourceProxy ProxyObject { get; private set; }
@@ -275,7 +387,8 @@ namespace App.ElectronicBubble
     }
 
     /// <summary>
-    /// A base sending corrections over radio; only the data format is kept in step with the driver.
+    /// A base sending corrections over radio; the data format is kept in step with the driver, and
+    /// the base's coordinates, antenna height, name, code and station index are handed to it.
     /// </summary>
     class RadioBaseCorrectionDataSource : CorrectionDataSourceRadioBaseSettings, IProxyObjectHolder<ICorrectionDataSourceProxy>
     {
@@ -294,6 +407,61 @@ namespace App.ElectronicBubble
                 base.DataFormat = value;
                 ICorrectionDataSourceProxy.getCorrectionDataSourceAdvanced(ProxyObject).setDataFormat(CorrectionDataFormatMap.Map.MapKeyToValue(value));
             }
+        }
+
+        public override Brimeto.Brasatec.Interfaces.Gnss.Coordinates Coordinates
+        {
+            get { return base.Coordinates; }
+            set
+            {
+                base.Coordinates = value;
+                BaseSettingsProxy.setCoordinates(new CoordinatesProxy(value.Latitude, value.Longitude, value.Height));
+            }
+        }
+
+        public override double AntennaHeight
+        {
+            get { return base.AntennaHeight; }
+            set
+            {
+                base.AntennaHeight = value;
+                BaseSettingsProxy.setAntennaHeight(value);
+            }
+        }
+
+        public override string Name
+        {
+            get { return base.Name; }
+            set
+            {
+                base.Name = value;
+                BaseSettingsProxy.setName(value ?? string.Empty);
+            }
+        }
+
+        public override string Code
+        {
+            get { return base.Code; }
+            set
+            {
+                base.Code = value;
+                BaseSettingsProxy.setCode(value ?? string.Empty);
+            }
+        }
+
+        public override short StationIndex
+        {
+            get { return base.StationIndex; }
+            set
+            {
+                base.StationIndex = value;
+                BaseSettingsProxy.setStationIndex(value);
+            }
+        }
+
+        private ICorrectionDataSourceBaseSettingsProxy BaseSettingsProxy
+        {
+            get { return ICorrectionDataSourceProxy.getCorrectionDataSourceBaseSettings(ProxyObject); }
         }
 
         public ICorrectionDataSourceProxy ProxyObject { get; private set; }
