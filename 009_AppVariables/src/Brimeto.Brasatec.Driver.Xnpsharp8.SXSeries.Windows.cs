@@ -780,6 +780,18 @@ internal class StartScanRectangularFrameAngularResolutionRequest : DeviceRequest
     get { return (ushort)5; }
   }
 
+  public override void ToBinaryStream (BinaryWriter writer)
+  {
+    try
+    {
+        TrblSerializeRoot.WriteEnum<ScanMode>(mode, writer);
+        TrblSerializeRoot.WriteEnum<ScanTarget>(resolution, writer);
+        startCorner.ToBinaryStream (writer);
+        endCorner.ToBinaryStream (writer);
+    }
+    catch (Exception) { throw;}
+  }
+
   /// <summary>
   /// Fields are read in a fixed order: mode, resolution, start corner, end corner. The sender must
   /// write them in this same order, because the stream carries no field tags.

@@ -111,9 +111,8 @@ namespace App.Variables
 	}
 
 	/// <summary>
-	/// Reply to an automatic capture, with file name, file area, header and extra records. It
-	/// overrides no serialization methods, so how its fields are written or read is decided by the
-	/// base class.
+	/// Reply to an automatic capture, with file name, file area, header and extra records, written
+	/// and read in that order.
 	/// </summary>
 	[ResponseAttribute()]
 	internal class CaptureAutoResponse:DeviceResponse<CaptureAutoResponse>
@@ -225,6 +224,38 @@ namespace App.Variables
 			{
 
 				return (TU16)(ushort)10;
+			}
+		}
+        public override void ToBinaryStream(System.IO.BinaryWriter writer)
+        {
+            try
+            {
+                ((DeviceValueType)this.fileName).ToBinaryStream(writer);
+                CalrivoSerializeRoot.WriteEnum<Brimeto.Core.FileTransfer.FileArea>(fileArea, writer);
+                this.headerInfo.ToBinaryStream(writer);
+                this.extraInfo.ToBinaryStream(writer);
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+		public override void ParseBinaryStream(BinaryReader reader, int count)
+		{
+			try
+			{
+                Brimeto.Types.Globals.UnPack<Brimeto.Types.TStringA>(reader, out fileName);;
+                fileArea =  (Brimeto.Core.FileTransfer.FileArea)CalrivoSerializeRoot.ReadEnum<Brimeto.Core.FileTransfer.FileArea>(reader);
+                Brimeto.Types.Globals.UnPack<ComplexRecord>(reader, out headerInfo);;
+                Brimeto.Types.Globals.UnPack<ValueRecord>(reader, out extraInfo);;
+
+                this.Parsed = ParsedStatus.Parsed;
+
+			}
+			catch (Exception)
+            {
+                this.Parsed = ParsedStatus.Failed;
+                throw;
 			}
 		}
 	}

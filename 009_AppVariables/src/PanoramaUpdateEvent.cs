@@ -127,5 +127,14 @@ namespace App.Variables
             status.ToBinaryStream(writer);
         }
 
+        public override void ParseBinaryStream(BinaryReader reader, int count)
+        {
+            Globals.UnPack<TStringA>(reader, out label);
+            area = TrblSerializeRoot.ReadEnum<FileArea>(reader);
+            Globals.UnPack<ComplexRecord>(reader, out payload);
+            Globals.UnPack<StatusRecordValue>(reader, out status);
+            Parsed = ParsedStatus.Complete;
+        }
+
     }
 }

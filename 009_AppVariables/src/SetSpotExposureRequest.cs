@@ -132,6 +132,21 @@ namespace App.Variables
 			this.thirdExposure = thirdExposure;
 		}
 
+		public override void ToBinaryStream(BinaryWriter writer)
+		{
+			try
+			{
+				TrblSerializeRoot.WriteEnum<CameraId>(this.camera, writer);
+				this.firstExposure.ToBinaryStream(writer);
+				this.secondExposure.ToBinaryStream(writer);
+				this.thirdExposure.ToBinaryStream(writer);
+			}
+			catch (Exception)
+			{
+				throw;
+			}
+		}
+
 		public override void ParseBinaryStream(BinaryReader reader, int count)
 		{
 			try

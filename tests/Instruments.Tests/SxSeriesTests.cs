@@ -9,6 +9,7 @@ using App.Variables;
 using Brimeto.Brasatec;
 using Brimeto.Brasatec.Connection;
 using Brimeto.Brasatec.Core;
+using Brimeto.Brasatec.DriverCommon.Interfaces.Vision;
 using Brimeto.Brasatec.DriverManagement;
 using Brimeto.Brasatec.Interfaces;
 using Brimeto.Brasatec.Interfaces.Scanner;
@@ -19,6 +20,7 @@ using Brimeto.Brasatec.Interfaces.TotalStation;
 using Brimeto.Brasatec.Interfaces.TotalStation.Observations;
 using Brimeto.Brasatec.Interfaces.TotalStation.Search;
 using Brimeto.Brasatec.Interfaces.TotalStation.Targets;
+using Brimeto.Brasatec.Interfaces.Utilities.Frame;
 using Brimeto.Brasatec.Interfaces.Vision;
 using Brimeto.Brasatec.Interfaces.Vision.Camera;
 using Brimeto.Brasatec.Interfaces.Vision.Image;
@@ -28,6 +30,7 @@ using Brimeto.Core.FileTransfer;
 using Brimeto.Core.InstrumentConnect;
 using Brimeto.Core.Supervisor;
 using Brimeto.Core.XnpProtocol;
+using Brimeto.Sally.CameraS;
 using Brimeto.Types;
 using Xunit;
 
@@ -223,16 +226,19 @@ namespace Instruments.Tests
         public void CaptureImage_ReadsTheImageFileTheCameraTook()
         {
             byte[] image = { 0x42, 0x4D, 1, 2, 3 };
+            _instrument.SetAnswer(typeof(CaptureAutoResponse), RequestStatus.Ok, new CaptureAutoResponse("img1.jpg", FileArea.Images, new ComplexRecord(), new ValueRecord()));
             _instrument.SetAnswer(typeof(ReadFile_Response), RequestStatus.Ok, new ReadFile_Response { Buffer = new TBlob(image), Count = (uint)image.Length });
             var camera = Connected<IBrasatecVision>().GetCamera(CameraInformation.Tele);
 
             var capture = (IImageCapture)camera.GetFeature(CameraFeatureType.Image).CaptureImage();
 
             Assert.Equal(image, ((MemoryStream)capture.Stream).ToArray());
+            Assert.Equal("img1.jpg", (string)_instrument.Received<ReadFile_Request>().FileName);
+            Assert.Equal(FileArea.Images, _instrument.Received<ReadFile_Request>().FileArea);
         }
 
         [Fact]
-        public void Video_PassesTheFramesOnUntilStopped()
+        public void Video_SendsTheBrightnessWindowAndPassesTheFramesOnUntilStopped()
         {
             byte[] frame = { 0, 0, 0, 1, 0x67 };
             _instrument.SetAnswer(typeof(StartVideo2Response), RequestStatus.Ok, new StartVideo2Response(new TBlob(frame), new ComplexRecord()));
@@ -241,25 +247,32 @@ namespace Instruments.Tests
             Stream image = null;
             video.VideoUpdate += (s, e) => { image = ((IImageCapture)e.Image).Stream; received.Set(); };
 
-            video.StartVideo(Enumerable.Empty<Brimeto.Brasatec.Interfaces.Vision.CaptureParameter.IVideoCaptureParameter>());
+            video.StartVideo(new[] { new CaptureParameterBrightnessReferenceWindow(0.25, 0.75, 0.2) });
             Assert.True(received.Wait(5000));
             Assert.Equal(StreamingState.Streaming, video.VideoStreamingState);
             video.StopVideo();
 
             Assert.Equal(frame, ((MemoryStream)image).ToArray());
             Assert.Equal(StreamingState.Stopped, video.VideoStreamingState);
+            var window = _instrument.Received<SetSpotExposureRequest>();
+            Assert.Equal(CameraId.OverviewCamera, window.Camera);
+            Assert.Equal(new[] { 0.25, 0.75, 20 }, new[] { (double)window.FirstExposure, (double)window.SecondExposure, Math.Round((double)window.ThirdExposure, 9) });
         }
 
         [Fact]
-        public void Panorama_RunsUntilTheInstrumentCompletesIt()
+        public void Panorama_ReadsTheImagesTheInstrumentNamesUntilItCompletes()
         {
-            _instrument.SetFollowingEvent(typeof(StartRectangularFrameResponse), new PanoramaCompleteEvent());
+            _instrument.SetFollowingEvent(typeof(StartRectangularFrameResponse), new PanoramaUpdateEvent { Label = "pano1.jpg", Area = FileArea.Panorama });
             var panorama = Connected<IBrasatecVision>().GetCamera(CameraInformation.Panorama).GetFeature(CameraFeatureType.Panoramic);
             var states = new System.Collections.Concurrent.ConcurrentQueue<PanoramaState>();
             panorama.PanoramaStateChanged += (s, e) => states.Enqueue(e.State);
 
-            Assert.True(Task.Run(() => panorama.StartPanorama(Enumerable.Empty<Brimeto.Brasatec.Interfaces.Vision.CaptureParameter.IPanoramicCaptureParameter>())).Wait(10000));
+            var run = Task.Run(() => panorama.StartPanorama(Enumerable.Empty<Brimeto.Brasatec.Interfaces.Vision.CaptureParameter.IPanoramicCaptureParameter>()));
+            Assert.True(SpinWait.SpinUntil(() => _instrument.Received<ReadFile_Request>() != null, 10000));
+            SendUntilDone(run, new PanoramaCompleteEvent { Counter = 1u });
 
+            Assert.Equal("pano1.jpg", (string)_instrument.Received<ReadFile_Request>().FileName);
+            Assert.Equal(FileArea.Panorama, _instrument.Received<ReadFile_Request>().FileArea);
             Assert.Equal(new[] { PanoramaState.Running, PanoramaState.NotRunning }, states);
         }
 
@@ -284,11 +297,16 @@ namespace Instruments.Tests
             var scanner = Connected<IBrasatecScanner>();
             var parameter = scanner.CreateScanParameter();
             parameter.Frame = parameter.CreateScanFrame(Brimeto.Brasatec.Interfaces.Utilities.Types.FrameType.Dome);
+            ((IFrameDome)parameter.Frame).VerticalAngle = 1.2;
+            ((IResolutionPreset)parameter.Resolution).PresetType = PresetType.Fine;
             parameter.ScanFilePath = cloudFile;
             var received = new ManualResetEventSlim();
             scanner.ScanData += (s, e) => received.Set();
 
             scanner.StartScan(parameter);
+            var start = _instrument.Received<StartScanRectangularFrameAngularResolutionRequest>();
+            Assert.Equal(ScanResolutionPreset.High, start.Mode);
+            Assert.Equal(new[] { 0, 0, 2 * Math.PI, 1.2 }, new[] { (double)start.StartCorner.Start, (double)start.StartCorner.End, (double)start.EndCorner.Start, (double)start.EndCorner.End });
             _instrument.SendEvent(0, new ScanUpdateEvent { Sequence = 1u, Label = "scan1" }, 0);
             Assert.True(received.Wait(5000));
             scanner.StopScan();
