@@ -89,7 +89,7 @@ namespace App.Variables
             // Perform an EDM measurement
             IObservationContainer observations =
                 _device.Instrument.Measure(
-                true, 0, 0);
+                false, 0, 0);
 
             // An angle observation is required first. A result that lacks either an angle or a
             // distance fails the whole step with the observation container attached.

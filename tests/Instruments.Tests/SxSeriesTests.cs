@@ -12,16 +12,19 @@ using Brimeto.Brasatec.Core;
 using Brimeto.Brasatec.DriverCommon.Interfaces.Vision;
 using Brimeto.Brasatec.DriverManagement;
 using Brimeto.Brasatec.Interfaces;
+using Brimeto.Brasatec.Interfaces.Calibration;
 using Brimeto.Brasatec.Interfaces.Scanner;
 using Brimeto.Brasatec.Interfaces.Servo;
 using Brimeto.Brasatec.Interfaces.StatusLight;
 using Brimeto.Brasatec.Interfaces.Tilt;
 using Brimeto.Brasatec.Interfaces.TotalStation;
+using Brimeto.Brasatec.Interfaces.TotalStation.Calibration;
 using Brimeto.Brasatec.Interfaces.TotalStation.Observations;
 using Brimeto.Brasatec.Interfaces.TotalStation.Search;
 using Brimeto.Brasatec.Interfaces.TotalStation.Targets;
 using Brimeto.Brasatec.Interfaces.Utilities.Frame;
 using Brimeto.Brasatec.Interfaces.Vision;
+using Brimeto.Brasatec.Interfaces.Vision.Calibration;
 using Brimeto.Brasatec.Interfaces.Vision.Camera;
 using Brimeto.Brasatec.Interfaces.Vision.Image;
 using Brimeto.Brasatec.Interfaces.Vision.Panorama;
@@ -95,6 +98,20 @@ namespace Instruments.Tests
             {
                 _instrument.SendEvent(0, deviceEvent, 0);
             }
+        }
+
+        /// <summary>Runs the calibration to its end, confirming each step once it waits for input.</summary>
+        private static void ConfirmEachStep(CalibrationContainer calibration, ICalibrationParameter[] parameters, Action<ICalibrationStep> beforeConfirm)
+        {
+            var run = Task.Run(() => calibration.RunCalibrationBlocking(parameters));
+            foreach (var step in calibration.Steps)
+            {
+                Assert.True(SpinWait.SpinUntil(() => step.State == CalibrationState.WaitingForInput || run.IsCompleted, 20000));
+                beforeConfirm(step);
+                step.Confirm();
+            }
+
+            Assert.True(run.Wait(20000));
         }
 
         [Fact]
@@ -318,6 +335,27 @@ namespace Instruments.Tests
             }
 
             File.Delete(cloudFile);
+        }
+
+        [Fact]
+        public void CameraCalibration_MeasuresBothFacesAndGivesTheInstrumentsCollimation()
+        {
+            _instrument.SetFollowingEvent(typeof(MeasureResponse2), new MeasureCompleteEvent2 { Payload = Snapshot(1.0, 1.5, 12345) });
+            _instrument.SetFollowingEvent(typeof(ChangeFaceResponse2), new ChangeFaceCompleteEvent2());
+            _instrument.SetAnswer(typeof(CalculateCollimationResponse), RequestStatus.Ok, new CalculateCollimationResponse(0.001, -0.002));
+            var calibration = Connected<IBrasatecCalibration>().GetCalibration(CalibrationTypeVision.Camera);
+
+            ConfirmEachStep(calibration, new[] { calibration.CreateParameter(CalibrationParameterTypeVision.CameraInformation) }, step =>
+            {
+                if (step == calibration.Step5MeasureOnFace2)
+                {
+                    _instrument.SetFollowingEvent(typeof(MeasureResponse2), new MeasureCompleteEvent2 { Payload = Snapshot(4.1, 4.8, 12350) });
+                }
+            });
+
+            var error = calibration.Step6Result.GetCalibrationResult(CalibrationResultTypeTotalStation.CollimationError);
+            Assert.Equal(0.001, error.HorizontalAngle, 9);
+            Assert.Equal(-0.002, error.VerticalAngle, 9);
         }
 
         [Fact]
