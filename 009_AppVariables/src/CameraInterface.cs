@@ -10,8 +10,9 @@ using Brimeto.Brasatec.Interfaces.Vision.Panorama;
 namespace App.Variables
 {
     /// <summary>
-    /// The cameras of the instrument, one for each camera capability it reports, and the routing of
-    /// the instrument's camera events to their features.
+    /// The cameras of the instrument, one for each camera capability it reports and the bundle
+    /// camera (Default, the instrument's BundleCam), and the routing of the instrument's camera
+    /// events to their features.
     /// </summary>
     internal class CameraInterface : IBrasatecVision
     {
@@ -24,6 +25,7 @@ namespace App.Variables
             AddCamera(sensor, InstrumentFeature.TelescopeCamera, CameraInformation.Tele);
             AddCamera(sensor, InstrumentFeature.PanoramaCamera, CameraInformation.Panorama);
             AddCamera(sensor, InstrumentFeature.SecondCamera, CameraInformation.Plummet);
+            cameras.Add(new InstrumentCamera(sensor, CameraInformation.Default));
         }
 
         public InterfaceType InterfaceType

@@ -127,7 +127,7 @@ namespace Instruments.Tests
             Assert.NotNull(Connected<IBrasatecServo>());
             Assert.Equal(ConnectionState.Connected, _sensor.ConnectionState);
             Assert.NotNull(_sensor.GetInterface<IBrasatecScanner>());
-            Assert.Equal(new[] { CameraInformation.Overview, CameraInformation.Tele, CameraInformation.Panorama, CameraInformation.Plummet }, _sensor.GetInterface<IBrasatecVision>().ListAvailableCameras());
+            Assert.Equal(new[] { CameraInformation.Overview, CameraInformation.Tele, CameraInformation.Panorama, CameraInformation.Plummet, CameraInformation.Default }, _sensor.GetInterface<IBrasatecVision>().ListAvailableCameras());
             Assert.Equal(1013.2, _sensor.GetInterface<IBrasatecPressure>().GetPressure(), 6);
             Assert.Equal(21.5, _sensor.GetInterface<IBrasatecTemperature>().GetTemperature(), 6);
         }
@@ -356,6 +356,20 @@ namespace Instruments.Tests
             var error = calibration.Step6Result.GetCalibrationResult(CalibrationResultTypeTotalStation.CollimationError);
             Assert.Equal(0.001, error.HorizontalAngle, 9);
             Assert.Equal(-0.002, error.VerticalAngle, 9);
+        }
+
+        [Fact]
+        public void AutoFocusCalibration_GivesTheFocusDistancesTheInstrumentRead()
+        {
+            _instrument.SetAnswer(typeof(ResponseGetCurrentStepperDistance), RequestStatus.Ok, new ResponseGetCurrentStepperDistance(12.5));
+            _instrument.SetFollowingEvent(typeof(StepperMoveToPosResponse), new StepperMoveComplete2Event(0u, 0.0, true));
+            var calibration = Connected<IBrasatecCalibration>().GetCalibration(CalibrationTypeTotalStation.AutoFocus);
+
+            ConfirmEachStep(calibration, new ICalibrationParameter[0], step => { });
+
+            var offset = calibration.Step6Result.GetCalibrationResult(CalibrationResultTypeTotalStation.AutoFocusOffset);
+            Assert.Equal(12.5, offset.OffsetFace1);
+            Assert.Equal(12.5, offset.OffsetFace2);
         }
 
         [Fact]
