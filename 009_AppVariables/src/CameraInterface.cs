@@ -50,7 +50,7 @@ namespace App.Variables
 
         public Stream DecodeH264Frame(byte[] h264buffer, int width, int height)
         {
-            return decoder.PushData(h264buffer);
+            return decoder.PushData(h264buffer, width, height);
         }
 
         internal void SetPanoramaState(CameraInformation cameraInformation, PanoramaState state)

@@ -373,6 +373,14 @@ namespace Instruments.Tests
         }
 
         [Fact]
+        public void DecodeH264Frame_OpensTheVendorsNativeDecoder()
+        {
+            var ex = Assert.Throws<DllNotFoundException>(() => Connected<IBrasatecVision>().DecodeH264Frame(new byte[] { 0, 0, 0, 1, 0x67 }, 640, 480));
+
+            Assert.Contains("DecoderDLL", ex.Message);
+        }
+
+        [Fact]
         public void ErrorStatus_IsThrownWithTheInstrumentsTextAndCode()
         {
             _instrument.SetAnswer(typeof(ChangeFaceResponse2), RequestStatus.IllegalParams, new GenericError(42, "Servo locked"));

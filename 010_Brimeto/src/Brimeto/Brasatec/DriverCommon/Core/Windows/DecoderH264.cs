@@ -51,12 +51,21 @@ namespace Brimeto.Brasatec.DriverCommon.Core.Windows
         /// <summary>
         ///     Pushes H264 encoded video data to the <see cref="DecoderH264"/>-object.
         ///     If this returns a non-null value, the data can be decoded. All data that is to be decoded needs to be processed by this function repeatively until it returns null.
+        ///     The native decoder is opened with the frame size before the first frame and again when the size changes.
         /// </summary>
-        public Stream PushData(byte[] data)
+        public Stream PushData(byte[] data, int width, int height)
         {
+            if (width != this.decodedPixelWidth || height != this.decodedPixelSize)
+            {
+                this.CloseDecoder();
+                DecoderNative.InitDecoderWithSize(ref this.decoderObject, width, height);
+                this.decodedPixelWidth = width;
+                this.decodedPixelSize = height;
+            }
+
             int decodedDataLen = 0;
-            // Throws NullReferenceException for null data; native errors are swallowed, leaving
-            // the length at zero.
+            // Throws NullReferenceException for null data; native decoding errors are swallowed,
+            // leaving the length at zero.
             this.DecodeFrame(data, data.Length, ref decodedDataLen, this.processDecodedPixels);
             
             // A zero length means no frame is ready, so null is returned.
