@@ -34,10 +34,10 @@ namespace G3DTools.Controls
         private bool _isWheeling;
 
         /// <summary>
-        /// Starts at 0 rather than 1.0, so the first pinch needs a smaller change in one direction
-        /// than later pinches do after the reset.
+        /// Starts at 1.0, so the first pinch needs the same change in each direction as later
+        /// pinches do after the reset.
         /// </summary>
-        private double _zoomIncrement;
+        private double _zoomIncrement = 1.0;
 
         private DispatcherTimer _gestureDisableTimer = new DispatcherTimer(DispatcherPriority.Background);
 
@@ -206,8 +206,8 @@ namespace G3DTools.Controls
                 {
                     if (_inDrag == true)
                     {
-                        // A movement within the 250 ms lock-out falls through to the tap branch
-                        // and is executed as a tap at the release point.
+                        // A movement within the 250 ms lock-out is ignored and is not executed
+                        // as a tap at the release point.
                         if (_isMoved == true && _gestureDisableTimer.IsEnabled == false)
                         {
                             // The swipe parameter is the displacement from the down point to the
@@ -225,7 +225,7 @@ namespace G3DTools.Controls
                                 }
                             }
                         }
-                        else
+                        else if (_isMoved == false)
                         {
                             if (TapCommand != null)
                             {
