@@ -170,6 +170,8 @@ namespace G3DTools.Sensor
                                 return;
                             }
 
+                            _isStarting = false;
+
                             Logger.Info(
                                 $"StartJoystick() : Direction=[{direction}], Speed=[{speed}]");
 
@@ -240,7 +242,7 @@ namespace G3DTools.Sensor
                         }
                         finally
                         {
-                            if (isDispose)
+                            if (isDispose && !_isInitialized)
                             {
                                 _joystick = null;
                             }
@@ -301,7 +303,11 @@ namespace G3DTools.Sensor
             TurnState = e.TurningState;
             if (e.TurningState == TurningState.Stopped)
             {
-                _joystick.TurningStateChanged -= OnTurningStateChanged;
+                var joystick = sender as IBrasatecJoystick ?? _joystick;
+                if (joystick != null)
+                {
+                    joystick.TurningStateChanged -= OnTurningStateChanged;
+                }
             }
         }
 

@@ -202,7 +202,7 @@ namespace G3DTools.Sensor
 
                                 // When disposing, the reference is dropped only after the cancel
                                 // has run, so that the state check above can still use it.
-                                if (isDispose)
+                                if (isDispose && !_isInitialized)
                                 {
                                     _brasatecMeasurement = null;
                                 }

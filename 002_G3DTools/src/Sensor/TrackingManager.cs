@@ -155,7 +155,7 @@ namespace G3DTools.Sensor
 
                             // The queued command clears the instance so that Dispose also drops it
                             // after a pending stop has run.
-                            if (isDispose)
+                            if (isDispose && !_isInitialized)
                             {
                                 _brasatecTracking = null;
                             }
