@@ -135,6 +135,13 @@ namespace G3DTools.Sensor
                         {
                             // エラーフォーマット整形通知する
                             SensorManager.ErrorExt(ex, "BeginMeasure()");
+
+                            _measurementCancelTimer.Stop();
+                            _measurementCancelTimer.Elapsed -= OnMeasurementCancelTimerElapsed;
+                            if (_brasatecMeasurement != null)
+                            {
+                                _brasatecMeasurement.MeasurementStateChanged -= OnMeasurementStateChanged;
+                            }
                             // コマンド完了
                             SensorManager.CompleteCommand();
                         }

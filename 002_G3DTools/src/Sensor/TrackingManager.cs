@@ -101,6 +101,11 @@ namespace G3DTools.Sensor
                         catch (Exception e)
                         {
                             SensorManager.ErrorExt(e, "StartTracking()");
+                            if (_brasatecTracking != null)
+                            {
+                                _brasatecTracking.TrackingStateChanged -= OnTrackingStateChanged;
+                                _brasatecTracking.NewTrackingObservations -= OnNewTrackingObservations;
+                            }
                         }
                     }, false);
                     return true;
