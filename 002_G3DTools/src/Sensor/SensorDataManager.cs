@@ -611,11 +611,11 @@ namespace G3DTools.Sensor
                 var co = container.GetObservation<IDistanceObservation>();
 
                 // In non-prism tracking, a reading is dropped when its precision, rounded to
-                // millimetres and multiplied by 100, is at or below NonPrismStdDev.
+                // millimetres and multiplied by 100, is above NonPrismStdDev.
                 if (IsTracking && !IsPrism)
                 {
                     var pc = container.GetObservation<IDistancePrecisionObservation>();
-                    if (pc != null && Math.Round(pc.SlopeDistancePrecision, 3) * 100 <= NonPrismStdDev)
+                    if (pc != null && Math.Round(pc.SlopeDistancePrecision, 3) * 100 > NonPrismStdDev)
                         return false;
                 }
 
