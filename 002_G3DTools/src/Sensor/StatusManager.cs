@@ -32,11 +32,11 @@ namespace G3DTools.Sensor
                     // Every call adds another subscription; _called still keeps the message to one
                     // per session.
                     brasatecPower.CurrentPowerSourceChanged += OnCurrentPowerSourceChanged;
+                    return true;
                 }
             }
             catch (System.Exception ex) { SensorManager.ErrorExt(ex); }
-            // Returns false even after subscribing, so the result does not show whether logging
-            // started.
+            // Returns false when the interface is missing or the call throws.
             return false;
         }
 
@@ -52,9 +52,8 @@ namespace G3DTools.Sensor
         public static bool StopLoggingSensorPowerSource()
         {
             if (!SensorManager.IsValidSensor || !ConnectionManager.IsConnected) { return false; }
-            // Continues only when the reported state is Disconnected while ConnectionManager still
-            // says connected; otherwise the handler stays attached and _called is kept.
-            if (SensorManager.ConnectionState != Brimeto.Brasatec.Connection.ConnectionState.Disconnected) { return false; }
+            // Does nothing when the reported state is Disconnected.
+            if (SensorManager.ConnectionState == Brimeto.Brasatec.Connection.ConnectionState.Disconnected) { return false; }
 
             try
             {

@@ -281,9 +281,8 @@ namespace G3DTools.Sensor
             // skipped.
             _isInitialized = false;
             if (!SensorManager.IsValidSensor || !ConnectionManager.IsConnected) { return; }
-            // The rest runs only when the state reads Disconnected while still counted as
-            // connected.
-            if (SensorManager.ConnectionState != Brimeto.Brasatec.Connection.ConnectionState.Disconnected) { return; }
+            // Does nothing when the reported state is Disconnected.
+            if (SensorManager.ConnectionState == Brimeto.Brasatec.Connection.ConnectionState.Disconnected) { return; }
 
             CancelSearch();
             try
