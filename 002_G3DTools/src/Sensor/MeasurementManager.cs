@@ -211,6 +211,8 @@ namespace G3DTools.Sensor
                                 // has run, so that the state check above can still use it.
                                 if (isDispose && !_isInitialized)
                                 {
+                                    _brasatecMeasurement.MeasurementStateChanged -= OnMeasurementStateChanged;
+                                    IsMeasuring = false;
                                     _brasatecMeasurement = null;
                                 }
                             }

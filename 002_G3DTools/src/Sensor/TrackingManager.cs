@@ -162,6 +162,12 @@ namespace G3DTools.Sensor
                             // after a pending stop has run.
                             if (isDispose && !_isInitialized)
                             {
+                                if (_brasatecTracking != null)
+                                {
+                                    _brasatecTracking.TrackingStateChanged -= OnTrackingStateChanged;
+                                    _brasatecTracking.NewTrackingObservations -= OnNewTrackingObservations;
+                                }
+                                IsTracking = false;
                                 _brasatecTracking = null;
                             }
                         }
