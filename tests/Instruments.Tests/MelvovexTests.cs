@@ -45,6 +45,8 @@ namespace Instruments.Tests
             // 30°30'15" = 30.504166...°
             Assert.Equal((30 + 30 / 60.0 + 15 / 3600.0) * Math.PI / 180, AngleConverter.DmsToRad(30.3015), 12);
             Assert.Equal("30-30-00", AngleConverter.RadToDmsHyphen(30.5 * Math.PI / 180));
+            // 30°29'59.99996" carries into the next minute rather than showing 60 seconds.
+            Assert.Equal("30-30-00", AngleConverter.RadToDmsHyphen((30 + 29 / 60.0 + 59.99996 / 3600) * Math.PI / 180));
             Assert.Equal(2 * Math.PI - 0.1, AngleConverter.Normalize(-0.1), 12);
             Assert.Equal(2.346, Round.Numeric(2.3455, Digit.D3, Rounding.FDFU), 9);
             Assert.Equal(-2.345, Round.Numeric(-2.3459, Digit.D3, Rounding.DOWN), 9);

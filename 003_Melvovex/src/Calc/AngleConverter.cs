@@ -144,7 +144,7 @@ namespace Melvovex.Calc
         {
             if (!v.IsValid()) return "";
             // pdms の Double 表記での小数形式に, 一旦文字列にする
-            var s = Round.Numeric(v, Digit.D4).ToString("F4").Split('.');
+            var s = Round.Numeric(SecToDms(DmsToSec(v)), Digit.D4).ToString("F4", System.Globalization.CultureInfo.InvariantCulture).Split('.');
             if (s.Length == 1)
             {   // 整数しかない場合
                 return s[0] + "-00-00";
