@@ -368,7 +368,7 @@ namespace Melvovex.Communicate
                         if (buffer > 0)
                         {
                             var data = new byte[buffer];
-                            listener.Read(data, 0, buffer);
+                            ReadFully(listener, data, buffer);
 
                             using (var ms = new MemoryStream(data))
                             {
@@ -429,7 +429,7 @@ namespace Melvovex.Communicate
                         if (buffer > 0)
                         {
                             var data = new byte[buffer];
-                            listener.Read(data, 0, buffer);
+                            ReadFully(listener, data, buffer);
 
                             using (var ms = new MemoryStream(data))
                             {
@@ -476,6 +476,24 @@ namespace Melvovex.Communicate
                 hSemaphore.Dispose();
                 Logger.Debug($"Finish : {_selfListener}_request_listener");
             });
+        }
+
+        /// <summary>
+        /// Read exactly count bytes from the stream.
+        /// </summary>
+        private static void ReadFully(Stream stream, byte[] data, int count)
+        {
+            var offset = 0;
+            while (offset < count)
+            {
+                var read = stream.Read(data, offset, count - offset);
+                if (read <= 0)
+                {
+                    throw new EndOfStreamException();
+                }
+
+                offset += read;
+            }
         }
 
         /// <summary>
