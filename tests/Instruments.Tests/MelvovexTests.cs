@@ -235,6 +235,13 @@ namespace Instruments.Tests
             Assert.DoesNotContain("ST-01", File.ReadAllText(Path.Combine(_dir, "test.container")));
             var s = new Container(_dir, "test.container").Pop<MelvovexSettings>();
             Assert.Equal(("ST-01", 1.55), (s.Station, s.Height));
+            // A container that could not be read, here because another program held it open, is
+            // not overwritten when disposed.
+            var locked = File.Open(Path.Combine(_dir, "test.container"), FileMode.Open, FileAccess.Read, FileShare.None);
+            var c2 = new Container(_dir, "test.container");
+            locked.Dispose();
+            c2.Dispose();
+            Assert.Equal("ST-01", new Container(_dir, "test.container").Pop<MelvovexSettings>().Station);
         }
 
         [Fact]

@@ -17,6 +17,8 @@ namespace Melvovex.Container
 
         private object _lock = new object();
 
+        private bool _popFailed;
+
         /// <summary>
         /// 読み込んだままの状態のコンテナ
         /// キーは「コンテナ名」（すべて小文字とする）
@@ -50,6 +52,7 @@ namespace Melvovex.Container
                 Logger.Warning($"Failed to pop container. [{_root}\\{_containerName}]");
                 _originals.Clear();
                 _containers.Clear();
+                _popFailed = true;
             }
         }
 
@@ -62,6 +65,7 @@ namespace Melvovex.Container
         {
             _originals.Clear();
             _containers.Clear();
+            _popFailed = false;
 
             try
             {
@@ -76,6 +80,12 @@ namespace Melvovex.Container
 
         public void Flush()
         {
+            if (_popFailed)
+            {
+                Logger.Warning($"Container was not loaded; skip push. [{_root}\\{_containerName}]");
+                return;
+            }
+
             try
             {
                 InternalPush();
