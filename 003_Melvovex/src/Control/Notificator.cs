@@ -80,10 +80,11 @@ namespace Melvovex.Control
                     {
                         try
                         {
-                            // Callbacks run inside the lock, so Subscribe and Unsubscribe wait
-                            // until they finish. An exception stops the remaining callbacks for
-                            // this key.
-                            _notifies[val].ForEach(x => x?.Invoke(parameter));
+                            // Callbacks run inside the lock, so Subscribe and Unsubscribe on
+                            // other threads wait until they finish. They run over a copy, so a
+                            // callback may subscribe or unsubscribe. An exception stops the
+                            // remaining callbacks for this key.
+                            new List<System.Action<U>>(_notifies[val]).ForEach(x => x?.Invoke(parameter));
                         }
                         catch(System.Exception e)
                         {
