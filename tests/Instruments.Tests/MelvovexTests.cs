@@ -269,6 +269,19 @@ namespace Instruments.Tests
             worker.Cancel(new CancelQueueItem(id => { order.Add("cancel"); worker.Complete(); }));
             Assert.True(done.Wait(5000));
             Assert.Equal(new[] { "wait", "cancel", "next" }, order);
+
+            // Reading IsEmpty while a wait item holds the queue keeps the pending cancel item.
+            // Holding the worker's lock keeps its timer from running the cancel item before then.
+            var waiting = new ManualResetEventSlim();
+            var cancelled = new ManualResetEventSlim();
+            worker.Standby(new QueueItem(id => waiting.Set(), true));
+            Assert.True(waiting.Wait(5000));
+            lock (worker)
+            {
+                worker.Cancel(new CancelQueueItem(id => { cancelled.Set(); worker.Complete(); }));
+                Assert.False(worker.IsEmpty);
+            }
+            Assert.True(cancelled.Wait(5000));
         }
 
         [Fact]

@@ -233,7 +233,7 @@ namespace Melvovex.Control
         /// </summary>
         private bool GetIsEmpty()
         {
-            if (_mainQueue.Count == 0)
+            if (_mainQueue.Count == 0 && _mode == ModeMainExecute)
             {
                 _cancelQueue.Clear();
             }
