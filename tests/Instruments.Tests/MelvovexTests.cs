@@ -222,6 +222,20 @@ namespace Instruments.Tests
             {
                 Database.Dispose();
             }
+
+            // A table kept from an earlier version has a [nickname] column; [name] is still added.
+            Assert.True(Database.Initialize(_dir, "earlier.database"));
+            Assert.True(Database.Insert(new EarlierVersion.MelvovexRow { Nickname = "a" }));
+            Database.Dispose();
+            Assert.True(Database.Initialize(_dir, "earlier.database"));
+            try
+            {
+                Assert.True(Database.Insert(new MelvovexRow { Name = "b", Point = new Xyz(4, 5) }));
+            }
+            finally
+            {
+                Database.Dispose();
+            }
         }
 
         [Fact]
@@ -334,6 +348,15 @@ namespace Instruments.Tests
 
             [DbColumn(Column = DbColumn.POINT3D)]
             public Xyz Point { get; set; }
+        }
+
+        public static class EarlierVersion
+        {
+            public class MelvovexRow : DbTableBase
+            {
+                [DbColumn(Column = DbColumn.TEXT)]
+                public string Nickname { get; set; }
+            }
         }
 
         public class MelvovexSettings : IContainerData

@@ -42,7 +42,7 @@ namespace Melvovex.Database
             BeginTransaction(out var transaction);
             try
             {
-                var reader = Reader("SELECT name FROM sqlite_master WHERE type = 'table'");
+                using (var reader = Reader("SELECT name FROM sqlite_master WHERE type = 'table'"))
                 while (reader.Read())
                 {
                     var name = (string)reader[0];
@@ -404,7 +404,7 @@ namespace Melvovex.Database
 
         private static bool IsExistColumn<T>(string column) where T : DbTableBase
         {
-            var command = $"SELECT COUNT(*) FROM sqlite_master WHERE name = '{typeof(T).Name.ToLower()}' and sql like '%{column.ToLower()}%'";
+            var command = $"SELECT COUNT(*) FROM sqlite_master WHERE name = '{typeof(T).Name.ToLower()}' and sql like '%[{column.ToLower()}]%'";
             var count = Convert.ToInt64(Scalar(command));
             return count != 0;
         }
@@ -474,8 +474,7 @@ namespace Melvovex.Database
                     command += limitSelector.SQLCommand;
                 }
 
-                var reader = Reader(command);
-
+                using (var reader = Reader(command))
                 while (reader.Read())
                 {
                     var r = new T();
