@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -217,6 +218,18 @@ namespace Instruments.Tests
                 Assert.True(Database.Delete(first));
                 Assert.Equal(7, Database.Select<MelvovexRow>().Single().Count);
                 Assert.Equal(0, Database.Count<MelvovexRow>(WhereSelector.Gen("Name", "a'1")));
+                // A comma-decimal culture still writes 2.5 as one SQL value.
+                var culture = CultureInfo.CurrentCulture;
+                CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+                try
+                {
+                    Assert.True(Database.Insert(new MelvovexRow { Name = "c", Height = 2.5, Point = new Xyz(1, 2, 3) }));
+                }
+                finally
+                {
+                    CultureInfo.CurrentCulture = culture;
+                }
+                Assert.Equal(2.5, Database.SelectLast<MelvovexRow>().Height);
             }
             finally
             {
@@ -348,6 +361,9 @@ namespace Instruments.Tests
 
             [DbColumn(Column = DbColumn.POINT3D)]
             public Xyz Point { get; set; }
+
+            [DbColumn(Column = DbColumn.REAL)]
+            public double Height { get; set; }
         }
 
         public static class EarlierVersion

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data.SQLite;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 
@@ -31,7 +32,7 @@ namespace Melvovex.Database
             foreach (PropertyInfo p in GetType().GetProperties().Where(prop => prop.IsDefined(typeof(DbColumnAttribute), false) && prop.Name != "Id"))
             {
                 var val = p.GetValue(this, null);
-                hash ^= val.GetHashCode();
+                hash ^= val is null ? 0 : val.GetHashCode();
             }
 
             return hash;
@@ -55,7 +56,7 @@ namespace Melvovex.Database
 
                 // Collection columns compare as sorted int lists, so order is ignored but
                 // duplicate counts must match. For example, {3,1,1} equals {1,3,1} but not {1,3}.
-                if (p.PropertyType.GetInterfaces().Contains(typeof(IEnumerable)))
+                if (p.PropertyType != typeof(string) && p.PropertyType.GetInterfaces().Contains(typeof(IEnumerable)))
                 {
                     List<int> l1 = new List<int>(val1 as IEnumerable<int>);
                     List<int> l2 = new List<int>(val2 as IEnumerable<int>);
@@ -77,7 +78,7 @@ namespace Melvovex.Database
                 }
                 else
                 {
-                    if (!val1.Equals(val2))
+                    if (!object.Equals(val1, val2))
                     {
                         return false;
                     }
@@ -200,7 +201,7 @@ namespace Melvovex.Database
                 }
                 else
                 {
-                    cmdv += val.ToString();
+                    cmdv += Convert.ToString(val, CultureInfo.InvariantCulture);
                 }
 
                 cmdc += ",";
@@ -228,7 +229,7 @@ namespace Melvovex.Database
                 var val = p.GetValue(this, null);
                 if (p.PropertyType == typeof(string))
                 {
-                    cmd += ToDbString(val.ToString().Replace("'", "''"));
+                    cmd += val is null ? "NULL" : ToDbString(val.ToString().Replace("'", "''"));
                 }
                 else if (p.PropertyType == typeof(DateTime))
                 {
@@ -252,7 +253,7 @@ namespace Melvovex.Database
                 }
                 else
                 {
-                    cmd += val.ToString();
+                    cmd += Convert.ToString(val, CultureInfo.InvariantCulture);
                 }
 
                 cmd += ",";
@@ -383,7 +384,7 @@ namespace Melvovex.Database
                                 }
                                 else
                                 {
-                                    cmd += string.Format("{0}", prop.GetValue(this));
+                                    cmd += string.Format(CultureInfo.InvariantCulture, "{0}", prop.GetValue(this));
                                 }
                             }
                             break;
