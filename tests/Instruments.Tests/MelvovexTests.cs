@@ -319,6 +319,9 @@ namespace Instruments.Tests
             // Both base points on the same sight: no base line.
             Assert.False(CorneringCalc.GeneratePlane(new CorneringBase(1.0, 1.5, 10), new CorneringBase(1.0, 1.5, 10)));
             Assert.Null(CorneringCalc.Cornering(new CorneringMeasurement(0.1, 1.5)));
+            Assert.Null(CorneringCalc.Cornering(new CorneringMeasurement(0.1, 1.5), 2.0));
+            // A vertical sight has no direction in plan to build a base line on.
+            Assert.False(CorneringCalc.GeneratePlane(new CorneringBase(0.0, 0.0, 10)));
             Assert.False(CenteringCalc.GeneratePlane(new CenteringFace()));
             Assert.Null(IntersectionCalc.Offset(new IntersectionOffsetData(new Xyz(1, 1, 0), new Xyz(1, 1, 5), 1, 1)));
 

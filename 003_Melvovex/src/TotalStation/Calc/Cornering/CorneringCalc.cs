@@ -121,6 +121,8 @@ namespace Melvovex.TotalStation.Calc.Cornering
             if (corneringMeasurement == null) { return null; }
             if (!corneringMeasurement.Ha.IsValid() || !corneringMeasurement.Va.IsValid()) { return null; }
 
+            if (!_basePlane.Ready) { return null; }
+
             // 基準点使用位置に応じて使用する点と距離を決定
             Xyz p1 = offsetBasePoint == CorneringOffsetBasePoint.Point1 ? _basePlane.Pt2 : _basePlane.Pt1;
             Xyz p2 = offsetBasePoint == CorneringOffsetBasePoint.Point1 ? _basePlane.Pt1 : _basePlane.Pt2;
@@ -202,7 +204,7 @@ namespace Melvovex.TotalStation.Calc.Cornering
             // plane.
             _basePlane = new BasePlane();
 
-            if (!pt1.IsValid2D() || !pt2.IsValid2D() || pt1.Equals2D(pt2))
+            if (pt2 == null || !pt1.IsValid2D() || !pt2.IsValid2D() || pt1.Equals2D(pt2))
             {
                 return false;
             }
