@@ -179,6 +179,12 @@ namespace Instruments.Tests
             // A gap in the backsight readings.
             bad.SetBacksightHa(PairwiseCount.Type_2L, 0.0);
             Assert.Equal(PairwiseStatus.Error3, bad.DataCheck());
+            // One vertical reading without its reverse-face pair.
+            var one = new PairwiseData();
+            one.SetBacksightHa(PairwiseCount.Type_1r, 0.0);
+            one.SetCollimationHa(PairwiseCount.Type_1r, 1.0);
+            one.SetCollimationVa(PairwiseCount.Type_1r, 1.5);
+            Assert.Equal(PairwiseStatus.Error2, one.DataCheck());
             Assert.Equal(new long[] { 4, 2, 9 }, PairwiseCalc.DistanceRange(2, 100.000, 100.004, 100.010, 100.012));
         }
 

@@ -81,7 +81,7 @@ namespace Melvovex.TotalStation.Calc.Pairwise
 
             //--------------------------- 正引き計算 ==============================
             // 視準点鉛直角
-            if (hasCollimationVaCount % 2 == 1 && hasCollimationVaCount > 1)
+            if (hasCollimationVaCount % 2 == 1)
             {
                 return PairwiseStatus.Error2; // 鉛直角舛足し違い
             }
