@@ -89,6 +89,8 @@ namespace Instruments.Tests
             // Design Vd is (98 + 1.3) - (100 + 1.5) = -2.2; measured -2.0 is 0.2 too high.
             Assert.Equal(StakeoutDirection.Down, StakeoutCalc.VerticalDistanceDirection(data, -2.0, out var zanVd));
             Assert.Equal(0.2, zanVd, 9);
+            // Without a design point there is no design Vd to go up or down to.
+            Assert.Equal(StakeoutDirection.Unknown, StakeoutCalc.UpDownDirection(new StakeoutData(), -2.0));
         }
 
         [Fact]

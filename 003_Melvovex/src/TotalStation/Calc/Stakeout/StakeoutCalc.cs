@@ -152,7 +152,7 @@ namespace Melvovex.TotalStation.Calc.Stakeout
     {
       zanFb = 0;
       var prev_ha = data.HorizontalAngle;
-      if (!ha.IsValid () || !hd.IsValid () || !prev_ha.IsValid ())
+      if (!ha.IsValid () || !hd.IsValid () || !prev_ha.IsValid () || !data.HorizontalDistance.IsValid ())
       {
         return StakeoutDirection.Unknown;
       }
@@ -178,7 +178,7 @@ namespace Melvovex.TotalStation.Calc.Stakeout
     public static StakeoutDirection UpDownDirection (StakeoutData data, double vd, out double zanUd)
     {
       zanUd = 0;
-      if (!vd.IsValid ())
+      if (!vd.IsValid () || !data.VerticalDistance.IsValid ())
       {
         return StakeoutDirection.Unknown;
       }
