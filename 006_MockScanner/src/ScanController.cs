@@ -419,6 +419,7 @@ namespace MockScanner
             // The parameters are validated and stored on the calling thread, so invalid input
             // throws to the caller before any background task starts.
             CalculateScanParameters(scanParameter);
+            ScanningState = ScanState.ScanningStartRequired;
             Task.Run(new Action(StartScanInternal));
         }
 
@@ -657,6 +658,7 @@ namespace MockScanner
             if (recalculateDistance)
             {
                 _scannedPoints = 0;
+                _calculatingTimer.Reset();
                 RecalculateDistance();
             }
 

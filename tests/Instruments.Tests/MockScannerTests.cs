@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Diagnostics;
 using System.Linq;
 using System.Net;
 using System.Reflection;
@@ -197,8 +198,10 @@ namespace Instruments.Tests
             WaitFor(ScanState.Stopped);
             Assert.InRange(_progress.Last().ScanEstimate.PointsNumberRemaining, 1, 523 * 523);
 
+            var watch = Stopwatch.StartNew();
             _scanner.StartScan(WithInterval(_scanner.CreateScanParameter(), 0.025));
             WaitFor(ScanState.NotScanning);
+            Assert.InRange(_progress.Last().ScanEstimate.TimeEstimate.TimeElapsed, TimeSpan.Zero, watch.Elapsed);
         }
 
         [Fact]
