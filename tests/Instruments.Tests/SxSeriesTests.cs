@@ -13,6 +13,7 @@ using Brimeto.Brasatec.DriverCommon.Interfaces.Vision;
 using Brimeto.Brasatec.DriverManagement;
 using Brimeto.Brasatec.Interfaces;
 using Brimeto.Brasatec.Interfaces.Calibration;
+using Brimeto.Brasatec.Interfaces.Power;
 using Brimeto.Brasatec.Interfaces.Scanner;
 using Brimeto.Brasatec.Interfaces.Servo;
 using Brimeto.Brasatec.Interfaces.StatusLight;
@@ -28,6 +29,7 @@ using Brimeto.Brasatec.Interfaces.Vision.Calibration;
 using Brimeto.Brasatec.Interfaces.Vision.Camera;
 using Brimeto.Brasatec.Interfaces.Vision.Image;
 using Brimeto.Brasatec.Interfaces.Vision.Panorama;
+using Brimeto.Core.Battery;
 using Brimeto.Core.CommonTypes;
 using Brimeto.Core.FileTransfer;
 using Brimeto.Core.InstrumentConnect;
@@ -130,6 +132,19 @@ namespace Instruments.Tests
             Assert.Equal(new[] { CameraInformation.Overview, CameraInformation.Tele, CameraInformation.Panorama, CameraInformation.Plummet, CameraInformation.Default }, _sensor.GetInterface<IBrasatecVision>().ListAvailableCameras());
             Assert.Equal(1013.2, _sensor.GetInterface<IBrasatecPressure>().GetPressure(), 6);
             Assert.Equal(21.5, _sensor.GetInterface<IBrasatecTemperature>().GetTemperature(), 6);
+        }
+
+        [Fact]
+        public void Power_AnUnpluggedSupplyIsDisconnectedAndNoLongerTheSource()
+        {
+            var power = Connected<IBrasatecPower>();
+            var external = power.GetPowerSources<IExternalPower>().Single();
+            _instrument.SendEvent(0xFFFF, new PowerChanged_Event(new BatteryStatus { AcLine = Ac.Online }), 0);
+            Assert.True(SpinWait.SpinUntil(() => power.CurrentPowerSource == external, 5000));
+
+            _instrument.SendEvent(0xFFFF, new PowerChanged_Event(new BatteryStatus { AcLine = Ac.Offline }), 0);
+
+            Assert.True(SpinWait.SpinUntil(() => external.State == ExternalPowerState.Disconnected && power.CurrentPowerSource != external, 5000));
         }
 
         [Fact]

@@ -33,7 +33,8 @@ namespace Brimeto.Brasatec.Driver.XNPCommon.Implementation
         /// The checks run backup, then primary, then external, and each one can overwrite
         /// CurrentPowerSource, so a later source wins. A connected external supply beats a
         /// discharging primary, which beats a live backup. If no check picks a source, the previous
-        /// one stays.
+        /// one stays, unless it was an external supply that is no longer connected, in which case
+        /// the primary battery is reported.
         /// </summary>
         private void InstrumentBatteryUpdated(object sender, BatteryStatusUpdateEventArgs e)
         {
@@ -62,10 +63,14 @@ namespace Brimeto.Brasatec.Driver.XNPCommon.Implementation
                     CurrentPowerSource = primaryBattery;
             }
 
-            if (batt.AcLine != Ac.Offline)
+            externalPower.State = GetExternalPowerState(batt.AcLine);
+            if (externalPower.State == ExternalPowerState.Connected)
             {
-                externalPower.State = GetExternalPowerState(batt.AcLine);
                 CurrentPowerSource = externalPower;
+            }
+            else if (CurrentPowerSource == externalPower)
+            {
+                CurrentPowerSource = primaryBattery;
             }
 
             // The event is raised on every notification, including when the source has not
