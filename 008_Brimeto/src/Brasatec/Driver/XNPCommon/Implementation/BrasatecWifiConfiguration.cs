@@ -24,11 +24,12 @@ namespace Brimeto.Brasatec.Driver.XNPCommon.Implementation
     }
 
     /// <summary>
-    /// Only Channel is listed, although CreateWifiParameter also builds SSID and Encryption
-    /// parameters.
+    /// Lists SSID, Encryption and Channel, the parameter types that CreateWifiParameter builds.
     /// </summary>
     public override IEnumerable<WifiParameterType> ListSupportedWifiParameterTypes()
     {
+      yield return WifiParameterType.SSID;
+      yield return WifiParameterType.Encryption;
       yield return WifiParameterType.Channel;
     }
 
