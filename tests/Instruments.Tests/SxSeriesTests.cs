@@ -148,6 +148,21 @@ namespace Instruments.Tests
         }
 
         [Fact]
+        public void CapabilitiesChanged_AfterABatteryReportTheyAreReadAgain()
+        {
+            var power = Connected<IBrasatecPower>();
+            var reported = new ManualResetEventSlim();
+            power.CurrentPowerSourceChanged += (s, e) => reported.Set();
+            _instrument.SendEvent(0xFFFF, new PowerChanged_Event(new BatteryStatus()), 0);
+            Assert.True(reported.Wait(5000));
+            var read = _instrument.Received<GetCapabilitiesV2_Request>();
+
+            _instrument.SendEvent(0xFFFF, new Server_Event(ServerEventReason.CapabilitiesChanged), 0);
+
+            Assert.True(SpinWait.SpinUntil(() => _instrument.Received<GetCapabilitiesV2_Request>() != read, 5000));
+        }
+
+        [Fact]
         public void Measure_GivesTheAnglesAndTheDistanceTheInstrumentMeasured()
         {
             _instrument.SetFollowingEvent(typeof(MeasureResponse2), new MeasureCompleteEvent2 { Payload = Snapshot(1.0, 1.5, 12345) });

@@ -147,9 +147,8 @@ namespace Brimeto.Brasatec.Driver.XNPCommon
 				case ServerEventReason.CapabilitiesChanged:
 					try
 					{
-						// Capability changes are ignored unless the sensor is connected;
-						// CheckConnectionState may refine the current state using battery flags.
-						if (this.CheckConnectionState() != ConnectionState.Connected)
+						// Capability changes are ignored unless the sensor is connected.
+						if (this.ConnectionState != ConnectionState.Connected)
 						{
 							return;
 						}
