@@ -66,6 +66,9 @@ namespace Instruments.Tests
             RoundTrip(new TBlob(new byte[] { 1, 2, 3 }), 7);
             Assert.Equal(new byte[] { 0x04, 0x03, 0x02, 0x01 }, Write(new TU32(0x01020304)));
             Assert.True(new TU16(7) == new TU16(7) && new TU32(1) != new TU32(2));
+            var parsed = new TBlob();
+            parsed.ParseString(new TBlob(new byte[] { 1, 2, 3 }).ToString());
+            Assert.Equal(new byte[] { 1, 2, 3 }, parsed.Data);
         }
 
         [Fact]

@@ -247,8 +247,8 @@ namespace Brimeto.Types
         {
             int len = 0;
             // Splitting on the prefix and separators leaves one token per byte for "0x55 0x66" or
-            // "55,66", but a leading "0x" or doubled separator adds empty tokens.
-            string[] text = input.Split(new string[] { " ", "0x", ",", "_", "-" }, StringSplitOptions.None);
+            // "55,66"; empty tokens from a leading "0x" or doubled separator are dropped.
+            string[] text = input.Split(new string[] { " ", "0x", ",", "_", "-" }, StringSplitOptions.RemoveEmptyEntries);
             if (text.Length == 0) return null;
             // A first token of at most two characters is taken as a separated list; anything
             // longer is read as one unbroken run of digit pairs.
