@@ -69,6 +69,7 @@ namespace Instruments.Tests
             var parsed = new TBlob();
             parsed.ParseString(new TBlob(new byte[] { 1, 2, 3 }).ToString());
             Assert.Equal(new byte[] { 1, 2, 3 }, parsed.Data);
+            Assert.Equal(new TBlob(new byte[] { 1, 2, 3 }).GetHashCode(), parsed.GetHashCode());
         }
 
         [Fact]

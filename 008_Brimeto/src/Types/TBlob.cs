@@ -151,7 +151,13 @@ namespace Brimeto.Types
 
         public override int GetHashCode()
         {
-            return data.GetHashCode();
+            if (data == null) return 0;
+            unchecked
+            {
+                int hash = 0;
+                foreach (byte b in data) hash = hash * 31 + b;
+                return hash;
+            }
         }
 
         public static bool operator ==(TBlob a, TBlob b)
