@@ -12,6 +12,7 @@ using Brimeto.Core.Supervisor;
 using Brimeto.Core.XnpProtocol;
 using Brimeto.Types;
 using Brimeto.Types.Devices;
+using Brimeto.Xnp.Common.HelpClasses;
 using Brimeto.Xnp.Wrapper;
 using Brimeto.Xnp.Wrapper.Reflection;
 using Xunit;
@@ -212,6 +213,13 @@ namespace Instruments.Tests
                 Assert.Equal(FileArea.Temp, received.FileArea);
                 Assert.Equal("job/a.txt", (string)received.FileName);
                 Assert.Equal(60000u, (uint)received.Offset);
+
+                // The instrument writes 4 bytes of each chunk, so the rest follows at offset 4.
+                instrument.SetAnswer(typeof(WriteFile_Response), RequestStatus.Ok, new WriteFile_Response(4u));
+                new FileTransferDevice(client.SupervisorHandler, null).WriteFileToDevice(FileArea.Temp, "job/b.txt", new BinaryReader(new MemoryStream(new byte[] { 1, 2, 3, 4, 5, 6, 7, 8 })));
+                received = instrument.Received<WriteFile_Request>();
+                Assert.Equal(4u, (uint)received.Offset);
+                Assert.Equal(new byte[] { 5, 6, 7, 8 }, (byte[])received.Buffer);
             }
         }
 

@@ -117,10 +117,14 @@ namespace Brimeto.Xnp.Common.HelpClasses
                 
               LogWriteLine("WriteFileToDevice: - FileWrite_Response: " + requestInfo + "Nr bytes written: " + resp.Count);
 
-              // The next offset advances by the count the device reports, while the remaining size
-              // shrinks by the count sent.
+              // The next offset and the remaining size both follow the count the device reports;
+              // unwritten bytes are read again for the next chunk, so a chunk with none written fails.
+              if ((int) resp.Count == 0)
+                    throw new Exception("WriteFileToDevice: FileWrite_Request wrote no bytes " + requestInfo);
               totalBytes = (Brimeto.Types.TU32) ((int) totalBytes + (int) resp.Count);
-                fileSize = fileSize - count;
+                if ((int) resp.Count < count)
+                    fileReader.BaseStream.Seek((int) resp.Count - count, SeekOrigin.Current);
+                fileSize = fileSize - (int) resp.Count;
 
                 LogWriteLine("WriteFileToDevice: bytes left to process: " + fileSize);
 
