@@ -229,6 +229,8 @@ namespace Brimeto.Xnp.Wrapper
 			elapsed.Start();
 
 			ReserveHandleId(handleId);
+			try
+			{
 			while (true)
 			{
 				var eventHolder = _eventHolderDict;
@@ -287,8 +289,11 @@ namespace Brimeto.Xnp.Wrapper
 
 				_eventRecievedHandle.Reset();
 			}
-
-			FreeHandleId(handleId);
+			}
+			finally
+			{
+				FreeHandleId(handleId);
+			}
 
 			return result;
 		}
