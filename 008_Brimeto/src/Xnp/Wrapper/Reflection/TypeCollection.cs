@@ -92,10 +92,15 @@ namespace Brimeto.Xnp.Wrapper.Reflection
 
         public new bool Remove(DeviceValueType item)
         {
-            // The map entry is removed by type id, so the map is cleared even when the item is not
-            // in the list and base.Remove returns false.
-            this.RemoveFromMap(item);
-            return base.Remove(item);
+            // The map entry is removed by type id, only when the item was in the list and
+            // base.Remove returns true.
+            bool removed = base.Remove(item);
+            if (removed)
+            {
+                this.RemoveFromMap(item);
+            }
+
+            return removed;
         }
 
         public new void RemoveAt(int index)
