@@ -195,6 +195,15 @@ namespace Instruments.Tests
                 Assert.True(states.TryTake(out XnpConnectionState up, 10000));
                 Assert.Equal(XnpConnectionState.Connected, up);
                 Assert.True(client.SupervisorHandler.SendRequest(new GetState_Request(), out GetState_Response state).IsOk);
+
+                // An older supervisor refuses the newer register request; the reconnect falls back.
+                instrument.SetAnswer(typeof(RegisterClientToSupervisor2_Response), RequestStatus.ProtocolError, new GenericError(7, "Requested operation is not supported."));
+                instrument.DropLinks();
+
+                Assert.True(states.TryTake(out down, 5000));
+                Assert.Equal(XnpConnectionState.LinkDown, down);
+                Assert.True(states.TryTake(out up, 10000));
+                Assert.Equal(XnpConnectionState.Connected, up);
             }
         }
 

@@ -404,8 +404,8 @@ namespace Brimeto.Xnp.Wrapper
 
             // A reconnect counts as valid only when the supervisor reports AlreadyRegistered,
             // SameName and SameAddess all together. If any of them is missing, the instrument has
-            // restarted or is configured differently.
-            if (rInfo.IsOk && enableSupervisorSupport)
+            // restarted or is configured differently. The older register request reports no flags.
+            if (rInfo.IsOk && enableSupervisorSupport && register2Result != null)
             {
 	            /*
 	             * Checking whether the client is configured the same way as previously.
@@ -1286,7 +1286,7 @@ namespace Brimeto.Xnp.Wrapper
                 try
                 {
                     // Get data from event and add it too event
-                    HandleEvent(clientAddress, header, GetResponseData(header, binaryReader));
+                    HandleEvent(clientAddress, header, GetResponseData(header, binaryReader) ?? throw new InvalidDataException($"Could not find message [{header.InterfaceId}:{header.MessageId}] in the loaded protocol assemblies"));
                 }
                 catch (Exception lastEx)
                 {
@@ -1497,7 +1497,7 @@ namespace Brimeto.Xnp.Wrapper
 
                 // A body is parsed only when bytes remain, so a message without payload returns
                 // the empty function object.
-                if (binaryReader.BaseStream.Position != binaryReader.BaseStream.Length)
+                if (brimetoTypeSerialize != null && binaryReader.BaseStream.Position != binaryReader.BaseStream.Length)
                 {
                     brimetoTypeSerialize.ParseBinaryStream(binaryReader);
                 }
