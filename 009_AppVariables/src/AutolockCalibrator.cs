@@ -143,7 +143,7 @@ namespace App.Variables
 
             // Only IgnoreWarning is created, and it defaults to false. Without this parameter, a
             // bad position always fails the aim step.
-            if ((object)type == (object)CalibrationParameterType.IgnoreWarning)
+            if (type == CalibrationParameterType.IgnoreWarning)
             {
                 return new CalibrationParameterIgnoreWarning(false);
             }
