@@ -291,13 +291,12 @@ namespace App.Variables
                 isLocked = true;
             }
 
-            // The current camera's brightness, sharpness and white balance are saved here and
-            // restored afterwards. They are taken from m_cameraId while they are applied to
-            // configuration.CameraId, so both must be the same camera for the restore to be
-            // correct.
-            TS16 previousBrightness = cameraStates[m_cameraId].Brightness;
-            TU16 previousSharpness = cameraStates[m_cameraId].Sharpness;
-            WhiteBalanceMode2 previousWhiteBalance = cameraStates[m_cameraId].WhiteBalance;
+            // The capture camera's brightness, sharpness and white balance are saved here and
+            // restored afterwards. They are taken from configuration.CameraId, the same camera
+            // they are applied to.
+            TS16 previousBrightness = cameraStates[configuration.CameraId].Brightness;
+            TU16 previousSharpness = cameraStates[configuration.CameraId].Sharpness;
+            WhiteBalanceMode2 previousWhiteBalance = cameraStates[configuration.CameraId].WhiteBalance;
 
             // The Pipeline value is passed as the white balance mode.
             SendVgaParameter(configuration.Brightness, configuration.CameraId, configuration.Sharpness, configuration.Pipeline);

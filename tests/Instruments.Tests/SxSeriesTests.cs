@@ -285,6 +285,21 @@ namespace Instruments.Tests
         }
 
         [Fact]
+        public void CaptureImage_GivesTheCameraBackTheBrightnessItHadWhileAnotherCameraStreams()
+        {
+            var vision = Connected<IBrasatecVision>();
+            var video = vision.GetCamera(CameraInformation.Overview).GetFeature(CameraFeatureType.Video);
+            video.StartVideo(new[] { new CaptureParameterBrightness(-10, 10, 3) });
+
+            vision.GetCamera(CameraInformation.Tele).GetFeature(CameraFeatureType.Image).CaptureImage(new[] { new CaptureParameterBrightness(-10, 10, 2) });
+            video.StopVideo();
+
+            var restore = _instrument.Received<ChangeVideoBrightnessRequest>();
+            Assert.Equal(CameraId.TeleCamera, restore.Camera);
+            Assert.Equal(0, (short)restore.Brightness);
+        }
+
+        [Fact]
         public void Video_SendsTheBrightnessWindowAndPassesTheFramesOnUntilStopped()
         {
             byte[] frame = { 0, 0, 0, 1, 0x67 };
