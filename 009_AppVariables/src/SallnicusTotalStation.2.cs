@@ -201,14 +201,17 @@ namespace App.Variables
             // stored tilt values below.
             var result = deviceHandle.SendRequestAndWaitForFiEvent<StartInstrumentStatusResponse2, InstrumentStatusEvent2>(request, 5000, out response, out statusEvent);
 
-            // A busy instrument is not treated as a failure here, so the tilt values are still
-            // stored from whatever event came back.
+            // A busy instrument is not treated as a failure here; it sends no status event, so the
+            // stored tilt values are kept.
             if (!result.IsOk && result.Status != RequestStatus.InstrumentBusy)
             {
                 throw host.MapToException(result.Status, result.ErrorInfo, Connection.RootCauses);
             }
 
-            StoreTiltReading(statusEvent);
+            if (statusEvent != null)
+            {
+                StoreTiltReading(statusEvent);
+            }
         }
 
         internal void ClearStationLock()

@@ -135,6 +135,15 @@ namespace Instruments.Tests
         }
 
         [Fact]
+        public void Connect_SucceedsWhileTheInstrumentIsBusy()
+        {
+            _instrument.SetAnswer(typeof(StartInstrumentStatusResponse2), RequestStatus.InstrumentBusy, new GenericError(2, "Busy"));
+
+            Assert.NotNull(Connected<IBrasatecPressure>());
+            Assert.Equal(ConnectionState.Connected, _sensor.ConnectionState);
+        }
+
+        [Fact]
         public void Power_AnUnpluggedSupplyIsDisconnectedAndNoLongerTheSource()
         {
             var power = Connected<IBrasatecPower>();
