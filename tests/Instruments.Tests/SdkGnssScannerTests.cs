@@ -148,6 +148,28 @@ namespace Instruments.Tests
             Assert.Equal(2010 + 1.0 / 365, system.Epoch, 1e-9);
         }
 
+        [Fact]
+        public void DatumTransformationPublishesThePlateVelocityAsNorthEastDown()
+        {
+            var transformation = new Rtk().CreateDatumTransformation();
+            transformation.SourceFrame = new ReferenceFrameDefinition { ReferenceFrame = ReferenceFrame.Itrf2014, ReferenceFrameEpoch = ReferenceFrameEpoch.Specific };
+            transformation.TargetFrame = new ReferenceFrameDefinition { ReferenceFrame = ReferenceFrame.Itrf2014, ReferenceFrameEpoch = ReferenceFrameEpoch.Observation };
+            var observations = new ObservationContainer();
+            observations.Add(new CoordinateObservation(new Coordinates(0, 0, 0)));
+            observations.Add(new SolutionTypeObservation(SolutionType.RTK));
+            observations.Add(new GpsTimeObservation(new DateTime(2020, 1, 1), 0));
+
+            var result = ((DatumTransformation)transformation).TransformObservations(this, observations);
+
+            // On the equator at longitude 0, north is Z, east is Y and down is -X. The North
+            // American plate turns by w = (0.024, -0.694, -0.063) mas a year, so the position
+            // (a, 0, 0) moves by w x r = (0, -0.063 mas a, 0.694 mas a) a year.
+            var velocity = result.GetObservation(ObservationType.RTXVelocity);
+            Assert.Equal(0.0214599241, velocity.X, 1e-8);
+            Assert.Equal(-0.0019480911, velocity.Y, 1e-8);
+            Assert.Equal(0.0, velocity.Z, 1e-8);
+        }
+
         private class Rtk : BrasatecRtkBase
         {
             public SurveySettings Settings;

@@ -451,15 +451,24 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Windows.Rtk
 
                 // This velocity comes from a second transform of the same input position, to
                 // InputEpoch + 1. The difference between the two ECEF positions is a displacement
-                // per year. The three values are assigned from the X, Y and Z deltas in turn, not
-                // from local north, east and down components.
+                // per year. It is projected onto the local north, east and down directions at the
+                // input position.
                 ITRFTransformer.GeoToXyz(newLat, newLon, newHeight, out x, out y, out z);
                 trans.Transform(srcString, plateString, InputEpoch, newLat, newLon, newHeight,
                     dstString, InputEpoch + 1, out shiftedLat, out shiftedLon, out shiftedHeight);
                 ITRFTransformer.GeoToXyz(shiftedLat, shiftedLon, shiftedHeight, out newX, out newY, out newZ);
-                velNorth = newX - x;
-                velEast = newY - y;
-                velDown = newZ - z;
+                double upX, upY, upZ;
+                ITRFTransformer.GeoToXyz(newLat, newLon, newHeight + 1, out upX, out upY, out upZ);
+                upX -= x; upY -= y; upZ -= z;
+                double upLen = Math.Sqrt(upX * upX + upY * upY + upZ * upZ);
+                upX /= upLen; upY /= upLen; upZ /= upLen;
+                double eastLen = Math.Sqrt(upX * upX + upY * upY);
+                double eastX = -upY / eastLen, eastY = upX / eastLen;
+                double northX = -upZ * eastY, northY = upZ * eastX, northZ = upX * eastY - upY * eastX;
+                double dX = newX - x, dY = newY - y, dZ = newZ - z;
+                velNorth = dX * northX + dY * northY + dZ * northZ;
+                velEast = dX * eastX + dY * eastY;
+                velDown = -(dX * upX + dY * upY + dZ * upZ);
             }
             return true;
         }
