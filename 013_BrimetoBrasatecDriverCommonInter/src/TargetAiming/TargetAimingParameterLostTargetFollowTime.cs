@@ -72,9 +72,8 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.TotalStation.TargetAiming
 
 		public TargetAimingParameterLostTargetFollowTime(double lostTargetFollowTime)
 		{
-			// The bounds stay 0, so only exactly 0 passes the check; any other value throws
-			// ArgumentOutOfRangeException.
-			LostTargetFollowTime = lostTargetFollowTime;
+			// The bounds stay 0, so the value is stored directly without the range check.
+			m_LostTargetFollowTime = lostTargetFollowTime;
 		}
 	}
 }
