@@ -27,22 +27,27 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Vision.Image
         public ICapture CaptureImage(IEnumerable<IImageCaptureParameter> captureParameters)
         {
             // A second call while one is running is refused with SensorBusyException. The flag is
-            // a plain field with no lock, so two threads can both pass this check at once.
-            if (_isCapturing)
-                throw new SensorBusyException("Capture image already running");
+            // checked and set under a lock, so only one thread can pass this check at once.
+            lock (_captureLock)
+            {
+                if (_isCapturing)
+                    throw new SensorBusyException("Capture image already running");
+                _isCapturing = true;
+            }
             try
             {
-                _isCapturing = true;
                 return CaptureImageInternal(captureParameters);
             }
             finally
             {
                 // The flag is cleared in finally so that a failing capture does not leave the
                 // feature permanently busy.
-                _isCapturing = false;
+                lock (_captureLock)
+                    _isCapturing = false;
             }
         }
 
+        private readonly object _captureLock = new object();
         private bool _isCapturing;
 
         public abstract bool IsSupported(CaptureParameterType captureParameterType);
