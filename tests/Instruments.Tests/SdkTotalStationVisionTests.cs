@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Brimeto.Brasatec.DriverCommon.Interfaces.TotalStation.Observations;
 using Brimeto.Brasatec.DriverCommon.Interfaces.TotalStation.Targets;
 using Brimeto.Brasatec.Interfaces.TotalStation.Observations;
@@ -98,6 +99,17 @@ namespace Instruments.Tests
             BiVector3D entrance = lens.EntranceAngle(new BiVector3D(0.4875, 0, 0));
             Assert.Equal(0.5, entrance.X, 8);
             Assert.Equal(0.0, entrance.Y, 8);
+        }
+
+        [Fact]
+        public void OpticLens_EqualLensesShareAHashAndMagnificationTellsThemApart()
+        {
+            var lens = new OpticLens(OpticLens.LensType.Rectilinear, new[] { 0, 0, 0, 0.1, 0 }, BiVector3D.Zero, 1.0);
+            var sameLens = new OpticLens(OpticLens.LensType.Rectilinear, new[] { 0, 0, 0, 0.1, 0 }, BiVector3D.Zero, 1.0);
+            var magnifyingLens = new OpticLens(OpticLens.LensType.Rectilinear, new[] { 0, 0, 0, 0.1, 0 }, BiVector3D.Zero, 2.0);
+
+            Assert.Contains(sameLens, new HashSet<OpticLens> { lens });
+            Assert.NotEqual(lens, magnifyingLens);
         }
     }
 }

@@ -321,6 +321,9 @@ namespace Brimeto.Vce.Geometry
         if ( this.lensFunction != other.lensFunction )
           return false;
 
+        if ( this.angularMagnification != other.angularMagnification )
+          return false;
+
         return true;
       }
 
@@ -329,10 +332,9 @@ namespace Brimeto.Vce.Geometry
 
     public override int GetHashCode()
     {
-      return base.GetHashCode() 
-        + angularMagnification.GetHashCode() 
+      return angularMagnification.GetHashCode() 
         + decenteringAngle.GetHashCode() 
-        + lensDistortion.GetHashCode() 
+        + lensDistortion.Aggregate( 17, ( hash, value ) => unchecked( hash * 31 + value.GetHashCode() ) ) 
         + lensFunction.GetHashCode();
     }
   }
