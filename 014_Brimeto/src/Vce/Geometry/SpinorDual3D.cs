@@ -64,8 +64,7 @@ namespace Brimeto.Vce.Geometry
 
         public override int GetHashCode()
         {
-            return base.GetHashCode()
-                + this.f.GetHashCode()
+            return this.f.GetHashCode()
                 + this.g.GetHashCode()
                 + this.h.GetHashCode()
                 + this.triVector.GetHashCode();
