@@ -87,6 +87,15 @@ namespace Instruments.Tests
         }
 
         [Fact]
+        public void AngleBetween_OppositeVectorsGiveAHalfTurnAboutAPerpendicular()
+        {
+            BiVector3D angle = Vector3D.AngleBetween(new Vector3D(1, 0, 0), new Vector3D(-2, 0, 0));
+
+            Assert.Equal(Math.PI, angle.Magnitude, 12);
+            Assert.Equal(0.0, angle.X, 12);
+        }
+
+        [Fact]
         public void OpticLens_AppliesRadialDistortionAndInvertsIt()
         {
             // r' = r + k3 * (-r^2) * r = 0.5 - 0.1 * 0.125 = 0.4875 for a rectilinear lens.

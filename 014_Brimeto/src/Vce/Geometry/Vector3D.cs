@@ -348,14 +348,19 @@ namespace Brimeto.Vce.Geometry
             double sinAngle = cross.Magnitude;
 
             // The zero bivector is returned only when the directions coincide: sine near 0 and
-            // cosine near 1. Opposite directions, with a cosine near -1, fall through to Atan2 and
-            // give about pi.
+            // cosine positive. Opposite directions, with a negative cosine, take a plane containing
+            // fromVec and a coordinate axis, then fall through to Atan2 and give about pi.
             if (Math.Abs(sinAngle) < double.Epsilon)
             {
-                if (Math.Abs(cosAngle - 1.0) < double.Epsilon)
+                if (cosAngle > 0.0)
                 {
                     return BiVector3D.Zero;
                 }
+
+                Vector3D axis = Math.Abs(fromDirection.f) <= Math.Abs(fromDirection.g)
+                    ? new Vector3D(1, 0, 0)
+                    : new Vector3D(0, 1, 0);
+                cross = fromDirection ^ axis;
             }
 
             // Atan2 keeps precision near 0 and pi, where an acos of cosAngle alone would lose it.
@@ -364,7 +369,7 @@ namespace Brimeto.Vce.Geometry
             BiVector3D plane = cross.Dual;
             BiVector3D rotationPlane = plane.Direction;
             // The magnitude is the angle in radians, and the direction is the unit plane dual to
-            // fromVec x intoVec.
+            // fromVec x intoVec, or to the chosen perpendicular when the directions are opposite.
             return angle * rotationPlane;
         }
 
