@@ -3,9 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using Brimeto.Brasatec;
 using Brimeto.Brasatec.DriverCommon.Interfaces.Calibration;
+using Brimeto.Brasatec.DriverCommon.Interfaces.Display;
 using Brimeto.Brasatec.DriverCommon.Interfaces.StatusLight;
 using Brimeto.Brasatec.DriverCommon.Interfaces.Utilities.Frame;
 using Brimeto.Brasatec.Interfaces.Calibration;
+using Brimeto.Brasatec.Interfaces.Display;
 using Brimeto.Brasatec.Interfaces.StatusLight;
 using Brimeto.Brasatec.Interfaces.Utilities.Types;
 using Xunit;
@@ -162,6 +164,16 @@ namespace Instruments.Tests
 
             Assert.Equal(FrameType.RectangularComplementary, wide.BoundingFrame.FrameType);
             Assert.Equal(3.5, wide.HorizontalSpan, 9);
+        }
+
+        [Fact]
+        public void DisplayElementBitmap_PlacesBitmapInBoundsAwayFromTheOrigin()
+        {
+            var element = new DisplayElementBitmap(new Rectangle(10, 20, 100, 50));
+
+            Assert.Equal(new Point(10, 20), element.Start);
+            element.Start = new Point(40, 30);
+            Assert.Equal(new Point(40, 30), element.Start);
         }
 
         [Fact]

@@ -26,9 +26,9 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Display
 			this.MaxBitmapWidth = bounds.Width;
 			this.MaxBitmapHeight = bounds.Height;
 			this.Bounds = bounds;
-			// The Start setter validates against Bounds, so Bounds must be assigned before this
-			// line; an origin other than 0,0 or an empty bounds rejects this default point.
-			this.Start = new Point(0, 0);
+			// The default start is the origin of the bounds and is stored without the Start
+			// setter's validation.
+			this.fStart = new Point(bounds.X, bounds.Y);
 		}
 
 		#region IDisplayElement Members
