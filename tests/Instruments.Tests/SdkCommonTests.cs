@@ -177,6 +177,17 @@ namespace Instruments.Tests
         }
 
         [Fact]
+        public void DisplayElementText_PlacesTextInBoundsAwayFromTheOrigin()
+        {
+            var element = new DisplayElementText(new Rectangle(10, 20, 100, 50));
+
+            Assert.Equal(new Point(10, 20), element.Start);
+            element.Start = new Point(40, 30);
+            element.Text = "Ready";
+            Assert.Equal(new Point(40, 30), element.Start);
+        }
+
+        [Fact]
         public void StatusLightConfiguration_RejectsBrightnessOutOfRangeAndUnsupportedState()
         {
             var config = new StatusLightConfiguration(StatusLightType.StatusLight, 50, StatusLightState.Off, new[] { StatusLightState.Off, StatusLightState.On });

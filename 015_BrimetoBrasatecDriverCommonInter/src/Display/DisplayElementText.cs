@@ -13,9 +13,9 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Display {
     public class DisplayElementText : IDisplayElementText {
         public DisplayElementText(Rectangle bounds) {
             Bounds = bounds;
-            // Start is set after Bounds, so the origin is checked against the new bounds; a bounds
-            // rectangle whose X or Y is above zero makes the constructor throw.
-            Start = new Point(0, 0);
+            // The start field is set directly to the top-left corner of the new bounds, so the
+            // constructor does not throw for bounds whose X or Y is above zero.
+            _start = new Point(bounds.X, bounds.Y);
             // The field is set directly because the Text setter rejects an empty string, so a new
             // element holds empty text until the caller assigns some.
             _text = string.Empty;
