@@ -188,6 +188,20 @@ namespace Instruments.Tests
         }
 
         [Fact]
+        public void FrameAreaAndDome_CompareTheirOwnAngles()
+        {
+            var area = new FrameArea(0.5, 2.0) { StartHorizontalAngle = 0.0, StopHorizontalAngle = 1.0 };
+            var sameArea = new FrameArea(0.5, 2.0) { StartHorizontalAngle = 0.0, StopHorizontalAngle = 1.0 };
+            var widerArea = new FrameArea(0.5, 2.0) { StartHorizontalAngle = 0.0, StopHorizontalAngle = 2.0 };
+            var dome = new FrameDome(0.5, 2.0) { VerticalAngle = 1.0 };
+            var deeperDome = new FrameDome(0.5, 2.0) { VerticalAngle = 1.5 };
+
+            Assert.True(area.Equals(sameArea));
+            Assert.False(area.Equals(widerArea));
+            Assert.False(dome.Equals(deeperDome));
+        }
+
+        [Fact]
         public void StatusLightConfiguration_RejectsBrightnessOutOfRangeAndUnsupportedState()
         {
             var config = new StatusLightConfiguration(StatusLightType.StatusLight, 50, StatusLightState.Off, new[] { StatusLightState.Off, StatusLightState.On });

@@ -31,8 +31,8 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Utilities.Frame
 		}
 
 		/// <summary>
-		/// The frame type is fixed for every area frame, so two areas compare equal through the
-		/// type check in Equals whenever the base comparison agrees.
+		/// The frame type is fixed for every area frame; Equals checks it together with the base
+		/// comparison and the start and stop horizontal angles.
 		/// </summary>
 		public FrameType FrameType
 		{
@@ -56,9 +56,12 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Utilities.Frame
 				return false;
 			}
 
-			// Only the type is added to the base comparison; the start and stop horizontal angles
-			// are not compared here.
-			return FrameType == other.FrameType;
+			// The type and the start and stop horizontal angles are added to the base comparison.
+			IFrameArea otherArea = other as IFrameArea;
+			return FrameType == other.FrameType
+				&& otherArea != null
+				&& StartHorizontalAngle == otherArea.StartHorizontalAngle
+				&& StopHorizontalAngle == otherArea.StopHorizontalAngle;
 		}
 		#endregion
 

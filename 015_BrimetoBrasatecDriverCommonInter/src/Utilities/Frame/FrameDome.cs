@@ -40,6 +40,18 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Utilities.Frame
         }
 
         /// <summary>
+        /// The base check compares only the vertical limits, so the frame type and the vertical
+        /// angle are compared as well.
+        /// </summary>
+        public override bool Equals(IFrame other)
+        {
+            if (!base.Equals(other))
+                return false;
+            var otherDome = other as IFrameDome;
+            return FrameType == other.FrameType && otherDome != null && VerticalAngle == otherDome.VerticalAngle;
+        }
+
+        /// <summary>
         /// Get the bounding Rectangular Frame that completely contains the current dome frame
         /// </summary>
         /// <exception cref="System.ArgumentException">if this frame is not valid</exception>
