@@ -202,6 +202,15 @@ namespace Instruments.Tests
         }
 
         [Fact]
+        public void FrameFull_VerticalSpanMatchesItsBoundingFrame()
+        {
+            var full = new FrameFull(0.5, 2.0);
+
+            Assert.Equal(1.5, full.VerticalSpan, 9);
+            Assert.Equal(full.BoundingFrame.VerticalSpan, full.VerticalSpan, 9);
+        }
+
+        [Fact]
         public void StatusLightConfiguration_RejectsBrightnessOutOfRangeAndUnsupportedState()
         {
             var config = new StatusLightConfiguration(StatusLightType.StatusLight, 50, StatusLightState.Off, new[] { StatusLightState.Off, StatusLightState.On });

@@ -58,6 +58,6 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Utilities.Frame
         /// <summary>
         /// See <see cref="IFrameBounds.VerticalSpan"/>.
         /// </summary>
-        public double VerticalSpan => VerticalLimitMax;
+        public double VerticalSpan => VerticalLimitMax - VerticalLimitMin;
     }
 }
