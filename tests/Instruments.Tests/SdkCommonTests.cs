@@ -211,6 +211,17 @@ namespace Instruments.Tests
         }
 
         [Fact]
+        public void FrameRing_ComparesAndSpansItsVerticalAngles()
+        {
+            var ring = new FrameRing(0.5, 2.0) { StartVerticalAngle = 1.0, StopVerticalAngle = 1.5 };
+            var widerRing = new FrameRing(0.5, 2.0) { StartVerticalAngle = 1.0, StopVerticalAngle = 1.8 };
+
+            Assert.Equal(0.5, ring.VerticalSpan, 9);
+            Assert.Equal(ring.BoundingFrame.VerticalSpan, ring.VerticalSpan, 9);
+            Assert.False(ring.Equals(widerRing));
+        }
+
+        [Fact]
         public void StatusLightConfiguration_RejectsBrightnessOutOfRangeAndUnsupportedState()
         {
             var config = new StatusLightConfiguration(StatusLightType.StatusLight, 50, StatusLightState.Off, new[] { StatusLightState.Off, StatusLightState.On });

@@ -85,9 +85,11 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Utilities.Frame
 				return false;
 			}
 
-			// Only the type is added to the base comparison; the start and stop vertical angles
-			// are not compared here.
-			return FrameType == other.FrameType;
+			// The type and the start and stop vertical angles are added to the base comparison.
+			IFrameRing ring = other as IFrameRing;
+			return FrameType == other.FrameType && ring != null
+				&& StartVerticalAngle == ring.StartVerticalAngle
+				&& StopVerticalAngle == ring.StopVerticalAngle;
 		}
 		#endregion
 
@@ -133,9 +135,9 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Utilities.Frame
 		{
 			get
 			{
-				// This returns the upper limit alone, not its distance from the lower limit, so it
-				// equals the span only when the lower limit is zero.
-				return VerticalLimitMax;
+				// This returns the distance between the start and stop vertical angles, the
+				// vertical extent of the ring and of its bounding frame.
+				return StopVerticalAngle - StartVerticalAngle;
 			}
 		}
 		#endregion
