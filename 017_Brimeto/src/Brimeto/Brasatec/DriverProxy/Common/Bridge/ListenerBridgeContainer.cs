@@ -33,7 +33,13 @@ namespace Brimeto.Brasatec.DriverProxy.Common.Bridge
 		{ 
 			// The queue is created lazily, so after FinalizeResources sets it to null the next
 			// Enqueue starts a new, uncompleted queue.
-			get { return eventArgsQueue ?? (eventArgsQueue = new BlockingCollection<TEventArgs>(new ConcurrentQueue<TEventArgs>())); } 
+			get
+			{
+				var current = eventArgsQueue;
+				if (current != null) { return current; }
+				var created = new BlockingCollection<TEventArgs>(new ConcurrentQueue<TEventArgs>());
+				return Interlocked.CompareExchange(ref eventArgsQueue, created, null) ?? created;
+			}
 			set { eventArgsQueue = value; } 
 		}
 
@@ -65,10 +71,10 @@ namespace Brimeto.Brasatec.DriverProxy.Common.Bridge
 		{
 			try
 			{
-				EventArgsQueue.Add(item);
 				// The queue is captured here so the work item keeps draining this instance even if
 				// EventArgsQueue is later set to null and a fresh queue is created on next access.
 				var queue = EventArgsQueue;
+				queue.Add(item);
 				ThreadPool.QueueUserWorkItem(jd =>
 					{
 						// One work item is queued per added item, so each work item takes exactly
