@@ -39,7 +39,7 @@ namespace Brimeto.Brasatec.DriverProxy.Common.Bridge
                 // The queue is created on first use, so an instance that never receives this kind
                 // of event never allocates it.
                 if (_queue1 is null)
-                    _queue1 = new BlockingCollection<TEventArgs1>(new ConcurrentQueue<TEventArgs1>());
+                    Interlocked.CompareExchange(ref _queue1, new BlockingCollection<TEventArgs1>(new ConcurrentQueue<TEventArgs1>()), null);
                 return _queue1;
             }
             set => _queue1 = value;
@@ -49,7 +49,7 @@ namespace Brimeto.Brasatec.DriverProxy.Common.Bridge
             get
             {
                 if (_queue3 is null)
-                    _queue3 = new BlockingCollection<TEventArgs2>(new ConcurrentQueue<TEventArgs2>());
+                    Interlocked.CompareExchange(ref _queue3, new BlockingCollection<TEventArgs2>(new ConcurrentQueue<TEventArgs2>()), null);
                 return _queue3;
             }
             set => _queue3 = value;
