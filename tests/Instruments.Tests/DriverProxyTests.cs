@@ -10,6 +10,8 @@ using Brimeto.Brasatec.Core;
 using Brimeto.Brasatec.Driver.CarpoBased.Driver.SSeries.Windows;
 using Brimeto.Brasatec.DriverManagement;
 using Brimeto.Brasatec.DriverProxy.Common.Bridge;
+using Brimeto.Brasatec.DriverProxy.Common.Bridge.Connection;
+using Brimeto.Brasatec.DriverProxy.Common.Bridge.Features;
 using Brimeto.Brasatec.DriverProxy.Common.Bridge.Features.Calibration;
 using Brimeto.Brasatec.DriverProxy.Common.Bridge.Features.Subscriptions;
 using Brimeto.Brasatec.DriverProxy.Common.Wrapper;
@@ -118,6 +120,33 @@ namespace Instruments.Tests
         }
 
         [Fact]
+        public void ListenerProxiesTakeNativeCallbacksOnlyForMethodsASubclassOverrides()
+        {
+            var assembly = typeof(ProxySensor).Assembly;
+            // The listeners the driver proxy derives from the wrappers, each with the callback it overrides.
+            var overriding = new[]
+            {
+                (assembly.GetType("App.Sensing.CalibrationStateAdapter+CalibrationProgressListener", true), "onCalibrationProgressUpdate"),
+                (assembly.GetType("App.Sensing.CalibrationStateAdapter+CalibrationStateListener", true), "calibrationStateChanged"),
+                (typeof(CalibrationStepChangedListener), "calibrationStepChanged"),
+                (typeof(CommunicatorProxy), "connect"),
+                (typeof(ProxySensor).GetNestedType("ConnectionStateListener", BindingFlags.NonPublic), "onConnectionStateChanged"),
+                (assembly.GetType("App.Sensing.PowerSourceAdapter+PowerSourceListener", true), "onCurrentPowerSourceChanged"),
+                (typeof(StreamingStateListener), "streamingStateChanged"),
+                (typeof(BrasatecCalibration).GetNestedType("ActiveCalibrationChangedListener", BindingFlags.NonPublic), "activeCalibrationTypeChanged"),
+            };
+            foreach (var (listener, callback) in overriding)
+            {
+                Assert.True(HasDerivedMethod(RuntimeHelpers.GetUninitializedObject(listener), listener.BaseType, callback), listener.Name);
+                // A plain wrapper overrides nothing, so native callbacks must not be routed to it.
+                Assert.False(HasDerivedMethod(Activator.CreateInstance(listener.BaseType, new IntPtr(1), false), listener.BaseType, callback), listener.BaseType.Name);
+            }
+            Assert.False(HasDerivedMethod(new ICalibrationResultsListenerProxy(new IntPtr(1), false), typeof(ICalibrationResultsListenerProxy), "calibrationResults"));
+            // The communicator bridge does not override getConnectionState.
+            Assert.False(HasDerivedMethod(RuntimeHelpers.GetUninitializedObject(typeof(CommunicatorProxy)), typeof(ICommunicatorProxy), "getConnectionState"));
+        }
+
+        [Fact]
         public void BrasatecErrorIsPendingForTheModuleThatRaisedItAndTakenOnce()
         {
             Exception moduleException = null;
@@ -160,6 +189,18 @@ namespace Instruments.Tests
             Assert.Equal(new byte[] { 0x01, 0x02 }, bits);
             var tooWide = Assert.Throws<TargetInvocationException>(() => loadStream.Invoke(null, new object[] { new MemoryStream(bmp), 127, 1, 10 }));
             Assert.IsType<ArgumentOutOfRangeException>(tooWide.InnerException);
+        }
+
+        /// <summary>
+        /// Asks the wrapper's director check, run when its default constructor connects to the native
+        /// object, whether native callbacks of the method are routed to the instance.
+        /// </summary>
+        private static bool HasDerivedMethod(object instance, Type proxy, string method)
+        {
+            var check = proxy.GetMethods(BindingFlags.Instance | BindingFlags.NonPublic)
+                .Single(m => m.ReturnType == typeof(bool) && m.GetParameters().Select(p => p.ParameterType).SequenceEqual(new[] { typeof(string), typeof(Type[]) }));
+            var types = proxy.GetMethod(method).GetParameters().Select(p => p.ParameterType).ToArray();
+            return (bool)check.Invoke(instance, new object[] { method, types });
         }
 
         private static void AssertMissingLibrary(Exception ex, string library)

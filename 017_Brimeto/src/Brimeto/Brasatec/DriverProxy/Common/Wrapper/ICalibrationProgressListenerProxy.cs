@@ -118,19 +118,21 @@ public class ICalibrationProgressListenerProxy : IDisposable {
       if (matches)
         methodInfo = candidate;
     }
-    // True only when the matching method is declared by this class or a subclass.
-    return methodInfo != null && typeof(ICalibrationProgressListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    // True only when the matching method is declared by a subclass.
+    return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(ICalibrationProgressListenerProxy));
   }
 
   static void SwigDirectorMethodonCalibrationProgressUpdate(IntPtr jself, IntPtr jarg1) {
+    GCHandle handle;
     lock(swigDirectorInstances) {
       // Throws KeyNotFoundException if the instance was never registered or was already disposed.
-      GCHandle handle = swigDirectorInstances[jself];
-      ICalibrationProgressListenerProxy obj = (ICalibrationProgressListenerProxy)handle.Target;
-      // The progress wrapper does not own its native object, so disposing it never deletes data
-      // owned by the caller.
-      obj.onCalibrationProgressUpdate(new CalibrationProgressProxy(jarg1, false));
+      handle = swigDirectorInstances[jself];
     }
+    ICalibrationProgressListenerProxy obj = (ICalibrationProgressListenerProxy)handle.Target;
+    // The progress wrapper does not own its native object, so disposing it never deletes data
+    // owned by the caller.
+    if (obj != null)
+      obj.onCalibrationProgressUpdate(new CalibrationProgressProxy(jarg1, false));
   }
 
 } // class ICalibrationProgressListenerProxy
