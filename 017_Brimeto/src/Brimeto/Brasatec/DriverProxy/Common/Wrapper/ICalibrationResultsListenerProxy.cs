@@ -122,7 +122,7 @@ public class ICalibrationResultsListenerProxy : IDisposable {
     }
     // The declaring type must derive from this class, so a same-named method on an unrelated type
     // does not count as an override.
-    return methodInfo != null && typeof(ICalibrationResultsListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(ICalibrationResultsListenerProxy));
   }
 
   /// <summary>
@@ -130,9 +130,13 @@ public class ICalibrationResultsListenerProxy : IDisposable {
   /// registered or has already been disconnected.
   /// </summary>
   private static void SwigDirectorcalibrationResults(IntPtr self, IntPtr arg0) {
+    GCHandle handle;
     lock(swigDirectorDict) {
-      GCHandle handle = swigDirectorDict[self];
-      ((ICalibrationResultsListenerProxy)handle.Target).calibrationResults(new CalibrationResultsEventProxy(arg0, false));
+      handle = swigDirectorDict[self];
+    }
+    ICalibrationResultsListenerProxy obj = (ICalibrationResultsListenerProxy)handle.Target;
+    if (obj != null) {
+      obj.calibrationResults(new CalibrationResultsEventProxy(arg0, false));
     }
   }
 
