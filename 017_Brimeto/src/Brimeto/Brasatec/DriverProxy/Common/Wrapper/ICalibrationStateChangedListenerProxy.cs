@@ -98,7 +98,7 @@ public class ICalibrationStateChangedListenerProxy : IDisposable {
     MethodInfo methodInfo = this.GetType().GetMethod(methodName,
       BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance,
       null, CallingConventions.Any, methodTypes, null);
-    bool hasDerivedMethod = methodInfo != null && typeof(ICalibrationStateChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    bool hasDerivedMethod = methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(ICalibrationStateChangedListenerProxy));
     return hasDerivedMethod;
   }
 
@@ -118,9 +118,10 @@ public class ICalibrationStateChangedListenerProxy : IDisposable {
     GCHandle gch;
     lock(swigDerivedClassHandles) {
       gch = swigDerivedClassHandles[cPtr];
-      ICalibrationStateChangedListenerProxy cppObj = (ICalibrationStateChangedListenerProxy)gch.Target;
-      cppObj.calibrationStateChanged(new CalibrationStateChangedEventProxy(arg0, false));
     }
+    ICalibrationStateChangedListenerProxy cppObj = (ICalibrationStateChangedListenerProxy)gch.Target;
+    if (cppObj != null)
+      cppObj.calibrationStateChanged(new CalibrationStateChangedEventProxy(arg0, false));
   }
 }
 }
