@@ -122,21 +122,23 @@ public class ICalibrationStepChangedListenerProxy : IDisposable {
       }
     }
 
-    // The declaring type must be this class or a subclass, which rules out matches declared
-    // elsewhere.
-    bool hasDerivedMethod = methodInfo != null && typeof(ICalibrationStepChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    // The declaring type must be a subclass of this class, which rules out the base class itself
+    // and matches declared elsewhere.
+    bool hasDerivedMethod = methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(ICalibrationStepChangedListenerProxy));
 
     return hasDerivedMethod;
   }
 
   private static void SwigDirectorcalibrationStepChanged(IntPtr cPtr, IntPtr inStep) {
+    ICalibrationStepChangedListenerProxy obj;
     lock (swigDirectors) {
       // Throws KeyNotFoundException if this instance was never registered or was already
       // disconnected.
-      ICalibrationStepChangedListenerProxy obj = (ICalibrationStepChangedListenerProxy)swigDirectors[cPtr].Target;
-      // The event wrapper does not own inStep, so the native side keeps ownership of the event.
-      obj.calibrationStepChanged(new CalibrationStepChangedEventProxy(inStep, false));;
+      obj = (ICalibrationStepChangedListenerProxy)swigDirectors[cPtr].Target;
     }
+    // The event wrapper does not own inStep, so the native side keeps ownership of the event.
+    if (obj != null)
+      obj.calibrationStepChanged(new CalibrationStepChangedEventProxy(inStep, false));;
   }
 
   /// <summary>
