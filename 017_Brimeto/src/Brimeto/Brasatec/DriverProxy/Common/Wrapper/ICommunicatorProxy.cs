@@ -188,7 +188,7 @@ public partial class ICommunicatorProxy : IDisposable {
 
   /// <summary>
   /// Returns true only when an instance method, public or not, has exactly this name and these
-  /// parameter types in order, and is declared on ICommunicatorProxy or a type assignable to it.
+  /// parameter types in order, and is declared on a type derived from ICommunicatorProxy.
   /// </summary>
   private bool swigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
     System.Reflection.MethodInfo[] methodInfos = this.GetType().GetMethods(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
@@ -211,8 +211,8 @@ public partial class ICommunicatorProxy : IDisposable {
         break;
       }
     }
-    // The base class itself passes this test, because IsAssignableFrom is true for the same type.
-    bool hasDerivedMethod = methodInfo != null && typeof(ICommunicatorProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    // The base class itself does not pass this test, because IsSubclassOf is false for the same type.
+    bool hasDerivedMethod = methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(ICommunicatorProxy));
     return hasDerivedMethod;
   }
 
@@ -235,95 +235,106 @@ public partial class ICommunicatorProxy : IDisposable {
   public delegate void OnMessageDelegate(IntPtr jarg1, TorvaDorCommonPINVOKE.ArrayAndSizeBundle jarg2);
 
   /// <summary>
-  /// The map lock is held during the managed call. Calls through the same callback are serialized
-  /// across all instances, and a reentrant call from another thread blocks until this one returns.
+  /// Only the map lookup runs under the map lock; the managed call runs after it is released, so
+  /// it may create or dispose communicators on any thread.
   /// </summary>
   private static bool SwigDirectorconnect(System.IntPtr jCSelf) {
     bool c__jresult;
+    GCHandle gch;
     lock (directorHandles) {
-      GCHandle gch = directorHandles[jCSelf];
-      c__jresult = ((ICommunicatorProxy)gch.Target).connect();
+      gch = directorHandles[jCSelf];
     }
+    c__jresult = ((ICommunicatorProxy)gch.Target).connect();
     bool jresult = c__jresult;
     return jresult;
   }
 
   private static bool SwigDirectorcancelConnect(System.IntPtr jCSelf) {
     bool c__jresult;
+    GCHandle gch;
     lock (director0Handles) {
-      GCHandle gch = director0Handles[jCSelf];
-      c__jresult = ((ICommunicatorProxy)gch.Target).cancelConnect();
+      gch = director0Handles[jCSelf];
     }
+    c__jresult = ((ICommunicatorProxy)gch.Target).cancelConnect();
     bool jresult = c__jresult;
     return jresult;
   }
 
   private static bool SwigDirectordisconnect(System.IntPtr jCSelf) {
     bool c__jresult;
+    GCHandle gch;
     lock (director1Handles) {
-      GCHandle gch = director1Handles[jCSelf];
-      c__jresult = ((ICommunicatorProxy)gch.Target).disconnect();
+      gch = director1Handles[jCSelf];
     }
+    c__jresult = ((ICommunicatorProxy)gch.Target).disconnect();
     bool jresult = c__jresult;
     return jresult;
   }
 
   private static void SwigDirectoraddConnectionStateChangedListener(System.IntPtr jCSelf, System.IntPtr jlistener) {
+    GCHandle gch;
     lock (director2Handles) {
       // The listener wrapper is created with ownership false, so disposing or finalizing it never
       // deletes the native listener.
-      GCHandle gch = director2Handles[jCSelf];
-      ((ICommunicatorProxy)gch.Target).addConnectionStateChangedListener(new IConnectionStateChangedListenerProxy(jlistener, false));
+      gch = director2Handles[jCSelf];
     }
+    ((ICommunicatorProxy)gch.Target).addConnectionStateChangedListener(new IConnectionStateChangedListenerProxy(jlistener, false));
   }
 
   private static void SwigDirectorremoveConnectionStateChangedListener(System.IntPtr jCSelf, System.IntPtr jlistener) {
+    GCHandle gch;
     lock (director3Handles) {
-      GCHandle gch = director3Handles[jCSelf];
-      ((ICommunicatorProxy)gch.Target).removeConnectionStateChangedListener(new IConnectionStateChangedListenerProxy(jlistener, false));
+      gch = director3Handles[jCSelf];
     }
+    ((ICommunicatorProxy)gch.Target).removeConnectionStateChangedListener(new IConnectionStateChangedListenerProxy(jlistener, false));
   }
 
   private static int SwigDirectorgetConnectionState(System.IntPtr jCSelf) {
     ConnectionStateProxy c__jresult;
+    GCHandle gch;
     lock (director4Handles) {
-      GCHandle gch = director4Handles[jCSelf];
-      c__jresult = ((ICommunicatorProxy)gch.Target).getConnectionState();
+      gch = director4Handles[jCSelf];
     }
+    c__jresult = ((ICommunicatorProxy)gch.Target).getConnectionState();
     // The managed enum is passed back to native code as its underlying int value.
     int jresult = (int)c__jresult;
     return jresult;
   }
 
   private static void SwigDirectorpushMessage(System.IntPtr jCSelf, TorvaDorCommonPINVOKE.ArrayAndSizeBundle jmsg) {
+    global::System.Byte[] msg;
+    GCHandle gch;
     lock (director5Handles) {
       // The native buffer is copied into a new managed array of _size bytes, and _size is cast to
       // int. For example, _size 5 copies 5 bytes from _array, and _size 0 gives an empty array.
-      global::System.Byte[] msg = new global::System.Byte[(int)jmsg._size];
+      msg = new global::System.Byte[(int)jmsg._size];
       global::System.Runtime.InteropServices.Marshal.Copy(jmsg._array, msg, 0, (int)jmsg._size);
 
-      GCHandle gch = director5Handles[jCSelf];
-      ((ICommunicatorProxy)gch.Target).pushMessage(msg);
+      gch = director5Handles[jCSelf];
     }
+    ((ICommunicatorProxy)gch.Target).pushMessage(msg);
   }
 
   private static void SwigDirectorsetMessageReceivedListener(System.IntPtr jCSelf, System.IntPtr jlistener) {
+    GCHandle gch;
     lock (director6Handles) {
-      GCHandle gch = director6Handles[jCSelf];
-      ((ICommunicatorProxy)gch.Target).setMessageReceivedListener(new IMessageReceivedListenerProxy(jlistener, false));
+      gch = director6Handles[jCSelf];
     }
+    ((ICommunicatorProxy)gch.Target).setMessageReceivedListener(new IMessageReceivedListenerProxy(jlistener, false));
   }
 
   private static void SwigDirectoronNewMessageReceived(System.IntPtr jCSelf, TorvaDorCommonPINVOKE.ArrayAndSizeBundle jmsg) {
+    global::System.Byte[] msg;
+    GCHandle gch;
     lock (director7Handles) {
       // The byte copy works the same way as in SwigDirectorpushMessage. The managed handler
       // receives its own array, not a view of native memory.
-      global::System.Byte[] msg = new global::System.Byte[(int)jmsg._size];
+      msg = new global::System.Byte[(int)jmsg._size];
       global::System.Runtime.InteropServices.Marshal.Copy(jmsg._array, msg, 0, (int)jmsg._size);
 
-      GCHandle gch = director7Handles[jCSelf];
-      ((ICommunicatorProxy)gch.Target).onNewMessageReceived(msg);
+      gch = director7Handles[jCSelf];
     }
+    ((ICommunicatorProxy)gch.Target).onNewMessageReceived(msg);
   }
 
   private void swigDirectorDisconnect() {

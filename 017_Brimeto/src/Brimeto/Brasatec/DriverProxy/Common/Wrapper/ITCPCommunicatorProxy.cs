@@ -197,9 +197,9 @@ public class ITCPCommunicatorProxy : ICommunicatorProxy {
     bool vcCMRaw = false;
     lock(swigMethodTypes0_ct) {
       gch = swigMethodTypes0_ct[jarg1];
-      bool vcCM = ((ITCPCommunicatorProxy)gch.Target).connect();
-      vcCMRaw = vcCM;
     }
+    bool vcCM = ((ITCPCommunicatorProxy)gch.Target).connect();
+    vcCMRaw = vcCM;
     return vcCMRaw;
   }
 
@@ -208,9 +208,9 @@ public class ITCPCommunicatorProxy : ICommunicatorProxy {
     bool vcCMRaw = false;
     lock(swigMethodTypes1_ct) {
       gch = swigMethodTypes1_ct[jarg1];
-      bool vcCM = ((ITCPCommunicatorProxy)gch.Target).cancelConnect();
-      vcCMRaw = vcCM;
     }
+    bool vcCM = ((ITCPCommunicatorProxy)gch.Target).cancelConnect();
+    vcCMRaw = vcCM;
     return vcCMRaw;
   }
 
@@ -219,9 +219,9 @@ public class ITCPCommunicatorProxy : ICommunicatorProxy {
     bool vcCMRaw = false;
     lock(swigMethodTypes2_ct) {
       gch = swigMethodTypes2_ct[jarg1];
-      bool vcCM = ((ITCPCommunicatorProxy)gch.Target).disconnect();
-      vcCMRaw = vcCM;
     }
+    bool vcCM = ((ITCPCommunicatorProxy)gch.Target).disconnect();
+    vcCMRaw = vcCM;
     return vcCMRaw;
   }
 
@@ -229,8 +229,8 @@ public class ITCPCommunicatorProxy : ICommunicatorProxy {
     global::System.Runtime.InteropServices.GCHandle gch = new global::System.Runtime.InteropServices.GCHandle();
     lock(swigMethodTypes3_ct) {
       gch = swigMethodTypes3_ct[jarg1];
-      ((ITCPCommunicatorProxy)gch.Target).addConnectionStateChangedListener(new IConnectionStateChangedListenerProxy(jarg2, false));
     }
+    ((ITCPCommunicatorProxy)gch.Target).addConnectionStateChangedListener(new IConnectionStateChangedListenerProxy(jarg2, false));
     return;
   }
 
@@ -238,8 +238,8 @@ public class ITCPCommunicatorProxy : ICommunicatorProxy {
     global::System.Runtime.InteropServices.GCHandle gch = new global::System.Runtime.InteropServices.GCHandle();
     lock(swigMethodTypes4_ct) {
       gch = swigMethodTypes4_ct[jarg1];
-      ((ITCPCommunicatorProxy)gch.Target).removeConnectionStateChangedListener(new IConnectionStateChangedListenerProxy(jarg2, false));
     }
+    ((ITCPCommunicatorProxy)gch.Target).removeConnectionStateChangedListener(new IConnectionStateChangedListenerProxy(jarg2, false));
     return;
   }
 
@@ -248,11 +248,11 @@ public class ITCPCommunicatorProxy : ICommunicatorProxy {
     int vcCMRaw = 0;
     lock(swigMethodTypes5_ct) {
       gch = swigMethodTypes5_ct[jarg1];
-      // The enum result is passed back as its underlying int, so native and managed enum values
-      // must stay aligned.
-      int vcCM = (int)((ITCPCommunicatorProxy)gch.Target).getConnectionState();
-      vcCMRaw = (int)(vcCM);
     }
+    // The enum result is passed back as its underlying int, so native and managed enum values
+    // must stay aligned.
+    int vcCM = (int)((ITCPCommunicatorProxy)gch.Target).getConnectionState();
+    vcCMRaw = (int)(vcCM);
     return vcCMRaw;
   }
 
@@ -265,16 +265,16 @@ public class ITCPCommunicatorProxy : ICommunicatorProxy {
       vcCMRaw = new byte[jarg2._size];
       Marshal.Copy(jarg2._array, vcCMRaw, 0, (int)jarg2._size);
       gch = swigMethodTypes6_ct[jarg1];
-      ((ITCPCommunicatorProxy)gch.Target).pushMessage(vcCMRaw);
     }
+    ((ITCPCommunicatorProxy)gch.Target).pushMessage(vcCMRaw);
   }
 
   private static void SwigDirectorSetMessageReceivedListener(IntPtr jarg1, IntPtr jarg2) {
     global::System.Runtime.InteropServices.GCHandle gch = new global::System.Runtime.InteropServices.GCHandle();
     lock(swigMethodTypes7_ct) {
       gch = swigMethodTypes7_ct[jarg1];
-      ((ITCPCommunicatorProxy)gch.Target).setMessageReceivedListener(new IMessageReceivedListenerProxy(jarg2, false));
     }
+    ((ITCPCommunicatorProxy)gch.Target).setMessageReceivedListener(new IMessageReceivedListenerProxy(jarg2, false));
     return;
   }
 
@@ -285,8 +285,8 @@ public class ITCPCommunicatorProxy : ICommunicatorProxy {
       vcCMRaw = new byte[jarg2._size];
       Marshal.Copy(jarg2._array, vcCMRaw, 0, (int)jarg2._size);
       gch = swigMethodTypes8_ct[jarg1];
-      ((ITCPCommunicatorProxy)gch.Target).onNewMessageReceived(vcCMRaw);
     }
+    ((ITCPCommunicatorProxy)gch.Target).onNewMessageReceived(vcCMRaw);
   }
 
   private static bool SwigDirectorsetTarget(IntPtr jarg1, string jarg2, int jarg3) {
@@ -294,9 +294,9 @@ public class ITCPCommunicatorProxy : ICommunicatorProxy {
     bool vcCMRaw = false;
     lock(swigMethodTypes9_ct) {
       gch = swigMethodTypes9_ct[jarg1];
-      bool vcCM = ((ITCPCommunicatorProxy)gch.Target).setTarget(jarg2, (int)jarg3);
-      vcCMRaw = vcCM;
     }
+    bool vcCM = ((ITCPCommunicatorProxy)gch.Target).setTarget(jarg2, (int)jarg3);
+    vcCMRaw = vcCM;
     return vcCMRaw;
   }
 
