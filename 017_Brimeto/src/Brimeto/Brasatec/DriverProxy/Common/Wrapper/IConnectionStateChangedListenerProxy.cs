@@ -184,8 +184,8 @@ namespace Brimeto.Brasatec.DriverProxy.Common.Wrapper
                 }
             }
 
-            // The declaring type check ensures the match is this method or an override of it.
-            return methodInfo != null && typeof(IConnectionStateChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+            // The declaring type check ensures the match is an override of it in a derived class.
+            return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(IConnectionStateChangedListenerProxy));
         }
 
         /// <summary>
@@ -196,12 +196,15 @@ namespace Brimeto.Brasatec.DriverProxy.Common.Wrapper
             GCHandle handle;
             lock (directorHandles)
             {
-                // The indexer throws for an unregistered pointer, and the handler runs while the
-                // lock is held, so a handler that constructs or disposes a listener blocks other
-                // callbacks meanwhile.
+                // The indexer throws for an unregistered pointer. Only the lookup runs under the
+                // lock, so a handler may construct or dispose a listener.
                 handle = directorHandles[cPtr];
+            }
 
-                ((IConnectionStateChangedListenerProxy)handle.Target).onConnectionStateChanged((ConnectionStateProxy)state);
+            IConnectionStateChangedListenerProxy target = (IConnectionStateChangedListenerProxy)handle.Target;
+            if (target != null)
+            {
+                target.onConnectionStateChanged((ConnectionStateProxy)state);
             }
         }
     }
