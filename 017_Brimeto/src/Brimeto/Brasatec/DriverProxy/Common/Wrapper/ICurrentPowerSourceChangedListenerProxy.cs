@@ -113,22 +113,24 @@ public class ICurrentPowerSourceChangedListenerProxy : IDisposable {
       }
     }
     // True only for an override declared in a subclass, because the base declaration is skipped by
-    // the IsAssignableFrom check on the declaring type.
-    return (methodInfo != null) && typeof(ICurrentPowerSourceChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    // the IsSubclassOf check on the declaring type.
+    return (methodInfo != null) && methodInfo.DeclaringType.IsSubclassOf(typeof(ICurrentPowerSourceChangedListenerProxy));
   }
 
   private static Type[] swigMethodTypes0 = new Type[] { typeof(PowerSourceEventProxy) };
 
   static private System.Collections.Generic.Dictionary<IntPtr, GCHandle> swigDelegateToWeakRef = new System.Collections.Generic.Dictionary<IntPtr, GCHandle>();
   static private void SwigDirectorOnCurrentPowerSourceChanged(IntPtr swigObj, IntPtr powerSourceEvent) {
+    ICurrentPowerSourceChangedListenerProxy obj;
     lock(swigDelegateToWeakRef) {
       // Throws KeyNotFoundException if the native object was never registered or was already
       // removed.
-      ICurrentPowerSourceChangedListenerProxy obj = (ICurrentPowerSourceChangedListenerProxy)swigDelegateToWeakRef[swigObj].Target;
-      // The event is wrapped with cMemoryOwn false, so disposing it never frees the native event,
-      // which native code still owns.
-      obj.onCurrentPowerSourceChanged(new PowerSourceEventProxy(powerSourceEvent, false));
+      obj = (ICurrentPowerSourceChangedListenerProxy)swigDelegateToWeakRef[swigObj].Target;
     }
+    // The event is wrapped with cMemoryOwn false, so disposing it never frees the native event,
+    // which native code still owns.
+    if (obj != null)
+      obj.onCurrentPowerSourceChanged(new PowerSourceEventProxy(powerSourceEvent, false));
   }
 }
 
