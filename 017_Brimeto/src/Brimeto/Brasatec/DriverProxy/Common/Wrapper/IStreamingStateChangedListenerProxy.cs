@@ -95,8 +95,8 @@ namespace Brimeto.Brasatec.DriverProxy.Common.Wrapper
             System.Runtime.InteropServices.GCHandle h = System.Runtime.InteropServices.GCHandle.Alloc(this, System.Runtime.InteropServices.GCHandleType.Weak);
             this.weakGCHandle = h;
 
-            // Registers only when a method named streamingStateChanged taking exactly one
-            // StreamingStateChangedEventProxy is found on the runtime type.
+            // Registers only when a subclass declares a method named streamingStateChanged taking
+            // exactly one StreamingStateChangedEventProxy.
             bool flag = ContainsMethodWithSignature("streamingStateChanged", _streamingStateChangedArgTypes);
             if (flag)
                 lock (registeredDelegateTargets) { registeredDelegateTargets.Add(this.swigCPtr.Handle, weakGCHandle); }
@@ -140,8 +140,8 @@ namespace Brimeto.Brasatec.DriverProxy.Common.Wrapper
                     }
                 }
             }
-            // Requires the matching method to be declared on this class or a subclass.
-            return matchingMethodInfo != null && typeof(IStreamingStateChangedListenerProxy).IsAssignableFrom(matchingMethodInfo.DeclaringType);
+            // Requires the matching method to be declared on a subclass of this class.
+            return matchingMethodInfo != null && matchingMethodInfo.DeclaringType.IsSubclassOf(typeof(IStreamingStateChangedListenerProxy));
         }
 
         private static void streamingStateChangedDelegateImpl(IntPtr swigCPtr, IntPtr arg0)
@@ -153,8 +153,10 @@ namespace Brimeto.Brasatec.DriverProxy.Common.Wrapper
                 // The indexer throws for a pointer that was never registered, for example when no
                 // matching handler was found.
                 handle = registeredDelegateTargets[swigCPtr];
-                ((IStreamingStateChangedListenerProxy)handle.Target).streamingStateChanged(new StreamingStateChangedEventProxy(arg0, false));
             }
+            IStreamingStateChangedListenerProxy target = (IStreamingStateChangedListenerProxy)handle.Target;
+            if (target != null)
+                target.streamingStateChanged(new StreamingStateChangedEventProxy(arg0, false));
         }
 	}
 }
