@@ -229,7 +229,7 @@ public class IActiveCalibrationChangedListenerProxy : IDisposable {
 
   /// <summary>
   /// Scans public and non-public instance methods of the runtime type for an exact name and
-  /// parameter-type match. The method must also be declared on this class or a subclass of it.
+  /// parameter-type match. The method must also be declared on a subclass of this class.
   /// </summary>
   private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
     System.Reflection.MethodInfo[] methodInfos = this.GetType().GetMethods(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
@@ -250,19 +250,23 @@ public class IActiveCalibrationChangedListenerProxy : IDisposable {
         break;
       }
     }
-    return (methodInfo != null) && typeof(IActiveCalibrationChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    return (methodInfo != null) && methodInfo.DeclaringType.IsSubclassOf(typeof(IActiveCalibrationChangedListenerProxy));
   }
 
   /// <summary>
   /// Native callback entry point for the director. It looks up the managed listener by its native
   /// pointer and forwards the event as a non-owning CalibrationTypeEventProxy, so the event's
-  /// native memory stays with the caller. It runs under the registry lock, so a listener being
-  /// disconnected on another thread cannot be removed mid-call.
+  /// native memory stays with the caller. Only the lookup runs under the registry lock, so the
+  /// listener's handler may create or dispose listeners on any thread.
   /// </summary>
   private static void SwigDirectorActiveCalibrationTypeChanged(IntPtr objectRef, IntPtr calibrationTypeEvent) {
+    GCHandle handle;
     lock (swigDirectorObjects) {
-      GCHandle handle = swigDirectorObjects[objectRef];
-      ((IActiveCalibrationChangedListenerProxy)handle.Target).activeCalibrationTypeChanged(new CalibrationTypeEventProxy(calibrationTypeEvent, false));
+      handle = swigDirectorObjects[objectRef];
+    }
+    IActiveCalibrationChangedListenerProxy listener = (IActiveCalibrationChangedListenerProxy)handle.Target;
+    if (listener != null) {
+      listener.activeCalibrationTypeChanged(new CalibrationTypeEventProxy(calibrationTypeEvent, false));
     }
   }
 
