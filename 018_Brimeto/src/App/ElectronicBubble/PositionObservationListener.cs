@@ -58,10 +58,13 @@ namespace App.ElectronicBubble
             catch (Exception exp)
             {
                 // A failure while reading the survey settings is logged and reported but does not
-                // stop the update; the observations are then queued untransformed. This handler
-                // reads EventInvokeQueue.Sensor without a null check, so a missing queue throws
-                // here before the null check further down.
-                EventInvokeQueue.Sensor.ErrorLog("IPositionListenerProxy", exp, "Get DatumTransformation");
+                // stop the update; the observations are then queued untransformed. The log entry
+                // is skipped when no queue is set, and the null check further down then returns.
+                var logQueue = this.EventInvokeQueue;
+                if (logQueue != null)
+                {
+                    logQueue.Sensor.ErrorLog("IPositionListenerProxy", exp, "Get DatumTransformation");
+                }
                 EventHandlerExceptionNotifier.Instance.OnExceptionOccured(this, exp);
             }
 
