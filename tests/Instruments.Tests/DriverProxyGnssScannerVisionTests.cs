@@ -3,6 +3,7 @@ using System.IO;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using Brimeto.Brasatec;
+using Brimeto.Brasatec.Connection;
 using Brimeto.Brasatec.DriverProxy.Common.Bridge.Features;
 using Brimeto.Brasatec.DriverProxy.Common.Wrapper;
 using Brimeto.Brasatec.DriverProxy.Scanner.Bridge.Features.Scan;
@@ -86,6 +87,17 @@ namespace Instruments.Tests
         }
 
         [Fact]
+        public void WiFiModemLinkHasNoAdapterAndCreatesNoDriverObject()
+        {
+            var rtkType = GnssType("App.ElectronicBubble.RtkSurveySensor");
+            var rtk = (IBrasatecRtkSurvey)RuntimeHelpers.GetUninitializedObject(rtkType);
+            rtkType.GetField("proxySensor", Private).SetValue(rtk, RuntimeHelpers.GetUninitializedObject(typeof(ConnectedGnssSensor)));
+
+            // The survey has no driver object behind it, so any driver call would fail.
+            Assert.Null(rtk.CreateLinkParameter(LinkParameterType.WiFiModem));
+        }
+
+        [Fact]
         public void DecodedFrameIsWrappedInATopDownBitmap()
         {
             var convert = typeof(BrasatecVision).GetMethod("ConvertRawFrame", BindingFlags.NonPublic | BindingFlags.Static);
@@ -143,6 +155,18 @@ namespace Instruments.Tests
                 ex = ex.InnerException;
             var missing = Assert.IsType<DllNotFoundException>(ex);
             Assert.Contains(library, missing.Message);
+        }
+
+        /// <summary>
+        /// A GNSS sensor that reports itself connected; no native sensor is behind it.
+        /// </summary>
+        private class ConnectedGnssSensor : Brimeto.Brasatec.DriverProxy.Gnss.Bridge.ProxyGnssSensor
+        {
+            private ConnectedGnssSensor() : base(null)
+            {
+            }
+
+            public override ConnectionState ConnectionState => ConnectionState.Connected;
         }
     }
 }

@@ -288,8 +288,14 @@ correctionDataReceivedListeners = new ListenerBridgeContainer<CorrectionDataRece
     throw new Brimeto.Brasatec.NotConnectedException();
    }
 
-   // The driver object is created before the switch, so it also exists for the types that return
-   // null.
+   // The driver has no link type for the Wi-Fi modem, so no driver object is created for it.
+   if (linkParameterType == LinkParameterType.WiFiModem)
+   {
+    return null;
+   }
+
+   // The driver object is created before the switch, so it also exists for the controller modem,
+   // which returns null.
    var proxy = surveyProxy.createLinkParameter(LinkParameterTypeMap.Map.MapKeyToValue(linkParameterType));
 
    switch (linkParameterType)
