@@ -61,14 +61,17 @@ namespace App.ElectronicBubble
     {
       get
       {
-        Brimeto.Brasatec.DriverProxy.Gnss.Wrapper.LogSettingsProxy currentLogSettings = this.ProxyObject.getCurrentLogSettings();
-        this.logSettingsProxy = currentLogSettings;
-        if (currentLogSettings == null)
+        lock (this.syncRoot)
         {
-          base.CurrentLogSettings = (Brimeto.Brasatec.Interfaces.Gnss.DataLog.LogSettings) null;
+          Brimeto.Brasatec.DriverProxy.Gnss.Wrapper.LogSettingsProxy currentLogSettings = this.ProxyObject.getCurrentLogSettings();
+          this.logSettingsProxy = currentLogSettings;
+          if (currentLogSettings == null)
+          {
+            base.CurrentLogSettings = (Brimeto.Brasatec.Interfaces.Gnss.DataLog.LogSettings) null;
+            return base.CurrentLogSettings;
+          }
           return base.CurrentLogSettings;
         }
-        return base.CurrentLogSettings;
       }
       protected set
       {
@@ -103,24 +106,27 @@ namespace App.ElectronicBubble
     }
 
     /// <summary>
-    /// Unlike start and store, this runs without taking syncRoot. Both caches are cleared only
+    /// Like start and store, this runs under syncRoot. Both caches are cleared only
     /// after the native cancel returns, so a native exception leaves them set.
     /// </summary>
     public override void CancelMeasurement(Brimeto.Brasatec.Interfaces.Gnss.DataLog.LogSettings measureLogSettings)
     {
-      this.logSettingsProxy = new Brimeto.Brasatec.DriverProxy.Gnss.Wrapper.LogSettingsProxy(Brimeto.Brasatec.DriverProxy.Gnss.Wrapper.SurveyLogSessionTypeProxy.SurveyLogSessionType_FastStatic);
-      using (IEnumerator<Brimeto.Brasatec.Interfaces.Gnss.DataLog.ILogParameter> enumerator = measureLogSettings.GetLogParameters().GetEnumerator())
+      lock (this.syncRoot)
       {
-        while (enumerator.MoveNext())
+        this.logSettingsProxy = new Brimeto.Brasatec.DriverProxy.Gnss.Wrapper.LogSettingsProxy(Brimeto.Brasatec.DriverProxy.Gnss.Wrapper.SurveyLogSessionTypeProxy.SurveyLogSessionType_FastStatic);
+        using (IEnumerator<Brimeto.Brasatec.Interfaces.Gnss.DataLog.ILogParameter> enumerator = measureLogSettings.GetLogParameters().GetEnumerator())
         {
-          if (!(enumerator.Current is Brimeto.Brasatec.DriverProxy.Common.Bridge.IProxyObjectHolder<Brimeto.Brasatec.DriverProxy.Gnss.Wrapper.ILogParameterProxy> current))
-            throw new ArgumentException("Unknown parameter subclass", nameof (measureLogSettings));
-          this.logSettingsProxy.add(current.ProxyObject);
+          while (enumerator.MoveNext())
+          {
+            if (!(enumerator.Current is Brimeto.Brasatec.DriverProxy.Common.Bridge.IProxyObjectHolder<Brimeto.Brasatec.DriverProxy.Gnss.Wrapper.ILogParameterProxy> current))
+              throw new ArgumentException("Unknown parameter subclass", nameof (measureLogSettings));
+            this.logSettingsProxy.add(current.ProxyObject);
+          }
         }
+        this.FastStaticSessionProxy.cancelMeasurement(this.logSettingsProxy);
+        this.CurrentLogSettings = (Brimeto.Brasatec.Interfaces.Gnss.DataLog.LogSettings) null;
+        this.logSettingsProxy = (Brimeto.Brasatec.DriverProxy.Gnss.Wrapper.LogSettingsProxy) null;
       }
-      this.FastStaticSessionProxy.cancelMeasurement(this.logSettingsProxy);
-      this.CurrentLogSettings = (Brimeto.Brasatec.Interfaces.Gnss.DataLog.LogSettings) null;
-      this.logSettingsProxy = (Brimeto.Brasatec.DriverProxy.Gnss.Wrapper.LogSettingsProxy) null;
     }
 
     /// <summary>
