@@ -98,6 +98,20 @@ namespace Instruments.Tests
         }
 
         [Fact]
+        public void LostConnectionReportedToAPlainLinkErrorListenerIsIgnored()
+        {
+            var listenerType = GnssType("Brimeto.Brasatec.DriverProxy.Gnss.Wrapper.ILinkErrorListenerProxy");
+            var listener = Activator.CreateInstance(listenerType, Private, null, new object[] { new IntPtr(1), false }, null);
+            // The listener is entered in the callback map before the receiver, which is not there, is told of it.
+            var connect = Assert.Throws<TargetInvocationException>(() => listenerType.GetMethod("SwigDirectorConnect", Private).Invoke(listener, null));
+            AssertMissingLibrary(connect, "Brimeto.Brasatec.CSWrapped.GNSS.dll");
+
+            // The plain listener does not handle the callback, so nothing is passed back to the receiver.
+            listenerType.GetMethod("SwigDirectorOnConnectionLost", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new IntPtr(1) });
+            GC.KeepAlive(listener);
+        }
+
+        [Fact]
         public void DecodedFrameIsWrappedInATopDownBitmap()
         {
             var convert = typeof(BrasatecVision).GetMethod("ConvertRawFrame", BindingFlags.NonPublic | BindingFlags.Static);

@@ -82,7 +82,7 @@ public class ILinkErrorListenerProxy : IDisposable {
     // Target is null and the callback cast yields null.
     gcHandle = GCHandle.Alloc(this, GCHandleType.Weak);
     // Only a subclass that overrides onConnectionLost is registered. For a plain proxy, a native
-    // callback finds no entry in the map.
+    // callback finds no entry in the map and is ignored.
     if (SwigDerivedClassHasMethod("onConnectionLost", swigMethodTypes0)) {
       lock(swigDirectorHandles) {
         swigDirectorHandles.Add(swigCPtr.Handle, gcHandle);
@@ -116,21 +116,23 @@ public class ILinkErrorListenerProxy : IDisposable {
         break;
       }
     }
-    // Only a method declared on this class or a subclass counts as an override. A same-named
-    // method from an unrelated type is rejected.
-    return methodInfo != null && typeof(ILinkErrorListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    // Only a method declared on a subclass counts as an override. A same-named
+    // method from this class or an unrelated type is rejected.
+    return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(ILinkErrorListenerProxy));
   }
 
   /// <summary>
-  /// Called from native code through swigDelegate0 with the native object's address. The handle
-  /// must be registered in swigDirectorHandles, or the dictionary lookup throws
-  /// KeyNotFoundException.
+  /// Called from native code through swigDelegate0 with the native object's address. An address
+  /// not registered in swigDirectorHandles, or a collected listener, is ignored. The handler runs
+  /// outside the lock.
   /// </summary>
   private static void SwigDirectorOnConnectionLost(IntPtr objectHandle) {
+    GCHandle handle;
     lock(swigDirectorHandles) {
-      GCHandle handle = swigDirectorHandles[objectHandle];
-      ((ILinkErrorListenerProxy)(handle.Target)).onConnectionLost();
+      if (!swigDirectorHandles.TryGetValue(objectHandle, out handle)) return;
     }
+    ILinkErrorListenerProxy target = handle.Target as ILinkErrorListenerProxy;
+    if (target != null) target.onConnectionLost();
   }
 
   /// <summary>

@@ -98,8 +98,8 @@ public class IDeleteFilesProgressListenerProxy : IDisposable {
     // A weak handle does not keep the listener alive. If the listener is collected, its entry
     // holds a dead target until Dispose removes it.
     swigSelfHandle = GCHandle.Alloc(this, GCHandleType.Weak);
-    // The object is registered only when the method found is declared on this type or a subclass.
-    // Without a registration, a callback lookup by this pointer fails with a KeyNotFoundException.
+    // The object is registered only when the method found is declared on a subclass. Without a
+    // registration, a callback for this pointer is ignored.
     if (SwigDirectorMethodExists("onDeleteProgressUpdate", SwigMethodTypesIDeleteFilesProgressListenerProxy_onDeleteProgressUpdate)) {
       lock (swigDelegatesIDeleteFilesProgressListenerProxy_0) {
         // Keys are native addresses. Registering a second wrapper with the same address throws,
@@ -144,8 +144,8 @@ public class IDeleteFilesProgressListenerProxy : IDisposable {
         }
       }
       // DeclaringType is the type that declares the override found, so any subclass override
-      // passes this check.
-      return found != null && typeof(IDeleteFilesProgressListenerProxy).IsAssignableFrom(found.DeclaringType);
+      // passes this check and this class's own method does not.
+      return found != null && found.DeclaringType.IsSubclassOf(typeof(IDeleteFilesProgressListenerProxy));
   }
 
   private static void SwigDirectorIDeleteFilesProgressListenerProxy_onDeleteProgressUpdateDelegate(IntPtr objectRef, IntPtr jarg2) {

@@ -86,7 +86,7 @@ public class IDialInStatusListenerProxy : System.IDisposable {
     weakHandle = System.Runtime.InteropServices.GCHandle.Alloc(this, System.Runtime.InteropServices.GCHandleType.Weak);
     swigGCHandle = weakHandle;
     // Registers only when the reflection check finds an
-    // onDialInStatusChanged(DialInStatusUpdateProxy) overload declared on this type or a subclass.
+    // onDialInStatusChanged(DialInStatusUpdateProxy) overload declared on a subclass.
     bool Director_HasEquMapping = CheckMethodMapsToOverload("onDialInStatusChanged", swigMethodTypes0);
     if (Director_HasEquMapping) {
        System.Collections.Generic.Dictionary<System.IntPtr, System.Runtime.InteropServices.GCHandle> handleMap;
@@ -131,7 +131,7 @@ public class IDialInStatusListenerProxy : System.IDisposable {
           }
       }
     }
-    return selectedMethod != null && typeof(IDialInStatusListenerProxy).IsAssignableFrom(selectedMethod.DeclaringType);
+    return selectedMethod != null && selectedMethod.DeclaringType.IsSubclassOf(typeof(IDialInStatusListenerProxy));
   }
 
   /// <summary>

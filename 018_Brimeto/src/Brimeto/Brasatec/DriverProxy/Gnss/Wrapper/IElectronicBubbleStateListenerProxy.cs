@@ -117,8 +117,8 @@ public class IElectronicBubbleStateListenerProxy : IDisposable {
         break;
       }
     }
-    // The found method must be declared on this type or a subclass of it to count as a match.
-    return methodInfo != null && typeof(IElectronicBubbleStateListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    // The found method must be declared on a subclass of this type to count as a match.
+    return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(IElectronicBubbleStateListenerProxy));
   }
 
   private static void SwigDirectoronElectronicBubbleStateUpdate(IntPtr cPtr, IntPtr electronicBubbleStateUpdate) {

@@ -81,7 +81,7 @@ public class IPositionListenerProxy : global::System.IDisposable {
     // still run.
     GCHandle h = GCHandle.Alloc(this, GCHandleType.Weak);
     swigGCHandle = h;
-    // Only instances whose type has a matching onPositionUpdate are entered in the callback map.
+    // Only instances whose type overrides onPositionUpdate are entered in the callback map.
     if (SwigDerivedClassHasMethod("onPositionUpdate", swigMethodTypes10)) {
       lock (swigDelegateMapping) {
         swigDelegateMapping.Add(swigCPtr.Handle, swigGCHandle);
@@ -114,7 +114,7 @@ public class IPositionListenerProxy : global::System.IDisposable {
         break;
       }
     }
-    bool hasDerivedMethod = methodInfo != null && typeof(IPositionListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    bool hasDerivedMethod = methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(IPositionListenerProxy));
     return hasDerivedMethod;
   }
 

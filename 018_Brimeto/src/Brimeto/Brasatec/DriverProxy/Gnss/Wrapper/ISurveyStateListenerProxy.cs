@@ -76,7 +76,7 @@ public class ISurveyStateListenerProxy : IDisposable {
   private void connectDirector() {
     // A weak handle lets the proxy still be collected while native code holds its pointer.
     swigGCHandle = GCHandle.Alloc(this, GCHandleType.Weak);
-    // Only an instance whose type has an onSurveyStateChanged(SurveyStateUpdateProxy) method is
+    // Only an instance whose type overrides onSurveyStateChanged(SurveyStateUpdateProxy) is
     // entered in listenerHandles; the native side is connected either way.
     if(checkCallBack ("onSurveyStateChanged", surveyStateMethodTypes)) {
       lock(listenerHandles) {
@@ -94,7 +94,7 @@ public class ISurveyStateListenerProxy : IDisposable {
 
   /// <summary>
   /// Matches by exact name, parameter count and parameter types in order, then requires the
-  /// declaring type to be this class or a subclass.
+  /// declaring type to be a subclass.
   /// </summary>
   private bool checkCallBack(string methodName, global::System.Type[] methodTypes) {
     global::System.Reflection.MethodInfo[] methods = GetType().GetMethods(global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic);
@@ -112,7 +112,7 @@ public class ISurveyStateListenerProxy : IDisposable {
       methodInfo = methods[methodIndex];
       break;
     }
-    return (methodInfo != null) && typeof(ISurveyStateListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    return (methodInfo != null) && methodInfo.DeclaringType.IsSubclassOf(typeof(ISurveyStateListenerProxy));
   }
 
   /// <summary>

@@ -114,8 +114,8 @@ public class ITiltValuesListenerProxy : IDisposable {
         break;
       }
     }
-    // Only methods declared on this type or a subclass count as the callback implementation.
-    return methodInfo != null && typeof(ITiltValuesListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    // Only methods declared on a subclass count as the callback implementation.
+    return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(ITiltValuesListenerProxy));
   }
 
   private static void SwigDirectorOnTiltValuesUpdate(IntPtr objectRef, IntPtr tiltValueUpdate) {
