@@ -104,7 +104,7 @@ public class ICorrectionDataReceivedListenerProxy : global::System.IDisposable {
     // we want to know whether the method is known to us, 
     // i.e. is it part of a base we had generated and is now overriden, 
 
-    return ((methodInfo!=null) && typeof(ICorrectionDataReceivedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType));
+    return ((methodInfo!=null) && methodInfo.DeclaringType.IsSubclassOf(typeof(ICorrectionDataReceivedListenerProxy)));
   }
   private static void SwigDirectoronCorrectionDataReceivedUpdate(global::System.IntPtr objectRef, global::System.IntPtr ntripDataReceivedUpdate) {
     var instanceRefs_ = swigDelegate0_Dict;
@@ -112,12 +112,15 @@ public class ICorrectionDataReceivedListenerProxy : global::System.IDisposable {
     var lockTaken = false;
     try {
       System.Threading.Monitor.Enter(instanceRefs_, ref lockTaken);
-      gch = instanceRefs_[objectRef];
-      ((ICorrectionDataReceivedListenerProxy)gch.Target).onCorrectionDataReceivedUpdate(new CorrectionDataReceivedUpdateProxy(ntripDataReceivedUpdate, false));
+      if (!instanceRefs_.TryGetValue(objectRef, out gch))
+        return;
     } finally {
       if (lockTaken)
         System.Threading.Monitor.Exit(instanceRefs_);
     }
+    var target = gch.Target as ICorrectionDataReceivedListenerProxy;
+    if (target != null)
+      target.onCorrectionDataReceivedUpdate(new CorrectionDataReceivedUpdateProxy(ntripDataReceivedUpdate, false));
   }
 
   public delegate void SwigDelegateICorrectionDataReceivedListenerProxy_0(global::System.IntPtr objectRef, global::System.IntPtr ntripDataReceivedUpdate);
