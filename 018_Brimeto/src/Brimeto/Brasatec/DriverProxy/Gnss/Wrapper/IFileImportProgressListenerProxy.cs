@@ -130,15 +130,22 @@ namespace Brimeto.Brasatec.DriverProxy.Gnss.Wrapper
           break;
         }
       }
-      // The declaring type must be this class or a subclass of it.
-      return methodInfo != null && typeof(global::Brimeto.Brasatec.DriverProxy.Gnss.Wrapper.IFileImportProgressListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+      // The declaring type must be a subclass of this class.
+      return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(global::Brimeto.Brasatec.DriverProxy.Gnss.Wrapper.IFileImportProgressListenerProxy));
     }
 
     private static void SwigDirectorOnFileImportProgressUpdate(global::System.IntPtr objectHandle, global::System.IntPtr fileImportProgress) {
+      global::System.Runtime.InteropServices.GCHandle handle;
       lock (swigDirectorInstances) {
-        // Throws KeyNotFoundException if the pointer was never registered or was already removed.
-        global::System.Runtime.InteropServices.GCHandle handle = swigDirectorInstances[objectHandle];
-        ((global::Brimeto.Brasatec.DriverProxy.Gnss.Wrapper.IFileImportProgressListenerProxy) handle.Target).onFileImportProgressUpdate(new global::Brimeto.Brasatec.DriverProxy.Gnss.Wrapper.FileImportProgressProxy(fileImportProgress, false));
+        // A pointer that was never registered or was already removed is ignored.
+        if (!swigDirectorInstances.TryGetValue(objectHandle, out handle)) {
+          return;
+        }
+      }
+      // The handler runs outside the lock; a collected listener is skipped.
+      global::Brimeto.Brasatec.DriverProxy.Gnss.Wrapper.IFileImportProgressListenerProxy target = handle.Target as global::Brimeto.Brasatec.DriverProxy.Gnss.Wrapper.IFileImportProgressListenerProxy;
+      if (target != null) {
+        target.onFileImportProgressUpdate(new global::Brimeto.Brasatec.DriverProxy.Gnss.Wrapper.FileImportProgressProxy(fileImportProgress, false));
       }
     }
 
