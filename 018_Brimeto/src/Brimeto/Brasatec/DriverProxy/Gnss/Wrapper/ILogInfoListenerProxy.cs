@@ -130,8 +130,8 @@ public class ILogInfoListenerProxy : IDisposable {
         break;
       }
     }
-    // The matching method must be declared on this class or on a subclass.
-    return methodInfo != null && typeof(ILogInfoListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    // The matching method must be declared on a subclass.
+    return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(ILogInfoListenerProxy));
   }
 
   /// <summary>
@@ -144,15 +144,18 @@ public class ILogInfoListenerProxy : IDisposable {
 
   /// <summary>
   /// Native code calls this with the listener's native address, which is used to find the managed
-  /// wrapper. The update is wrapped without ownership, so native code still frees it. The lock is
-  /// held during the handler.
+  /// wrapper; an address that is not registered is ignored. The update is wrapped without
+  /// ownership, so native code still frees it. The handler runs outside the lock.
   /// </summary>
   static private void updateLogInfo(IntPtr nativeObject, IntPtr jarg1) {
+    GCHandle swigDelegateLink;
     lock (Director) {
-      GCHandle swigDelegateLink = Director[nativeObject];
-      ILogInfoListenerProxy obj = (ILogInfoListenerProxy)swigDelegateLink.Target;
-      obj.onLogInfoUpdate(new LogInfoUpdateProxy(jarg1, false));
+      if (!Director.TryGetValue(nativeObject, out swigDelegateLink))
+        return;
     }
+    ILogInfoListenerProxy obj = (ILogInfoListenerProxy)swigDelegateLink.Target;
+    if (obj != null)
+      obj.onLogInfoUpdate(new LogInfoUpdateProxy(jarg1, false));
   }
 
 }
