@@ -114,20 +114,22 @@ public class INmeaOutputListenerProxy : IDisposable {
         }
       }
     }
-    // Requires a declaring type within this hierarchy; a matching method name alone on an
-    // unrelated type is not enough.
-    return methodInfo != null && typeof(INmeaOutputListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    // Requires a declaring type that derives from this class; this class's own method, or a
+    // matching method name on an unrelated type, is not enough.
+    return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(INmeaOutputListenerProxy));
   }
 
   private static void SwigDirectoronNmeaOutput(IntPtr swigCPtr, IntPtr nmeaOuputObj) {
-    // The map lock is held during the listener call, so a listener that disposes any listener on
-    // the same thread re-enters that lock; a long listener blocks other callbacks and disposals.
+    // The map lock is held only for the lookup, so a long listener blocks no other callbacks or
+    // disposals.
+    GCHandle handle;
     lock (swigSelfToGCHandleMap) {
-      // Throws if the native pointer has no registered subclass instance, for example after
-      // Dispose.
-      GCHandle handle = swigSelfToGCHandleMap[swigCPtr];
-      ((INmeaOutputListenerProxy)handle.Target).onNmeaOutput(new NmeaOutputProxy(nmeaOuputObj, false));
+      // A native pointer with no registered subclass instance, for example after Dispose, is
+      // ignored.
+      if (!swigSelfToGCHandleMap.TryGetValue(swigCPtr, out handle)) return;
     }
+    INmeaOutputListenerProxy target = handle.Target as INmeaOutputListenerProxy;
+    if (target != null) target.onNmeaOutput(new NmeaOutputProxy(nmeaOuputObj, false));
   }
 
   public delegate void NmeaOutputCallback(IntPtr swigCPtr, IntPtr nmeaOuputObj);
