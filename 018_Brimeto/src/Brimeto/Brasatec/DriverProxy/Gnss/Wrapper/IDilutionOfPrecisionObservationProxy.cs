@@ -8,12 +8,14 @@ namespace Brimeto.Brasatec.DriverProxy.Gnss.Wrapper {
 /// </summary>
 public class IDilutionOfPrecisionObservationProxy : IGNSSObservationProxy {
   private System.Runtime.InteropServices.HandleRef swigCPtr;
+  private bool swigCMemOwnDerived;
 
   /// <summary>
   /// The base receives the pointer upcast to the base type, while this class keeps the original
   /// pointer for its own native calls.
   /// </summary>
   internal IDilutionOfPrecisionObservationProxy(System.IntPtr cPtr, bool cMemoryOwn) : base(NativeGnss.CSharp_IDilutionOfPrecisionObservationProxy_SWIGSmartPtrUpcast(cPtr), cMemoryOwn) {
+    swigCMemOwnDerived = cMemoryOwn;
     swigCPtr = new System.Runtime.InteropServices.HandleRef(this, cPtr);
   }
 
@@ -28,8 +30,8 @@ public class IDilutionOfPrecisionObservationProxy : IGNSSObservationProxy {
   public override void Dispose() {
     lock(this) {
       if (swigCPtr.Handle != System.IntPtr.Zero) {
-        if (swigCMemOwn) {
-          swigCMemOwn = false;
+        if (swigCMemOwnDerived) {
+          swigCMemOwnDerived = false;
           NativeGnss.CSharp_delete_IDilutionOfPrecisionObservationProxy(swigCPtr);
         }
         swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);

@@ -10,12 +10,15 @@ namespace Brimeto.Brasatec.DriverProxy.Gnss.Wrapper {
 /// </summary>
 public class IPositionSigmaObservationProxy :  IGNSSObservationProxy {
   private HandleRef swigCPtr;
+  private bool swigCMemOwnDerived;
 
   /// <summary>
-  /// The base gets the pointer converted to the base type through the smart-pointer upcast, and the
-  /// base's ownership flag decides deletion.
+  /// The base gets the pointer converted to the base type through the smart-pointer upcast; the
+  /// base's ownership flag decides deletion of that copy, and this wrapper's own flag decides
+  /// deletion of its pointer.
   /// </summary>
   internal IPositionSigmaObservationProxy(global::System.IntPtr cPtr, bool cMemoryOwn) : base(NativeGnss.CSharp_IPositionSigmaObservationProxy_SWIGSmartPtrUpcast(cPtr), cMemoryOwn) {
+    swigCMemOwnDerived = cMemoryOwn;
     swigCPtr = new HandleRef(this, cPtr);
   }
 
@@ -34,8 +37,8 @@ public class IPositionSigmaObservationProxy :  IGNSSObservationProxy {
   public override void Dispose() {
     lock(this) {
       if(swigCPtr.Handle != global::System.IntPtr.Zero) {
-        if(swigCMemOwn) {
-          swigCMemOwn = false;
+        if(swigCMemOwnDerived) {
+          swigCMemOwnDerived = false;
           NativeGnss.CSharp_delete_IPositionSigmaObservationProxy(swigCPtr);
         }
         swigCPtr = new HandleRef(null, global::System.IntPtr.Zero);

@@ -10,11 +10,14 @@ namespace Brimeto.Brasatec.DriverProxy.Gnss.Wrapper {
 /// </summary>
 public class IPrecisionObservationProxy :  IGNSSObservationProxy {
   private HandleRef swigCPtr;
+  private bool swigCMemOwnDerived;
 
   /// <summary>
-  /// The pointer is upcast for the base, which owns the ownership flag used on dispose.
+  /// The pointer is upcast for the base; the base and this class each keep their own ownership
+  /// flag for dispose.
   /// </summary>
   internal IPrecisionObservationProxy(global::System.IntPtr cPtr, bool cMemoryOwn) : base(NativeGnss.CSharp_IPrecisionObservationProxy_SWIGSmartPtrUpcast(cPtr), cMemoryOwn) {
+    swigCMemOwnDerived = cMemoryOwn;
     swigCPtr = new HandleRef(this, cPtr);
   }
 
@@ -33,8 +36,8 @@ public class IPrecisionObservationProxy :  IGNSSObservationProxy {
   public override void Dispose() {
     lock(this) {
       if(swigCPtr.Handle != global::System.IntPtr.Zero) {
-        if(swigCMemOwn) {
-          swigCMemOwn = false;
+        if(swigCMemOwnDerived) {
+          swigCMemOwnDerived = false;
           NativeGnss.CSharp_delete_IPrecisionObservationProxy(swigCPtr);
         }
         swigCPtr = new HandleRef(null, global::System.IntPtr.Zero);

@@ -5,12 +5,14 @@ using App.ElectronicBubble;
 namespace Brimeto.Brasatec.DriverProxy.Gnss.Wrapper {
 public class IRatioAtInitializationObservationProxy : IGNSSObservationProxy {
   private HandleRef swigCPtr;
+  private bool swigCMemOwnDerived;
 
   /// <summary>
   /// The base observation class receives the pointer upcast to its own native type, while this
   /// class keeps the original pointer for getRatio.
   /// </summary>
   internal IRatioAtInitializationObservationProxy(global::System.IntPtr cPtr, bool cMemoryOwn) : base(NativeGnss.IRatioAtInitializationObservationProxy_SWIGSmartPtrUpcast(cPtr), cMemoryOwn) {
+    swigCMemOwnDerived = cMemoryOwn;
     swigCPtr = new HandleRef(this, cPtr);
   }
 
@@ -31,9 +33,9 @@ public class IRatioAtInitializationObservationProxy : IGNSSObservationProxy {
     {
       if(swigCPtr.Handle != global::System.IntPtr.Zero)
       {
-        if(swigCMemOwn)
+        if(swigCMemOwnDerived)
         {
-          swigCMemOwn = false;
+          swigCMemOwnDerived = false;
           NativeGnss.delete_IRatioAtInitializationObservationProxy(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
