@@ -106,8 +106,7 @@ namespace Brimeto.Brasatec.DriverProxy.Gnss.Wrapper {
 
         private void SwigDirectorConnect() {
             // The handle is weak, so the registry alone does not keep the listener alive. If the
-            // object is collected, handle.Target becomes null and a later callback fails on the
-            // cast's member call.
+            // object is collected, handle.Target becomes null and a later callback is ignored.
             this.swigSelfHandle = GCHandle.Alloc(this, GCHandleType.Weak);
             if (this.SwigDerivedClassHasMethod("onDatumRtcmParametersUpdate", parametersUpdateTypes)) {
                 lock (parametersUpdateInstances) {
@@ -157,28 +156,35 @@ namespace Brimeto.Brasatec.DriverProxy.Gnss.Wrapper {
                     break;
                 }
             }
-            // Only a method declared on this class or a subclass counts. Because GetMethods
-            // includes inherited members, the base class's own virtual method also passes this
-            // test, so the check is true even when a subclass does not override the handler.
-            return found != null && typeof(IRTCMOnlineTransformationListenerProxy).IsAssignableFrom(found.DeclaringType);
+            // Only a method declared on a subclass counts. GetMethods includes inherited members,
+            // but the base class's own virtual method does not pass this test, so the check is
+            // false when a subclass does not override the handler.
+            return found != null && found.DeclaringType.IsSubclassOf(typeof(IRTCMOnlineTransformationListenerProxy));
         }
 
         private static void OnParametersUpdateCallback(IntPtr cPtr, IntPtr parameters) {
+            GCHandle handle;
             lock (parametersUpdateInstances) {
-                // Throws KeyNotFoundException if the native side calls back for a pointer that was
-                // never registered or has already been removed in ReleaseInstances. The lock is
-                // held for the whole handler call, so a handler that disposes this or another
-                // listener on the same thread re-enters the lock without blocking.
-                GCHandle handle = parametersUpdateInstances[cPtr];
-                ((IRTCMOnlineTransformationListenerProxy)handle.Target).onDatumRtcmParametersUpdate(new DatumRtcmParametersUpdateProxy(parameters, false));
+                // A callback for a pointer that was never registered or has already been removed
+                // in ReleaseInstances is ignored. The lock is held only for the lookup, not for
+                // the handler call.
+                if (!parametersUpdateInstances.TryGetValue(cPtr, out handle))
+                    return;
             }
+            IRTCMOnlineTransformationListenerProxy listener = handle.Target as IRTCMOnlineTransformationListenerProxy;
+            if (listener != null)
+                listener.onDatumRtcmParametersUpdate(new DatumRtcmParametersUpdateProxy(parameters, false));
         }
 
         private static void OnGridResidualsUpdateCallback(IntPtr cPtr, IntPtr residuals) {
+            GCHandle handle;
             lock (gridResidualsUpdateInstances) {
-                GCHandle handle = gridResidualsUpdateInstances[cPtr];
-                ((IRTCMOnlineTransformationListenerProxy)handle.Target).onDatumRtcmGridResidualsUpdate(new DatumRtcmGridResidualsUpdateProxy(residuals, false));
+                if (!gridResidualsUpdateInstances.TryGetValue(cPtr, out handle))
+                    return;
             }
+            IRTCMOnlineTransformationListenerProxy listener = handle.Target as IRTCMOnlineTransformationListenerProxy;
+            if (listener != null)
+                listener.onDatumRtcmGridResidualsUpdate(new DatumRtcmGridResidualsUpdateProxy(residuals, false));
         }
 
         public delegate void ParametersUpdateCallback(IntPtr cPtr, IntPtr parameters);
