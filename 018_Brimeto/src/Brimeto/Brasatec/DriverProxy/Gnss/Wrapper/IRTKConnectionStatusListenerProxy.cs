@@ -113,8 +113,8 @@ namespace Brimeto.Brasatec.DriverProxy.Gnss.Wrapper {
 				break;
 			}
 		}
-		// The method must be declared on this class or a subclass for the override to count.
-		bool hasDerivedMethod = methodInfo != null && typeof(IRTKConnectionStatusListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+		// The method must be declared on a subclass for the override to count.
+		bool hasDerivedMethod = methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(IRTKConnectionStatusListenerProxy));
 		return hasDerivedMethod;
 	}
 
@@ -127,15 +127,16 @@ namespace Brimeto.Brasatec.DriverProxy.Gnss.Wrapper {
 	private static void SwigDirectorOnConnectionStateChanged(IntPtr objectRef, IntPtr ntripConnectionStatusUpdate) {
 		GCHandle look;
 		lock (gstaticListeners) {
-			// The indexer throws for an address that was never registered or has already been
-			// removed.
-			look = gstaticListeners[objectRef];
-			// Target is null if the weak handle's listener has been collected, and the next call
-			// then throws.
-			IRTKConnectionStatusListenerProxy obj = (IRTKConnectionStatusListenerProxy)look.Target;
-			// The update is wrapped without ownership; native code keeps and frees it.
-			obj.onConnectionStateChanged(new RTKConnectionStatusUpdateProxy(ntripConnectionStatusUpdate, false));
+			// An address that was never registered or has already been removed is ignored.
+			if (!gstaticListeners.TryGetValue(objectRef, out look))
+				return;
 		}
+		// Target is null if the weak handle's listener has been collected; the update is then
+		// dropped. The handler runs outside the lock.
+		IRTKConnectionStatusListenerProxy obj = (IRTKConnectionStatusListenerProxy)look.Target;
+		// The update is wrapped without ownership; native code keeps and frees it.
+		if (obj != null)
+			obj.onConnectionStateChanged(new RTKConnectionStatusUpdateProxy(ntripConnectionStatusUpdate, false));
 	}
   }
 
