@@ -9,8 +9,10 @@ using App.ElectronicBubble;
 /// </summary>
 public class IRadioConfigurationOutputPowerProxy : IRadioConfigurationGnssProxy {
   private HandleRef swigCPtr;
+  private bool swigCMemOwnDerived;
   
   internal IRadioConfigurationOutputPowerProxy(IntPtr cPtr, bool cMemoryOwn) : base(NativeGnss.IRadioConfigurationOutputPowerProxy_SWIGSmartPtrUpcast(cPtr), cMemoryOwn) {
+    swigCMemOwnDerived = cMemoryOwn;
     swigCPtr = new HandleRef(this, cPtr);
   }
   
@@ -29,10 +31,10 @@ public class IRadioConfigurationOutputPowerProxy : IRadioConfigurationGnssProxy 
   public override void Dispose() {
     lock(this) {
       if(swigCPtr.Handle != IntPtr.Zero) {
-        if (swigCMemOwn) {
+        if (swigCMemOwnDerived) {
           // Cleared before the native delete so a reentrant or repeated Dispose cannot free the
           // same object twice.
-          swigCMemOwn = false;
+          swigCMemOwnDerived = false;
           NativeGnss.delete_IRadioConfigurationOutputPowerProxy(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);

@@ -9,8 +9,10 @@ using App.ElectronicBubble;
 /// </summary>
 public class IRadioConfigurationPacificCrestProxy : IRadioConfigurationBrimetoProxy {
   private HandleRef swigCPtr;
+  private bool swigCMemOwnDerived;
   
   internal IRadioConfigurationPacificCrestProxy(IntPtr cPtr, bool cMemoryOwn) : base(NativeGnss.IRadioConfigurationPacificCrestProxy_SWIGSmartPtrUpcast(cPtr), cMemoryOwn) {
+    swigCMemOwnDerived = cMemoryOwn;
     swigCPtr = new HandleRef(this, cPtr);
   }
   
@@ -29,8 +31,8 @@ public class IRadioConfigurationPacificCrestProxy : IRadioConfigurationBrimetoPr
   public override void Dispose() {
     lock(this) {
       if(swigCPtr.Handle != IntPtr.Zero) {
-        if (swigCMemOwn) {
-          swigCMemOwn = false;
+        if (swigCMemOwnDerived) {
+          swigCMemOwnDerived = false;
           NativeGnss.delete_IRadioConfigurationPacificCrestProxy(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);

@@ -9,8 +9,10 @@ using App.ElectronicBubble;
 /// </summary>
 public class IRadioConfigurationSatelProxy : IRadioConfigurationPacificCrestProxy {
   private HandleRef swigCPtr;
+  private bool swigCMemOwnDerived;
   
   internal IRadioConfigurationSatelProxy(IntPtr cPtr, bool cMemoryOwn) : base(NativeGnss.IRadioConfigurationSatelProxy_SWIGSmartPtrUpcast(cPtr), cMemoryOwn) {
+    swigCMemOwnDerived = cMemoryOwn;
     swigCPtr = new HandleRef(this, cPtr);
   }
   
@@ -29,8 +31,8 @@ public class IRadioConfigurationSatelProxy : IRadioConfigurationPacificCrestProx
   public override void Dispose() {
     lock(this) {
       if(swigCPtr.Handle != IntPtr.Zero) {
-        if (swigCMemOwn) {
-          swigCMemOwn = false;
+        if (swigCMemOwnDerived) {
+          swigCMemOwnDerived = false;
           NativeGnss.delete_IRadioConfigurationSatelProxy(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);

@@ -9,8 +9,10 @@ using App.ElectronicBubble;
 /// </summary>
 public class IRadioConfigurationScramblerProxy : IRadioConfigurationGnssProxy {
   private HandleRef swigCPtr;
+  private bool swigCMemOwnDerived;
   
   internal IRadioConfigurationScramblerProxy(IntPtr cPtr, bool cMemoryOwn) : base(NativeGnss.IRadioConfigurationScramblerProxy_SWIGSmartPtrUpcast(cPtr), cMemoryOwn) {
+    swigCMemOwnDerived = cMemoryOwn;
     swigCPtr = new HandleRef(this, cPtr);
   }
   
@@ -29,8 +31,8 @@ public class IRadioConfigurationScramblerProxy : IRadioConfigurationGnssProxy {
   public override void Dispose() {
     lock(this) {
       if(swigCPtr.Handle != IntPtr.Zero) {
-        if (swigCMemOwn) {
-          swigCMemOwn = false;
+        if (swigCMemOwnDerived) {
+          swigCMemOwnDerived = false;
           NativeGnss.delete_IRadioConfigurationScramblerProxy(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);

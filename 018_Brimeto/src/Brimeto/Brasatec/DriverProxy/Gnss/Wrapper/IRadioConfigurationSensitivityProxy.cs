@@ -9,8 +9,10 @@ using App.ElectronicBubble;
 /// </summary>
 public class IRadioConfigurationSensitivityProxy : IRadioConfigurationGnssProxy {
   private HandleRef swigCPtr;
+  private bool swigCMemOwnDerived;
   
   internal IRadioConfigurationSensitivityProxy(IntPtr cPtr, bool cMemoryOwn) : base(NativeGnss.IRadioConfigurationSensitivityProxy_SWIGSmartPtrUpcast(cPtr), cMemoryOwn) {
+    swigCMemOwnDerived = cMemoryOwn;
     swigCPtr = new HandleRef(this, cPtr);
   }
   
@@ -25,8 +27,8 @@ public class IRadioConfigurationSensitivityProxy : IRadioConfigurationGnssProxy 
   public override void Dispose() {
     lock(this) {
       if(swigCPtr.Handle != IntPtr.Zero) {
-        if (swigCMemOwn) {
-          swigCMemOwn = false;
+        if (swigCMemOwnDerived) {
+          swigCMemOwnDerived = false;
           NativeGnss.delete_IRadioConfigurationSensitivityProxy(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);

@@ -5,12 +5,14 @@ using App.ElectronicBubble;
 namespace Brimeto.Brasatec.DriverProxy.Gnss.Wrapper {
 public class IRadioConfigurationTT450S_HWProxy : IRadioConfigurationBrimetoProxy {
   private HandleRef swigCPtr;
+  private bool swigCMemOwnDerived;
 
   /// <summary>
   /// The base class receives the pointer upcast to its own native type, while this class keeps the
   /// original pointer for its own native calls.
   /// </summary>
   internal IRadioConfigurationTT450S_HWProxy(global::System.IntPtr cPtr, bool cMemoryOwn) : base(NativeGnss.IRadioConfigurationTT450S_HWProxy_SWIGSmartPtrUpcast(cPtr), cMemoryOwn) {
+    swigCMemOwnDerived = cMemoryOwn;
     swigCPtr = new HandleRef(this, cPtr);
   }
 
@@ -31,9 +33,9 @@ public class IRadioConfigurationTT450S_HWProxy : IRadioConfigurationBrimetoProxy
     {
       if(swigCPtr.Handle != global::System.IntPtr.Zero)
       {
-        if(swigCMemOwn)
+        if(swigCMemOwnDerived)
         {
-          swigCMemOwn = false;
+          swigCMemOwnDerived = false;
           NativeGnss.delete_IRadioConfigurationTT450S_HWProxy(swigCPtr);
         }
         // A zeroed handle makes later calls skip to base.Dispose, which releases the parent's

@@ -9,8 +9,10 @@ using App.ElectronicBubble;
 /// </summary>
 public class IRadioConfigurationTransparentFSTProxy : IRadioConfigurationPacificCrestProxy {
   private HandleRef swigCPtr;
+  private bool swigCMemOwnDerived;
   
   internal IRadioConfigurationTransparentFSTProxy(IntPtr cPtr, bool cMemoryOwn) : base(NativeGnss.IRadioConfigurationTransparentFSTProxy_SWIGSmartPtrUpcast(cPtr), cMemoryOwn) {
+    swigCMemOwnDerived = cMemoryOwn;
     swigCPtr = new HandleRef(this, cPtr);
   }
   
@@ -29,8 +31,8 @@ public class IRadioConfigurationTransparentFSTProxy : IRadioConfigurationPacific
   public override void Dispose() {
     lock(this) {
       if(swigCPtr.Handle != IntPtr.Zero) {
-        if (swigCMemOwn) {
-          swigCMemOwn = false;
+        if (swigCMemOwnDerived) {
+          swigCMemOwnDerived = false;
           NativeGnss.delete_IRadioConfigurationTransparentFSTProxy(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);

@@ -5,12 +5,14 @@ using App.ElectronicBubble;
 namespace Brimeto.Brasatec.DriverProxy.Gnss.Wrapper {
 public class IRadioConfigurationTrimTalk450SProxy : IRadioConfigurationBrimetoProxy {
   private HandleRef swigCPtr;
+  private bool swigCMemOwnDerived;
 
   /// <summary>
   /// The base class receives the pointer upcast to its own native type, while this class keeps the
   /// original pointer for its own native calls.
   /// </summary>
   internal IRadioConfigurationTrimTalk450SProxy(global::System.IntPtr cPtr, bool cMemoryOwn) : base(NativeGnss.IRadioConfigurationTrimTalk450SProxy_SWIGSmartPtrUpcast(cPtr), cMemoryOwn) {
+    swigCMemOwnDerived = cMemoryOwn;
     swigCPtr = new HandleRef(this, cPtr);
   }
 
@@ -31,9 +33,9 @@ public class IRadioConfigurationTrimTalk450SProxy : IRadioConfigurationBrimetoPr
     {
       if(swigCPtr.Handle != global::System.IntPtr.Zero)
       {
-        if(swigCMemOwn)
+        if(swigCMemOwnDerived)
         {
-          swigCMemOwn = false;
+          swigCMemOwnDerived = false;
           NativeGnss.delete_IRadioConfigurationTrimTalk450SProxy(swigCPtr);
         }
         // A zeroed handle makes later calls skip to base.Dispose, which releases the parent's
