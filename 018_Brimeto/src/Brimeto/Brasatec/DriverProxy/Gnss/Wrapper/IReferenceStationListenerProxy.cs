@@ -65,21 +65,25 @@ public class IReferenceStationListenerProxy : IDisposable {
           }
         }
       }
-    if (methodInfo != null && typeof(IReferenceStationListenerProxy).IsAssignableFrom(methodInfo.DeclaringType)) 
+    if (methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(IReferenceStationListenerProxy))) 
       return true;
     else
 	  return false;
   }
   
   /// <summary>
-  /// Throws KeyNotFoundException if the listener was never registered or was already removed, since
-  /// the indexer is used rather than TryGetValue.
+  /// Ignores a listener that was never registered or was already removed. The handler runs outside
+  /// the lock.
   /// </summary>
   private static void SwigDirectorcallback_onRefereceStationUpdate(IntPtr listenerPtr, IntPtr updatePtr) {
+    GCHandle listenerHandle;
     lock (swigDelegatesIReferenceStationListenerProxy) {
-      GCHandle listenerHandle = swigDelegatesIReferenceStationListenerProxy[listenerPtr];
-      ((IReferenceStationListenerProxy)listenerHandle.Target).onRefereceStationUpdate(new ReferenceStationUpdateProxy(updatePtr, false));
+      if (!swigDelegatesIReferenceStationListenerProxy.TryGetValue(listenerPtr, out listenerHandle))
+        return;
     }
+    IReferenceStationListenerProxy listener = (IReferenceStationListenerProxy)listenerHandle.Target;
+    if (listener != null)
+      listener.onRefereceStationUpdate(new ReferenceStationUpdateProxy(updatePtr, false));
   }
 
   /// <summary>
