@@ -149,12 +149,16 @@ public class IDeleteFilesProgressListenerProxy : IDisposable {
   }
 
   private static void SwigDirectorIDeleteFilesProgressListenerProxy_onDeleteProgressUpdateDelegate(IntPtr objectRef, IntPtr jarg2) {
+      GCHandle objectHandle;
       lock (swigDelegatesIDeleteFilesProgressListenerProxy_0) {
-        // The lookup runs under the registry lock. An unregistered pointer throws here, and a
-        // collected listener leaves Target null, which fails on the cast call.
-        GCHandle objectHandle = swigDelegatesIDeleteFilesProgressListenerProxy_0[objectRef];
-        ((IDeleteFilesProgressListenerProxy)objectHandle.Target).onDeleteProgressUpdate(new DeleteFilesProgressProxy(jarg2, false));
+        // Only the lookup runs under the registry lock. An unregistered pointer is ignored, and so
+        // is a collected listener, whose Target is null.
+        if (!swigDelegatesIDeleteFilesProgressListenerProxy_0.TryGetValue(objectRef, out objectHandle))
+          return;
       }
+      IDeleteFilesProgressListenerProxy target = objectHandle.Target as IDeleteFilesProgressListenerProxy;
+      if (target != null)
+        target.onDeleteProgressUpdate(new DeleteFilesProgressProxy(jarg2, false));
   }
 
   /// <summary>

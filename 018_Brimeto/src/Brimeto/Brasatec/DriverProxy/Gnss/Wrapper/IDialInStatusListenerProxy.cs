@@ -135,8 +135,8 @@ public class IDialInStatusListenerProxy : System.IDisposable {
   }
 
   /// <summary>
-  /// Called from native code; the handler runs inside the lock, so a handler that blocks also
-  /// blocks every other listener's callback.
+  /// Called from native code; the handler runs outside the lock, so a handler that blocks does not
+  /// block other listeners' callbacks.
   /// </summary>
   private static void SwigDirectorMethodOnDialInStatusChanged(System.IntPtr cObj, System.IntPtr dialInStatusUpdate) {
     IDialInStatusListenerProxy obj;
@@ -145,13 +145,15 @@ public class IDialInStatusListenerProxy : System.IDisposable {
     handleMap = swigHandles;
     lock(handleMap)
     {
-     // Throws KeyNotFoundException if cObj was never registered or was already removed.
-     gcHandle = swigHandles[cObj];
-     obj = (IDialInStatusListenerProxy)gcHandle.Target;
-     // The update is wrapped without ownership, so the native side keeps the object and the
-     // handler must not hold it past the call.
-     obj.onDialInStatusChanged(new DialInStatusUpdateProxy(dialInStatusUpdate, false));
+     // A cObj that was never registered or was already removed is ignored.
+     if (!swigHandles.TryGetValue(cObj, out gcHandle))
+       return;
     }
+    obj = (IDialInStatusListenerProxy)gcHandle.Target;
+    // The update is wrapped without ownership, so the native side keeps the object and the
+    // handler must not hold it past the call.
+    if (obj != null)
+      obj.onDialInStatusChanged(new DialInStatusUpdateProxy(dialInStatusUpdate, false));
   }
 
 }

@@ -122,12 +122,13 @@ public class IElectronicBubbleStateListenerProxy : IDisposable {
   }
 
   private static void SwigDirectoronElectronicBubbleStateUpdate(IntPtr cPtr, IntPtr electronicBubbleStateUpdate) {
+    GCHandle handle;
     lock (directorTable) {
-      // The native pointer must already be in the table; the indexer throws KeyNotFoundException
-      // if it is missing.
-      GCHandle handle = directorTable[cPtr];
-      ((IElectronicBubbleStateListenerProxy)handle.Target).onElectronicBubbleStateUpdate(new ElectronicBubbleStateUpdateProxy(electronicBubbleStateUpdate, false));
+      // A native pointer that is not in the table is ignored; the handler runs outside the lock.
+      if (!directorTable.TryGetValue(cPtr, out handle)) return;
     }
+    IElectronicBubbleStateListenerProxy target = handle.Target as IElectronicBubbleStateListenerProxy;
+    if (target != null) target.onElectronicBubbleStateUpdate(new ElectronicBubbleStateUpdateProxy(electronicBubbleStateUpdate, false));
   }
 
   public delegate void SwigDelegateIElectronicBubbleStateListenerProxy_0(IntPtr jarg1, IntPtr jarg2);

@@ -99,14 +99,17 @@ public partial class IMountPointRequestCallbackProxy : IDisposable {
   }
 
   private static string SwigDirectorselectMountPointList(IntPtr swigCPtr, IntPtr mountPointListObj) {
+    GCHandle handle;
     lock (swigSelfToGCHandleMap) {
-      // Throws KeyNotFoundException when the native side calls back for a pointer that was never
-      // registered or is already disconnected.
-      GCHandle handle = swigSelfToGCHandleMap[swigCPtr];
-      // The list is wrapped without ownership, so disposing the wrapper never frees the driver's
-      // list.
-      return ((IMountPointRequestCallbackProxy)handle.Target).selectMountPointList(new MountPointListProxy(mountPointListObj, false));
+      // A callback for a pointer that was never registered or is already disconnected selects no
+      // mount point.
+      if (!swigSelfToGCHandleMap.TryGetValue(swigCPtr, out handle)) return string.Empty;
     }
+    IMountPointRequestCallbackProxy target = handle.Target as IMountPointRequestCallbackProxy;
+    if (target == null) return string.Empty;
+    // The list is wrapped without ownership, so disposing the wrapper never frees the driver's
+    // list. The selection runs outside the lock.
+    return target.selectMountPointList(new MountPointListProxy(mountPointListObj, false));
   }
 
   public delegate string SelectMountPointListCallback(IntPtr swigCPtr, IntPtr mountPointListObj);

@@ -120,13 +120,16 @@ public class IPositionListenerProxy : global::System.IDisposable {
 
   /// <summary>
   /// Entry point for native callbacks; finds the managed listener by its native pointer under the
-  /// map lock.
+  /// map lock and calls it outside the lock. An unregistered pointer or a collected listener is
+  /// ignored.
   /// </summary>
   private static void SwigDirectorPositionUpdate(IntPtr cPtr, IntPtr positioningObservationUpdate) {
+    GCHandle gch;
     lock (swigDelegateMapping) {
-      GCHandle gch = swigDelegateMapping[cPtr];
-      ((IPositionListenerProxy)gch.Target).onPositionUpdate(new PositioningObservationUpdateProxy(positioningObservationUpdate, false));
+      if (!swigDelegateMapping.TryGetValue(cPtr, out gch)) return;
     }
+    IPositionListenerProxy target = gch.Target as IPositionListenerProxy;
+    if (target != null) target.onPositionUpdate(new PositioningObservationUpdateProxy(positioningObservationUpdate, false));
   }
 
   /// <summary>

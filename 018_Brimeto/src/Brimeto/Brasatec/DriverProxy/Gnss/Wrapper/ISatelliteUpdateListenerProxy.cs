@@ -81,8 +81,8 @@ public partial class ISatelliteUpdateListenerProxy : IDisposable {
 
   private void InternalAdd() {
     swigSelfHandle = GCHandle.Alloc(this, GCHandleType.Weak);
-    // Registration happens only for derived classes that override onSatelliteUpdate. If a callback
-    // arrives for an unregistered pointer, the dictionary lookup throws KeyNotFoundException.
+    // Registration happens only for derived classes that override onSatelliteUpdate. A callback
+    // that arrives for an unregistered pointer is ignored.
     if (SwigDerivedClassHasMethod("onSatelliteUpdate", swigMethodTypes0)) {
       lock (swigInstances) {
         swigInstances.Add(swigCPtr.Handle, swigSelfHandle);
@@ -100,10 +100,12 @@ public partial class ISatelliteUpdateListenerProxy : IDisposable {
   private static void SwigDirectorMethodonSatelliteUpdate(IntPtr cPtr, IntPtr jarg1) {
     GCHandle gch;
     lock (swigInstances) {
-      // The handler runs under the registry lock, so creating or disposing listeners on other
-      // threads waits until it returns. The update is wrapped without ownership.
-      gch = swigInstances[cPtr];
-      ((ISatelliteUpdateListenerProxy)gch.Target).onSatelliteUpdate(new SatelliteUpdateProxy(jarg1, false));
+      // The handler runs outside the registry lock. The update is wrapped without ownership.
+      if (!swigInstances.TryGetValue(cPtr, out gch)) return;
+    }
+    ISatelliteUpdateListenerProxy target = gch.Target as ISatelliteUpdateListenerProxy;
+    if (target != null) {
+      target.onSatelliteUpdate(new SatelliteUpdateProxy(jarg1, false));
     }
   }
 

@@ -117,15 +117,17 @@ public class ISurveyStateListenerProxy : IDisposable {
 
   /// <summary>
   /// Native code calls this static entry with the native listener pointer, which selects the
-  /// managed instance registered for it in listenerHandles; the update wrapper is created with
+  /// managed instance registered for it in listenerHandles; an unregistered pointer or a collected
+  /// instance is ignored, and the handler runs outside the lock. The update wrapper is created with
   /// cMemoryOwn false, so disposing it never deletes the native update.
   /// </summary>
   private static void onSurveyStateChangedCallback(global::System.IntPtr listenerPtr, global::System.IntPtr surveyStateUpdatePtr) {
     global::System.Runtime.InteropServices.GCHandle listenerHandle;
     lock(listenerHandles) {
-      listenerHandle = listenerHandles[listenerPtr];
-      ((ISurveyStateListenerProxy)listenerHandle.Target).onSurveyStateChanged(new SurveyStateUpdateProxy(surveyStateUpdatePtr, false));
+      if (!listenerHandles.TryGetValue(listenerPtr, out listenerHandle)) return;
     }
+    ISurveyStateListenerProxy listener = listenerHandle.Target as ISurveyStateListenerProxy;
+    if (listener != null) listener.onSurveyStateChanged(new SurveyStateUpdateProxy(surveyStateUpdatePtr, false));
   }
 
 }

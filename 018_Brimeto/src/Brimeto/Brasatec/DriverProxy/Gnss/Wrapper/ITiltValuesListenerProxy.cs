@@ -76,7 +76,7 @@ public class ITiltValuesListenerProxy : IDisposable {
 
   private void SwigDirectorConnect() {
     // A weak handle keeps the static map from holding this listener alive. If the listener is
-    // collected without disposal, the entry's target becomes null.
+    // collected without disposal, the entry's target becomes null and callbacks are ignored.
     swigGCHandleref = GCHandle.Alloc(this, GCHandleType.Weak);
     if (SwigDerivedClassHasMethod("onTiltValuesUpdate", swigMethodTypes0)) {
       lock(swigDirectorInstances) {
@@ -119,12 +119,13 @@ public class ITiltValuesListenerProxy : IDisposable {
   }
 
   private static void SwigDirectorOnTiltValuesUpdate(IntPtr objectRef, IntPtr tiltValueUpdate) {
+    GCHandle handle;
     lock(swigDirectorInstances) {
-      // This throws KeyNotFoundException if the handle was never registered or was already removed
-      // by Dispose.
-      GCHandle handle = swigDirectorInstances[objectRef];
-      ((ITiltValuesListenerProxy)handle.Target).onTiltValuesUpdate(new TiltValuesUpdateProxy(tiltValueUpdate, false));
+      // A handle that was never registered or was already removed by Dispose is ignored.
+      if (!swigDirectorInstances.TryGetValue(objectRef, out handle)) return;
     }
+    ITiltValuesListenerProxy target = handle.Target as ITiltValuesListenerProxy;
+    if (target != null) target.onTiltValuesUpdate(new TiltValuesUpdateProxy(tiltValueUpdate, false));
   }
 
   public delegate void TiltValuesUpdateCallback(IntPtr objectRef, IntPtr tiltValueUpdate);
