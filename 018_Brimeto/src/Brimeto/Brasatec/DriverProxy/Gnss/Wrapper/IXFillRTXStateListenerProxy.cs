@@ -70,7 +70,7 @@ public partial class IXFillRTXStateListenerProxy : IDisposable {
   private static Type[] SwigMethodTypesIXFillRTXStateListenerProxy_0 = new Type[] { typeof(XFillRTXStateUpdateProxy) };
   /// <summary>
   /// Maps native listener pointers to managed listeners; only listeners whose subclass overrides
-  /// the callback are added, and a lookup for any other pointer throws.
+  /// the callback are added, and callbacks for any other pointer are ignored.
   /// </summary>
   private static Dictionary<System.IntPtr, GCHandle> SwigDelegates = new Dictionary<System.IntPtr, GCHandle>();
 
@@ -88,7 +88,7 @@ public partial class IXFillRTXStateListenerProxy : IDisposable {
   private void SwigDirectorConnect() {
     {
       // A weak handle lets the listener be collected; after collection its Target is null and a
-      // callback would fail.
+      // callback is ignored.
       var gcHandle = GCHandle.Alloc(this, GCHandleType.Weak);
       swigDelegateGCHandle = gcHandle;
     }
@@ -109,12 +109,14 @@ public partial class IXFillRTXStateListenerProxy : IDisposable {
   }
 
   private static void SwigDirectorMethodIXFillRTXStateListenerProxy_0(IntPtr cSelf, IntPtr xfillStateUpdate) {
-    // Holding the lock keeps Dispose from removing the entry while a callback is dispatched, so
-    // callbacks and Dispose serialize.
+    // The lock is held only for the lookup, so the handler does not block Dispose or other
+    // callbacks.
+    GCHandle d;
     lock (SwigDelegates) {
-      GCHandle d = SwigDelegates[cSelf];
-      ((IXFillRTXStateListenerProxy)d.Target).onXFillRTXStateChanged(new XFillRTXStateUpdateProxy(xfillStateUpdate, false));
+      if (!SwigDelegates.TryGetValue(cSelf, out d)) return;
     }
+    IXFillRTXStateListenerProxy target = d.Target as IXFillRTXStateListenerProxy;
+    if (target != null) target.onXFillRTXStateChanged(new XFillRTXStateUpdateProxy(xfillStateUpdate, false));
   }
 
 }
