@@ -112,6 +112,18 @@ namespace Instruments.Tests
         }
 
         [Fact]
+        public void XFillStateReportedToAPlainListenerIsIgnored()
+        {
+            var listenerType = GnssType("Brimeto.Brasatec.DriverProxy.Gnss.Wrapper.IXFillStateListenerProxy");
+            var listener = Activator.CreateInstance(listenerType, Private, null, new object[] { new IntPtr(1), false }, null);
+            var connect = Assert.Throws<TargetInvocationException>(() => listenerType.GetMethod("SwigDirectorConnect", Private).Invoke(listener, null));
+            AssertMissingLibrary(connect, "Brimeto.Brasatec.CSWrapped.GNSS.dll");
+
+            listenerType.GetMethod("SwigDirectorOnXFillStateChanged", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new IntPtr(1), IntPtr.Zero });
+            GC.KeepAlive(listener);
+        }
+
+        [Fact]
         public void DecodedFrameIsWrappedInATopDownBitmap()
         {
             var convert = typeof(BrasatecVision).GetMethod("ConvertRawFrame", BindingFlags.NonPublic | BindingFlags.Static);

@@ -104,14 +104,16 @@ public partial class IXFillStateListenerProxy : IDisposable {
   }
 
   /// <summary>
-  /// Entry point from native code. The dictionary indexer throws KeyNotFoundException when the
-  /// pointer was never registered or was already removed.
+  /// Entry point from native code. Updates are ignored when the pointer was never registered or
+  /// was already removed, or when the listener was collected. The handler runs outside the lock.
   /// </summary>
   private static void SwigDirectorOnXFillStateChanged(IntPtr cPtr, IntPtr xfillStateUpdate) {
+    GCHandle gch;
     lock (swigGCHandleMap) {
-      GCHandle gch = swigGCHandleMap[cPtr];
-      ((IXFillStateListenerProxy)gch.Target).onXFillStateChanged(new XFillStateUpdateProxy(xfillStateUpdate, false));
+      if (!swigGCHandleMap.TryGetValue(cPtr, out gch)) return;
     }
+    IXFillStateListenerProxy target = gch.Target as IXFillStateListenerProxy;
+    if (target != null) target.onXFillStateChanged(new XFillStateUpdateProxy(xfillStateUpdate, false));
   }
 
   private static Dictionary<IntPtr, GCHandle> swigGCHandleMap = new Dictionary<IntPtr, GCHandle>();
