@@ -170,6 +170,7 @@ namespace App.Scanning
 					return new SpatialResolution(proxyResolution);
 
 				case ResolutionTypeProxy.ResolutionType_PresetAngles:
+				case ResolutionTypeProxy.ResolutionType_PresetSpatials:
 					return new PresetResolution(proxyResolution);
 
 				case ResolutionTypeProxy.ResolutionType_Speed:
