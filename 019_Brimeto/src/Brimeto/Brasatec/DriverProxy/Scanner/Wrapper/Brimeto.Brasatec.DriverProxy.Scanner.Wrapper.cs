@@ -107,9 +107,9 @@ IScanDataListenerProxy b = obj as IScanDataListenerProxy; if (b != null) return 
         break;
       }
     }
-    // True only when the matching method comes from this class or a subclass of it; GetMethods
+    // True only when the matching method comes from a subclass of this class; GetMethods
     // returns the most derived override first.
-    return ((methodInfo != null) && typeof(IScanDataListenerProxy).IsAssignableFrom(methodInfo.DeclaringType));
+    return ((methodInfo != null) && methodInfo.DeclaringType.IsSubclassOf(typeof(IScanDataListenerProxy)));
   }
   private static Type[] swigMethodTypes0 = new Type[] { typeof(ScanDataUpdateProxy) };
   private static Dictionary<IntPtr, GCHandle> swigDelegateLookupMap = new Dictionary<IntPtr, GCHandle>();
@@ -119,10 +119,12 @@ IScanDataListenerProxy b = obj as IScanDataListenerProxy; if (b != null) return 
   /// </summary>
   private static void SwigDirectorMethonScanDataUpdate(global::System.IntPtr jself, global::System.IntPtr jarg1) {
     GCHandle gch;
+    // An unregistered pointer is ignored; the handler runs outside the lock.
     lock (swigDelegateLookupMap) {
-      gch = (GCHandle)swigDelegateLookupMap[jself];
-      ((IScanDataListenerProxy)gch.Target).onScanDataUpdate(new ScanDataUpdateProxy(jarg1, false));
+      if (!swigDelegateLookupMap.TryGetValue(jself, out gch)) return;
     }
+    IScanDataListenerProxy target = (IScanDataListenerProxy)gch.Target;
+    if (target != null) target.onScanDataUpdate(new ScanDataUpdateProxy(jarg1, false));
   }
 }
 

@@ -100,12 +100,14 @@ public partial class IScanProgressListenerProxy : IDisposable {
   }
 
   private static void SwigDirectorMethodonScanProgress(IntPtr objectReference, IntPtr jarg1) {
+    GCHandle gch;
     lock (swigDerivedReferences) {
-      // Throws KeyNotFoundException if the pointer was never registered or already removed; the
-      // callback runs while holding the lock, so it must not dispose listeners.
-      GCHandle gch = swigDerivedReferences[objectReference];
-      ((IScanProgressListenerProxy)gch.Target).onScanProgress(new ScanProgressUpdateProxy(jarg1, false));
+      // A pointer that was never registered or already removed is ignored; the callback runs
+      // after the lock is released.
+      if (!swigDerivedReferences.TryGetValue(objectReference, out gch)) return;
     }
+    IScanProgressListenerProxy target = gch.Target as IScanProgressListenerProxy;
+    if (target != null) target.onScanProgress(new ScanProgressUpdateProxy(jarg1, false));
   }
 }
 

@@ -95,12 +95,15 @@ public partial class IScanStateListenerProxy : IDisposable {
     GCHandle tmpHandle;
     lock(tmpDictionary)
     {
-      // The lookup is keyed by the native listener pointer. The call runs under the lock, so
-      // Dispose waits until a running callback finishes. The update is wrapped as non-owning
-      // (false).
-      tmpHandle = swigDelegateMap[listenerPtr];
-      ((IScanStateListenerProxy)tmpHandle.Target).onScanStateChange(new ScanStateUpdateProxy(scanStateUpdate, false));
+      // The lookup is keyed by the native listener pointer; an unregistered pointer is ignored.
+      if (!swigDelegateMap.TryGetValue(listenerPtr, out tmpHandle))
+        return;
     }
+    // The call runs outside the lock, and a collected listener is skipped. The update is wrapped
+    // as non-owning (false).
+    IScanStateListenerProxy listener = tmpHandle.Target as IScanStateListenerProxy;
+    if (listener != null)
+      listener.onScanStateChange(new ScanStateUpdateProxy(scanStateUpdate, false));
   }
 
   /// <summary>
