@@ -8,11 +8,12 @@ namespace AutolockCalibrationBridge
     {
         /// <summary>
         /// Base arguments are passed in the base constructor's order, which is not shown here; the
-        /// local angle is not loaded from the proxy until UpdateFromProxy is called.
+        /// local angle is then loaded from the proxy by calling UpdateFromProxy.
         /// </summary>
         public TurnToVerticalAngleAdapter(ITurnToParameterProxy proxyObject) : base(0.0, System.Math.PI, System.Math.PI, 2*System.Math.PI)
         {
             ProxyObject = proxyObject;
+            UpdateFromProxy();
         }
 
         public override double VerticalAngle
