@@ -235,5 +235,16 @@ namespace Instruments.Tests
             public string IsvName => "Tests";
             public string ApplicationId => "0b7f3f4e-51c2-4d7a-9a0e-6f0c1d2e3a4b";
         }
+
+        [Fact]
+        public void ButtonEventThatTheListenerDidNotOverrideIsIgnored()
+        {
+            // The driver is handed all three button delegates; a listener that does not override a
+            // method has no entry for it.
+            var buttonUp = (Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper.IButtonListenerProxy.ButtonUpDelegate)typeof(Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper.IButtonListenerProxy)
+                .GetField("registeredonButtonUpCallback", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+
+            Assert.Null(Record.Exception(() => buttonUp(new IntPtr(1), 0)));
+        }
     }
 }

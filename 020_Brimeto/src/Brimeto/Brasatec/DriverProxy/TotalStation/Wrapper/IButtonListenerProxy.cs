@@ -169,33 +169,42 @@ public partial class IButtonListenerProxy : IDisposable {
 
   private static void SwigonButtonDownCallback(IntPtr objectHandle, int type) {
     IButtonListenerProxy gchObj;
+    GCHandle handle;
     lock (objectHandles_onButtonDownCallback)
     {
-        // The indexer throws when the pointer is absent, and Target is null once the weak handle's
-        // object is collected, so a callback after disconnect or collection fails here.
-        gchObj = (IButtonListenerProxy)objectHandles_onButtonDownCallback[objectHandle].Target;
-        // The handler runs inside the lock, so a handler that disposes this listener re-enters the
-        // lock on the same thread, and other threads' events of this kind wait.
-        gchObj.onButtonDown((ButtonTypeProxy)type);
+        // A pointer that is absent, or whose weak handle's object is collected, has no listener
+        // to call, so the event is ignored.
+        if (!objectHandles_onButtonDownCallback.TryGetValue(objectHandle, out handle)) return;
     }
+    gchObj = (IButtonListenerProxy)handle.Target;
+    if (gchObj == null) return;
+    // The handler runs outside the lock, so a handler that creates or disposes listeners, or waits
+    // on a thread that does, does not block on it.
+    gchObj.onButtonDown((ButtonTypeProxy)type);
   }
 
   private static void SwigonButtonLongPressedCallback(IntPtr objectHandle, int type) {
     IButtonListenerProxy gchObj;
+    GCHandle handle;
     lock (objectHandles_onButtonLongPressedCallback)
     {
-        gchObj = (IButtonListenerProxy)objectHandles_onButtonLongPressedCallback[objectHandle].Target;
-        gchObj.onButtonLongPressed((ButtonTypeProxy)type);
+        if (!objectHandles_onButtonLongPressedCallback.TryGetValue(objectHandle, out handle)) return;
     }
+    gchObj = (IButtonListenerProxy)handle.Target;
+    if (gchObj == null) return;
+    gchObj.onButtonLongPressed((ButtonTypeProxy)type);
   }
 
   private static void SwigonButtonUpCallback(IntPtr objectHandle, int type) {
     IButtonListenerProxy gchObj;
+    GCHandle handle;
     lock (objectHandles_onButtonUpCallback)
     {
-        gchObj = (IButtonListenerProxy)objectHandles_onButtonUpCallback[objectHandle].Target;
-        gchObj.onButtonUp((ButtonTypeProxy)type);
+        if (!objectHandles_onButtonUpCallback.TryGetValue(objectHandle, out handle)) return;
     }
+    gchObj = (IButtonListenerProxy)handle.Target;
+    if (gchObj == null) return;
+    gchObj.onButtonUp((ButtonTypeProxy)type);
   }
 
 }

@@ -111,11 +111,14 @@ public partial class ISearchProgressListenerProxy : IDisposable {
     GCHandle selfHandle;
     Dictionary<IntPtr, GCHandle> handleMap = swigHandleMap;
     lock (handleMap) {
-      // The native self pointer is the key. The event wrapper does not own the native event, and
-      // the call runs while the map lock is held.
-      selfHandle = swigHandleMap[self];
-      ((ISearchProgressListenerProxy) selfHandle.Target).searchProgressChanged(new SearchProgressEventProxy(idealPointsEvent, false));
+      // The native self pointer is the key; an unregistered or collected listener is not called.
+      // The event wrapper does not own the native event, and the call runs after the map lock is
+      // released.
+      if (!swigHandleMap.TryGetValue(self, out selfHandle)) return;
     }
+    ISearchProgressListenerProxy target = (ISearchProgressListenerProxy) selfHandle.Target;
+    if (target != null)
+      target.searchProgressChanged(new SearchProgressEventProxy(idealPointsEvent, false));
   }
   private static Type[] swigMethodTypes0 = new Type[] {typeof(SearchProgressEventProxy)};
   private static Dictionary<IntPtr, GCHandle> swigHandleMap = new Dictionary<IntPtr, GCHandle>();

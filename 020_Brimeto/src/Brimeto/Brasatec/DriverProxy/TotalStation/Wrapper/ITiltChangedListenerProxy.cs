@@ -84,7 +84,7 @@ public partial class ITiltChangedListenerProxy : IDisposable {
     // application's own references.
     Self = GCHandle.Alloc(this, GCHandleType.Weak);
     // Only subclasses overriding tiltChanged are entered in the table; a callback for an
-    // unregistered pointer throws KeyNotFoundException on lookup.
+    // unregistered pointer is ignored.
     if (SwigDerivedClassHasMethod("tiltChanged", tiltChangedMethodTypes)) {
       lock (Select_Delegate_ITiltChangedListenerProxy)
       {
@@ -115,11 +115,13 @@ public partial class ITiltChangedListenerProxy : IDisposable {
     GCHandle gch;
     lock (Select_Delegate_ITiltChangedListenerProxy)
     {
-      // The virtual call runs inside the table lock, so a listener disposed on another thread
-      // cannot be removed mid-dispatch.
-      gch = Select_Delegate_ITiltChangedListenerProxy[itiltChangedListenerProxy];
-      ((ITiltChangedListenerProxy)gch.Target).tiltChanged(new TiltChangedEventProxy(tiltChangedEvent, false));
+      // Only the lookup runs inside the table lock; the virtual call runs after it is released, so
+      // a handler that creates or disposes listeners, or waits on a thread that does, cannot block.
+      if (!Select_Delegate_ITiltChangedListenerProxy.TryGetValue(itiltChangedListenerProxy, out gch)) return;
     }
+    ITiltChangedListenerProxy target = (ITiltChangedListenerProxy)gch.Target;
+    if (target != null)
+      target.tiltChanged(new TiltChangedEventProxy(tiltChangedEvent, false));
     }
     private static System.Collections.Generic.Dictionary<IntPtr, GCHandle> Select_Delegate_ITiltChangedListenerProxy = new System.Collections.Generic.Dictionary<IntPtr, GCHandle>();
 }

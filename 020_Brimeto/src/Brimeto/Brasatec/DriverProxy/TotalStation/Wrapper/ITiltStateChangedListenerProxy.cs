@@ -90,8 +90,7 @@ public partial class ITiltStateChangedListenerProxy : IDisposable {
 
      bool methodOverriden = SwigDerivedClassHasMethod("tiltStateChanged", swigMethodTypes0);
 
-    // Only overriding subclasses are registered; the callback looks up the table without checking,
-    // so a missing entry throws there.
+    // Only overriding subclasses are registered; the callback ignores a missing entry.
     if (methodOverriden) {
       lock(swigObjTable) { 
         swigObjTable.Add(swigCPtr.Handle, objGCHandle);
@@ -107,11 +106,14 @@ public partial class ITiltStateChangedListenerProxy : IDisposable {
   }
 
   private static void SwigDirectorTiltStateChanged(IntPtr swigObj, IntPtr tiltStateChangedEvent) {
+      GCHandle h;
       lock(swigObjTable) {
-        GCHandle h = swigObjTable[swigObj];
-        ((ITiltStateChangedListenerProxy)h.Target).tiltStateChanged(new TiltStateChangedEventProxy(tiltStateChangedEvent, false));
-        return;
+        if (!swigObjTable.TryGetValue(swigObj, out h)) return;
       }
+      ITiltStateChangedListenerProxy target = (ITiltStateChangedListenerProxy)h.Target;
+      if (target == null) return;
+      target.tiltStateChanged(new TiltStateChangedEventProxy(tiltStateChangedEvent, false));
+      return;
     } 
 }
 

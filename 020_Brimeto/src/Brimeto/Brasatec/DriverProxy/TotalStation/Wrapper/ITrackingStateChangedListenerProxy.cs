@@ -114,10 +114,13 @@ public partial class ITrackingStateChangedListenerProxy : IDisposable {
     GCHandle objectGCHandle;
     dictVar = swigDirectorDict;
     lock(dictVar) {
-      // The indexer throws if the handle was never registered or was already removed by Dispose.
-      objectGCHandle = swigDirectorDict[objectHandle];
-      ((ITrackingStateChangedListenerProxy)objectGCHandle.Target).trackingStateChanged(new TrackingStateChangedEventProxy(jarg2, false));
+      // A handle that was never registered, was already removed by Dispose or whose wrapper was
+      // collected is ignored.
+      if (!swigDirectorDict.TryGetValue(objectHandle, out objectGCHandle)) return;
     }
+    ITrackingStateChangedListenerProxy target = (ITrackingStateChangedListenerProxy)objectGCHandle.Target;
+    if (target != null)
+      target.trackingStateChanged(new TrackingStateChangedEventProxy(jarg2, false));
   }
 
   private static Type [] swigMethodTypes0 = new Type[] { typeof(TrackingStateChangedEventProxy) };

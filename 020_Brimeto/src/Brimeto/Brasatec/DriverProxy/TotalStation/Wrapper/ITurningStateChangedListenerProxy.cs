@@ -108,8 +108,7 @@ public class ITurningStateChangedListenerProxy : IDisposable {
     // hold a reference for callbacks to keep arriving.
     GCHandle swigGCHandleLocal = GCHandle.Alloc(this, GCHandleType.Weak);
     swigGCHandle = swigGCHandleLocal;
-    // Without an override no entry is added, and a callback for this pointer would fail the
-    // dictionary lookup.
+    // Without an override no entry is added, and a callback for this pointer is ignored.
     if (SwigDerivedClassHasMethod("onTurningStateChanged", swigMethodTypes1)) {
       bool lockTaken = false;
       try {
@@ -136,8 +135,8 @@ public class ITurningStateChangedListenerProxy : IDisposable {
   }
 
   /// <summary>
-  /// Invoked from native code. The lock is held during the user callback, so a listener that
-  /// creates or disposes another listener in another thread while handling an event waits on it.
+  /// Invoked from native code. The lock is released before the user callback, so a listener may
+  /// wait on another thread that creates or disposes a listener while handling an event.
   /// </summary>
   private static void SwigDirectorDirectorMethod1(IntPtr directorCPtr, IntPtr param1) {
     GCHandle directorHandle;
@@ -145,13 +144,16 @@ public class ITurningStateChangedListenerProxy : IDisposable {
     bool lockTaken = false;
     try {
       System.Threading.Monitor.Enter(directorsLocal, ref lockTaken);
-      // Throws KeyNotFoundException if the pointer was never registered or was already removed.
-      directorHandle = directorsLocal[directorCPtr];
-      ((ITurningStateChangedListenerProxy)directorHandle.Target).onTurningStateChanged(new TurningStateChangedEventProxy(param1, false));
+      // A pointer that was never registered, was already removed or whose listener was collected
+      // is ignored.
+      if (!directorsLocal.TryGetValue(directorCPtr, out directorHandle)) return;
     } finally {
       if (lockTaken)
         System.Threading.Monitor.Exit(directorsLocal);
     }
+    ITurningStateChangedListenerProxy target = (ITurningStateChangedListenerProxy)directorHandle.Target;
+    if (target != null)
+      target.onTurningStateChanged(new TurningStateChangedEventProxy(param1, false));
   }
 
   /// <summary>

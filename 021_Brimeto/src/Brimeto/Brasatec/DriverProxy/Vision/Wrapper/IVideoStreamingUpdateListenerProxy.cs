@@ -136,9 +136,12 @@ public class IVideoStreamingUpdateListenerProxy : IDisposable {
     IVideoStreamingUpdateListenerProxy obj;
     Dictionary<IntPtr, GCHandle> swigDispatcherLocal = swigDispatcher;
     lock (swigDispatcherLocal) {
-      // Throws if the pointer has no entry, i.e. the derived class has no override or the wrapper
-      // was disposed.
-      obj = (IVideoStreamingUpdateListenerProxy)swigDispatcher[cPtr].Target;
+      // Ignored if the pointer has no entry, i.e. the derived class has no override or the wrapper
+      // was disposed, or if the wrapper was collected.
+      GCHandle handle;
+      if (!swigDispatcher.TryGetValue(cPtr, out handle)) return;
+      obj = (IVideoStreamingUpdateListenerProxy)handle.Target;
+      if (obj == null) return;
       // The event wrapper is not owning, so disposing it never frees native memory held by the
       // caller.
       obj.videoStreamigUpdate(new VideoStreamingUpdateEventProxy(arg0, false));
