@@ -121,12 +121,14 @@ public class IIdleAnglesChangedListenerProxy : IDisposable {
 
   private static void SwigDirectorIIdleAnglesChangedListenerProxy_0(IntPtr objectRef, IntPtr parameters) {
     Dictionary<IntPtr, GCHandle> dict = swigDelegateList;
+    GCHandle gch;
     lock (dict) {
-      // Throws KeyNotFoundException if native code calls back for a listener that was never
-      // registered or is already disposed.
-      GCHandle gch = dict[objectRef];
-      ((IIdleAnglesChangedListenerProxy)gch.Target).onIdleAnglesChanged(new IdleAnglesChangedEventProxy(parameters, false));
+      // A callback for a listener that was never registered or is already disposed is ignored.
+      if (!dict.TryGetValue(objectRef, out gch)) return;
     }
+    IIdleAnglesChangedListenerProxy target = (IIdleAnglesChangedListenerProxy)gch.Target;
+    if (target != null)
+      target.onIdleAnglesChanged(new IdleAnglesChangedEventProxy(parameters, false));
   }
 
   /// <summary>
