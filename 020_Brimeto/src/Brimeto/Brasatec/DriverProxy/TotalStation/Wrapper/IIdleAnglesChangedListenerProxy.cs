@@ -84,8 +84,7 @@ public class IIdleAnglesChangedListenerProxy : IDisposable {
   }
 
   /// <summary>
-  /// True only when the matching onIdleAnglesChanged belongs to this class or a subclass, which is
-  /// the case for any instance of this type.
+  /// True only when the matching onIdleAnglesChanged is declared by a subclass of this class.
   /// </summary>
   private bool CanBeDirected(string methodName, System.Type[] parameterTypes) {
     System.Reflection.MethodInfo[] miArray = GetType().GetMethods(System.Reflection.BindingFlags.Public |
@@ -114,7 +113,7 @@ public class IIdleAnglesChangedListenerProxy : IDisposable {
     if (method != null) {
       // Overload lookup compares parameter types exactly, so a method taking a base type of the
       // event does not match.
-      return typeof(IIdleAnglesChangedListenerProxy).IsAssignableFrom(method.DeclaringType);
+      return method.DeclaringType.IsSubclassOf(typeof(IIdleAnglesChangedListenerProxy));
     }
     return false;
   }

@@ -122,9 +122,9 @@ public class ILinkQualityListenerProxy : IDisposable {
         }
       }
     }
-    // Matches by name and exact parameter types, then requires the declaring type to be this class
-    // or a subclass.
-    return targetMethod != null && typeof(ILinkQualityListenerProxy).IsAssignableFrom(targetMethod.DeclaringType);
+    // Matches by name and exact parameter types, then requires the declaring type to be a subclass
+    // of this class.
+    return targetMethod != null && targetMethod.DeclaringType.IsSubclassOf(typeof(ILinkQualityListenerProxy));
   }
 
   /// <summary>
@@ -143,11 +143,13 @@ public class ILinkQualityListenerProxy : IDisposable {
   private static void SwigDirectorlinkQuality(IntPtr objectRef, IntPtr jarg2) {
     GCHandle gch;
     lock(swigDirectorRefMap) {
-      // Throws KeyNotFoundException if the listener was never registered or was already
-      // disconnected.
-      gch = swigDirectorRefMap[objectRef];
-      ((ILinkQualityListenerProxy)gch.Target).linkQuality(new LinkQualityEventProxy(jarg2, false));
+      // A listener that was never registered, was already disconnected or was collected is not
+      // called.
+      if (!swigDirectorRefMap.TryGetValue(objectRef, out gch)) return;
     }
+    ILinkQualityListenerProxy target = (ILinkQualityListenerProxy)gch.Target;
+    if (target != null)
+      target.linkQuality(new LinkQualityEventProxy(jarg2, false));
   }
 
 }

@@ -90,7 +90,7 @@ public class ITurningStateChangedListenerProxy : IDisposable {
         }
       }
     }
-    return (methodInfo == null) ? false : (typeof(ITurningStateChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType));
+    return (methodInfo == null) ? false : methodInfo.DeclaringType.IsSubclassOf(typeof(ITurningStateChangedListenerProxy));
   }
 
   /// <summary>
