@@ -82,8 +82,8 @@ public class IMeasurementStateChangedListenerProxy :  IDisposable {
     // A weak handle lets the table hold the proxy without keeping it alive; callers must keep
     // their own reference while it listens.
     swigGCHandle = GCHandle.Alloc(this, GCHandleType.Weak);
-    // Registered only when the runtime type declares a matching method, so a callback for an
-    // unregistered handle throws KeyNotFoundException from the dictionary lookup.
+    // Registered only when the runtime type declares a matching method; a callback for an
+    // unregistered handle is ignored.
     if (SwigDerivedClassHasMethod("measurementStateChanged", swigMethodTypes0)) {
       lock(swigInstances) {
         swigInstances.Add(swigCPtr.Handle, swigGCHandle);
@@ -122,16 +122,19 @@ public class IMeasurementStateChangedListenerProxy :  IDisposable {
     }
     // Also requires the declaring type to derive from this class, ruling out unrelated methods
     // with the same signature.
-    bool hasDerivedMethod = methodInfo != null && typeof(IMeasurementStateChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    bool hasDerivedMethod = methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(IMeasurementStateChangedListenerProxy));
 
     return hasDerivedMethod;
   }
 
   private static void SwigDirectorMeasurementStateChanged(IntPtr proxy, IntPtr arg0) {
+    GCHandle handle;
     lock(swigInstances) {
-      GCHandle handle = swigInstances[proxy];
-      ((IMeasurementStateChangedListenerProxy)handle.Target).measurementStateChanged(new MeasurementStateChangedEventProxy(arg0, false));
+      if (!swigInstances.TryGetValue(proxy, out handle)) return;
     }
+    IMeasurementStateChangedListenerProxy target = (IMeasurementStateChangedListenerProxy)handle.Target;
+    if (target != null)
+      target.measurementStateChanged(new MeasurementStateChangedEventProxy(arg0, false));
   }
 
   /// <summary>
