@@ -125,8 +125,8 @@ public class ISearchStateChangedListenerProxy : IDisposable {
               }
           }
       }
-      // True when the first match is declared by this class or by a class derived from it.
-      return method != null && typeof(ISearchStateChangedListenerProxy).IsAssignableFrom(method.DeclaringType);
+      // True when the first match is declared by a class derived from this one.
+      return method != null && method.DeclaringType.IsSubclassOf(typeof(ISearchStateChangedListenerProxy));
   }
   /// <summary>
   /// The static field keeps the delegate given to native code from being collected.
@@ -139,11 +139,14 @@ public class ISearchStateChangedListenerProxy : IDisposable {
     GCHandle selfHandle;
     Dictionary<IntPtr, GCHandle> handleMap = swigHandleMap;
     lock (handleMap) {
-      // Looked up by native self pointer. The event wrapper does not own the native event, and the
-      // handler runs under the map lock.
-      selfHandle = swigHandleMap[self];
-      ((ISearchStateChangedListenerProxy) selfHandle.Target).searchStateChanged(new SearchStateChangedEventProxy(arg0, false));
+      // Looked up by native self pointer; an unregistered or collected listener is not called. The
+      // event wrapper does not own the native event, and the handler runs after the map lock is
+      // released.
+      if (!swigHandleMap.TryGetValue(self, out selfHandle)) return;
     }
+    ISearchStateChangedListenerProxy target = (ISearchStateChangedListenerProxy) selfHandle.Target;
+    if (target != null)
+      target.searchStateChanged(new SearchStateChangedEventProxy(arg0, false));
   }
   private static Type[] swigMethodTypes0 = new Type[] {typeof(SearchStateChangedEventProxy)};
   private static Dictionary<IntPtr, GCHandle> swigHandleMap = new Dictionary<IntPtr, GCHandle>();
