@@ -75,8 +75,8 @@ public class ITSObservationProxy : IDisposable {
   }
 
   public virtual ITSObservationProxy clone() {
-    // The clone is wrapped as not owned, so disposing it never deletes the native copy.
-    ITSObservationProxy ret = new ITSObservationProxy(NativeMethods.CSharp_ITSObservationProxy_clone(swigCPtr), false);
+    // The clone is wrapped as owned, so disposing it deletes the native copy.
+    ITSObservationProxy ret = new ITSObservationProxy(NativeMethods.CSharp_ITSObservationProxy_clone(swigCPtr), true);
     if (NativeMethods.PendingException.HasPendingException) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
