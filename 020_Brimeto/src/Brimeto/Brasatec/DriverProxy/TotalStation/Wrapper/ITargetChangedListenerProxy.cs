@@ -83,9 +83,9 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
 		
 		private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
 			System.Reflection.MethodInfo methodInfo = this.GetType().GetMethod(methodName, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, methodTypes, null);
-			// Any matching method whose declaring type is this class or a subclass counts, so the
-			// base class's own targetChanged also passes this check.
-			bool hasDerivedMethod = methodInfo != null && typeof(ITargetChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+			// Only a matching method declared by a subclass counts, so the base class's own
+			// targetChanged does not pass this check.
+			bool hasDerivedMethod = methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(ITargetChangedListenerProxy));
 			return hasDerivedMethod;
 		}
 		
@@ -98,13 +98,15 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
 		public delegate void SwigDelegateITargetChangedListenerProxy_0(IntPtr jarg1, IntPtr jarg2);
 		
 		private static void SwigDirectorTargetChanged(IntPtr carg1, IntPtr jarg2) {
+			GCHandle gch;
 			lock(swigDelegateMap) {
-				// The indexer throws if no entry exists, and an entry is added only when a
-				// subclass overrides targetChanged, so callbacks for unregistered listeners fail
-				// here.
-				GCHandle gch = swigDelegateMap[carg1];
-				((ITargetChangedListenerProxy)gch.Target).targetChanged(new TargetChangedEventProxy(jarg2, false));
+				// An entry is added only when a subclass overrides targetChanged, so callbacks for
+				// unregistered or collected listeners are ignored here.
+				if (!swigDelegateMap.TryGetValue(carg1, out gch)) return;
 			}
+			ITargetChangedListenerProxy target = (ITargetChangedListenerProxy)gch.Target;
+			if (target != null)
+				target.targetChanged(new TargetChangedEventProxy(jarg2, false));
 		}
 	
 	}
