@@ -81,8 +81,7 @@ public partial class ITrackingObservationsListenerProxy : IDisposable {
 
      bool methodOverriden = SwigDerivedClassHasMethod("observationTracked", swigMethodTypes0);
 
-    // Proxies without an override are not registered; a native callback for one would fail on the
-    // table lookup.
+    // Proxies without an override are not registered; a native callback for one is ignored.
     if (methodOverriden) {
       lock(swigObjTable) { 
         swigObjTable.Add(swigCPtr.Handle, objGCHandle);
@@ -98,13 +97,16 @@ public partial class ITrackingObservationsListenerProxy : IDisposable {
   }
 
   private static void SwigDirectorObservationTracked(IntPtr swigObj, IntPtr arg0) {
-      // The lock is held during the call, so an override that creates or disposes listeners on
-      // another thread waits until it returns.
+      // The lock is released before the call, so an override may wait on another thread that
+      // creates or disposes listeners.
+      GCHandle h;
       lock(swigObjTable) {
-        GCHandle h = swigObjTable[swigObj];
-        ((ITrackingObservationsListenerProxy)h.Target).observationTracked(new TrackingObservationsEventProxy(arg0, false));
-        return;
+        if (!swigObjTable.TryGetValue(swigObj, out h)) return;
       }
+      ITrackingObservationsListenerProxy target = (ITrackingObservationsListenerProxy)h.Target;
+      if (target == null) return;
+      target.observationTracked(new TrackingObservationsEventProxy(arg0, false));
+      return;
     } 
 }
 
