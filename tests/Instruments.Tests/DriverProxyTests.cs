@@ -246,5 +246,15 @@ namespace Instruments.Tests
 
             Assert.Null(Record.Exception(() => buttonUp(new IntPtr(1), 0)));
         }
+
+        [Fact]
+        public void TurnToStateEventForAPlainListenerIsIgnored()
+        {
+            // A plain listener is connected to the driver but, overriding nothing, is not registered.
+            var turnToStateChanged = (Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper.ITurnToStateChangedListenerProxy.StateChangedCallback)typeof(Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper.ITurnToStateChangedListenerProxy)
+                .GetField("control", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+
+            Assert.Null(Record.Exception(() => turnToStateChanged(new IntPtr(1), new IntPtr(2))));
+        }
     }
 }

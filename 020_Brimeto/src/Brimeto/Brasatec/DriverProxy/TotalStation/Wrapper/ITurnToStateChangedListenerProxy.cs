@@ -85,7 +85,7 @@ public partial class ITurnToStateChangedListenerProxy : IDisposable {
     GCHandle gch = GCHandle.Alloc(this,GCHandleType.Weak);
     this.gch = gch;
     // Registers the object only when a subclass overrides turnToStateChanged. A plain instance is
-    // never added, so a callback on it would fail the dictionary lookup.
+    // never added, so a callback on it is ignored.
     if (SwigDerivedClassHasMethod("turnToStateChanged", delegate_types))
       try {
         System.Threading.Monitor.Enter(dictionary = swigDelegateMapping, ref lockTaken);
@@ -114,18 +114,21 @@ public partial class ITurnToStateChangedListenerProxy : IDisposable {
   private static void SwigDirectorturnToStateChanged(IntPtr _ptrself, IntPtr _turnToStateChangedEvent) {
     Dictionary<IntPtr, GCHandle> dictionary = swigDelegateMapping;
     bool lockTaken = false;
+    GCHandle handle;
     try {
       System.Threading.Monitor.Enter(dictionary = swigDelegateMapping, ref lockTaken);
-      // The handle is weak, so Target becomes null once the listener has been collected. An
-      // unregistered pointer throws KeyNotFoundException.
-      ITurnToStateChangedListenerProxy obj = (ITurnToStateChangedListenerProxy) swigDelegateMapping[_ptrself].Target;
-      // The event wrapper does not own the event object, so the native side keeps responsibility
-      // for freeing it.
-      obj.turnToStateChanged(new TurnToStateChangedEventProxy(_turnToStateChangedEvent, false));
+      // The handle is weak, so Target becomes null once the listener has been collected; such a
+      // listener, or an unregistered pointer, is not called.
+      if (!swigDelegateMapping.TryGetValue(_ptrself, out handle)) return;
     } finally {
       if (lockTaken)
         System.Threading.Monitor.Exit(dictionary);
     }
+    ITurnToStateChangedListenerProxy obj = (ITurnToStateChangedListenerProxy) handle.Target;
+    if (obj == null) return;
+    // The event wrapper does not own the event object, so the native side keeps responsibility
+    // for freeing it. The listener is called after the lock is released.
+    obj.turnToStateChanged(new TurnToStateChangedEventProxy(_turnToStateChangedEvent, false));
   }
 
 }
