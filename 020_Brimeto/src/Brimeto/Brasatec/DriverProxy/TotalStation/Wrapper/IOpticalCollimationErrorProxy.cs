@@ -11,8 +11,10 @@ using global::AutolockCalibrationBridge;
 public class IOpticalCollimationErrorProxy : ICollimationErrorProxy
  {
   private HandleRef swigCPtr;
+  private bool swigCMemOwnDerived;
 
   internal IOpticalCollimationErrorProxy(global::System.IntPtr cPtr, bool cMemoryOwn) : base(NativeMethods.IOpticalCollimationErrorProxy_SWIGSmartPtrUpcast(cPtr), cMemoryOwn) {
+    swigCMemOwnDerived = cMemoryOwn;
     swigCPtr = new HandleRef(this, cPtr);
   }
 
@@ -26,10 +28,10 @@ public class IOpticalCollimationErrorProxy : ICollimationErrorProxy
 
   public override void Dispose() {
     lock (this) {
-      // The ownership flag is shared with the base; clearing it here keeps the base from deleting
-      // the same object again.
-      if (this.swigCPtr.Handle != IntPtr.Zero && this.swigCMemOwn) {
-        this.swigCMemOwn = false;
+      // Ownership of this handle is tracked separately from the inherited swigCMemOwn, so the base
+      // Dispose still deletes the upcast handle after this delete.
+      if (this.swigCPtr.Handle != IntPtr.Zero && this.swigCMemOwnDerived) {
+        this.swigCMemOwnDerived = false;
         NativeMethods.delete_IOpticalCollimationErrorProxy(this.swigCPtr);
       }
       this.swigCPtr = new HandleRef(null, IntPtr.Zero);

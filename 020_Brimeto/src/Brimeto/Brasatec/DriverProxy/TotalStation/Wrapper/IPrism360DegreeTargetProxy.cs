@@ -11,8 +11,10 @@ using global::AutolockCalibrationBridge;
 public class IPrism360DegreeTargetProxy : IPrismWithSizeTargetProxy
  {
   private HandleRef swigCPtr;
+  private bool swigCMemOwnDerived;
 
   internal IPrism360DegreeTargetProxy(global::System.IntPtr cPtr, bool cMemoryOwn) : base(NativeMethods.IPrism360DegreeTargetProxy_SWIGSmartPtrUpcast(cPtr), cMemoryOwn) {
+    swigCMemOwnDerived = cMemoryOwn;
     swigCPtr = new HandleRef(this, cPtr);
   }
 
@@ -26,8 +28,8 @@ public class IPrism360DegreeTargetProxy : IPrismWithSizeTargetProxy
 
   public override void Dispose() {
     lock (this) {
-      if (this.swigCPtr.Handle != IntPtr.Zero && this.swigCMemOwn) {
-        this.swigCMemOwn = false;
+      if (this.swigCPtr.Handle != IntPtr.Zero && this.swigCMemOwnDerived) {
+        this.swigCMemOwnDerived = false;
         NativeMethods.delete_IPrism360DegreeTargetProxy(this.swigCPtr);
       }
       this.swigCPtr = new HandleRef(null, IntPtr.Zero);

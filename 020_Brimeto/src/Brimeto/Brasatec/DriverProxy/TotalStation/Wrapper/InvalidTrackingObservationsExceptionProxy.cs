@@ -11,8 +11,10 @@ using global::AutolockCalibrationBridge;
 public class InvalidTrackingObservationsExceptionProxy : global::Brimeto.Brasatec.DriverProxy.Common.Wrapper.BrasatecExceptionProxy
  {
   private HandleRef swigCPtr;
+  private bool swigCMemOwnDerived;
 
   internal InvalidTrackingObservationsExceptionProxy(global::System.IntPtr cPtr, bool cMemoryOwn) : base(NativeMethods.InvalidTrackingObservationsExceptionProxy_SWIGSmartPtrUpcast(cPtr), cMemoryOwn) {
+    swigCMemOwnDerived = cMemoryOwn;
     swigCPtr = new HandleRef(this, cPtr);
   }
 
@@ -26,10 +28,10 @@ public class InvalidTrackingObservationsExceptionProxy : global::Brimeto.Brasate
 
   public override void Dispose() {
     lock (this) {
-      // swigCMemOwn is inherited, so clearing it here also stops the base Dispose from deleting
-      // the upcast handle after this delete.
-      if (this.swigCPtr.Handle != IntPtr.Zero && this.swigCMemOwn) {
-        this.swigCMemOwn = false;
+      // Ownership of this handle is tracked separately from the inherited swigCMemOwn, so the base
+      // Dispose still deletes the upcast handle after this delete.
+      if (this.swigCPtr.Handle != IntPtr.Zero && this.swigCMemOwnDerived) {
+        this.swigCMemOwnDerived = false;
         NativeMethods.delete_InvalidTrackingObservationsExceptionProxy(this.swigCPtr);
       }
       this.swigCPtr = new HandleRef(null, IntPtr.Zero);

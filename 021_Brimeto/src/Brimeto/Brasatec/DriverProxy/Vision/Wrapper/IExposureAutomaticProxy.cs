@@ -6,12 +6,14 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Wrapper {
 
 public class IExposureAutomaticProxy : IExposureProxy {
   private HandleRef swigCPtr;
+  private bool swigCMemOwnDerived;
 
   /// <summary>
   /// The base receives the upcast pointer while this class keeps the original one, so each level of
   /// the hierarchy disposes through its own native delete.
   /// </summary>
   internal IExposureAutomaticProxy(IntPtr cPtr, bool cMemoryOwn) : base(NativeMethods.IExposureAutomaticProxy_SWIGSmartPtrUpcast(cPtr), cMemoryOwn) {
+    swigCMemOwnDerived = cMemoryOwn;
     swigCPtr = new HandleRef(this, cPtr);
   }
 
@@ -28,8 +30,8 @@ public class IExposureAutomaticProxy : IExposureProxy {
     // the native delete.
     lock(this) {
       if(swigCPtr.Handle != IntPtr.Zero) {
-        if (swigCMemOwn) {
-          swigCMemOwn = false;
+        if (swigCMemOwnDerived) {
+          swigCMemOwnDerived = false;
           NativeMethods.delete_IExposureAutomaticProxy(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);

@@ -6,12 +6,13 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Wrapper {
 
 public class IExposureManualProxy : IExposureProxy {
   private HandleRef swigCPtr;
+  private bool swigCMemOwnDerived;
 
   /// <summary>
-  /// Both levels hold a pointer to the same native object; only the level whose ownership flag is
-  /// still set calls its delete.
+  /// The base receives its own upcast pointer; each level deletes its own pointer when it owns it.
   /// </summary>
   internal IExposureManualProxy(IntPtr cPtr, bool cMemoryOwn) : base(NativeMethods.IExposureManualProxy_SWIGSmartPtrUpcast(cPtr), cMemoryOwn) {
+    swigCMemOwnDerived = cMemoryOwn;
     swigCPtr = new HandleRef(this, cPtr);
   }
 
@@ -26,8 +27,8 @@ public class IExposureManualProxy : IExposureProxy {
   public override void Dispose() {
     lock(this) {
       if(swigCPtr.Handle != IntPtr.Zero) {
-        if (swigCMemOwn) {
-          swigCMemOwn = false;
+        if (swigCMemOwnDerived) {
+          swigCMemOwnDerived = false;
           NativeMethods.delete_IExposureManualProxy(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
