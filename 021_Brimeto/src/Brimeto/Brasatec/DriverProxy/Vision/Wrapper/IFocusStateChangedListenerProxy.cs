@@ -110,19 +110,22 @@ public class IFocusStateChangedListenerProxy : IDisposable {
         break;
       }
     }
-    // The base declaration itself also passes this test, since the base type is assignable to
-    // itself.
-    bool hasDerivedMethod = (methodInfo != null) && (typeof(IFocusStateChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType));
+    // Only a declaration in a derived type passes this test; the base declaration does not.
+    bool hasDerivedMethod = (methodInfo != null) && methodInfo.DeclaringType.IsSubclassOf(typeof(IFocusStateChangedListenerProxy));
     return hasDerivedMethod;
   }
 
   private static void SwigDirectorfocusStateChanged(IntPtr cPtr, IntPtr arg0) {
     Dictionary<IntPtr, GCHandle> reference = IFocusStateChangedListenerProxySwigReference;
+    GCHandle handle;
     lock(reference) {
-      // The indexer throws if the pointer was never registered or has already been removed.
-      GCHandle handle = IFocusStateChangedListenerProxySwigReference[cPtr];
-      ((IFocusStateChangedListenerProxy)handle.Target).focusStateChanged(new FocusStateChangedEventProxy(arg0, false));
+      // A pointer that was never registered, has already been removed or whose listener was
+      // collected is ignored. Only the lookup runs under the lock.
+      if (!IFocusStateChangedListenerProxySwigReference.TryGetValue(cPtr, out handle)) return;
     }
+    IFocusStateChangedListenerProxy target = (IFocusStateChangedListenerProxy)handle.Target;
+    if (target != null)
+      target.focusStateChanged(new FocusStateChangedEventProxy(arg0, false));
   }
 
   /// <summary>

@@ -128,8 +128,8 @@ public class IVideoStreamingUpdateListenerProxy : IDisposable {
       }
     }
 
-    // Excludes a same-named method declared outside this hierarchy.
-    return (methodInfo != null && typeof(IVideoStreamingUpdateListenerProxy).IsAssignableFrom(methodInfo.DeclaringType));
+    // Excludes a same-named method declared outside this hierarchy and the base declaration.
+    return (methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(IVideoStreamingUpdateListenerProxy)));
   }
 
   private static void SwigDirectorvideoStreamigUpdateIVideoStreamingUpdateListenerProxy(IntPtr cPtr, IntPtr arg0) {
