@@ -125,18 +125,21 @@ public IPanoramaImageListenerProxy(IntPtr cPtr, bool cMemoryOwn) {
         break;
       }
     }
-    // Requires the match to be declared in this class or a subclass of it.
-    bool hasDerivedMethod = methodInfo != null && typeof(IPanoramaImageListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    // Requires the match to be declared in a subclass of this class.
+    bool hasDerivedMethod = methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(IPanoramaImageListenerProxy));
     return hasDerivedMethod;
   }
 
   private static void SwigDirectoronPanoramaUpdate(IntPtr cPtr, IntPtr panoramaUpdate) {
+    GCHandle gch;
     lock(swigDirectorDict) {
-      // Throws KeyNotFoundException if no entry exists for this native pointer, for example after
-      // Dispose removed it.
-      GCHandle gch = swigDirectorDict[cPtr];
-      ((IPanoramaImageListenerProxy)gch.Target).onPanoramaUpdate(new PanoramaUpdateEventProxy(panoramaUpdate, false));
+      // Ignored if no entry exists for this native pointer, for example after Dispose removed it,
+      // or if the listener was collected. Only the lookup runs under the lock.
+      if (!swigDirectorDict.TryGetValue(cPtr, out gch)) return;
     }
+    IPanoramaImageListenerProxy target = (IPanoramaImageListenerProxy)gch.Target;
+    if (target != null)
+      target.onPanoramaUpdate(new PanoramaUpdateEventProxy(panoramaUpdate, false));
   }
 
   /// <summary>
