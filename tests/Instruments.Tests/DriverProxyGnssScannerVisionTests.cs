@@ -183,6 +183,16 @@ namespace Instruments.Tests
             Assert.Contains(library, missing.Message);
         }
 
+        [Fact]
+        public void PanoramaStateEventForAPlainListenerIsIgnored()
+        {
+            // A plain listener is connected to the driver but, overriding nothing, is not registered.
+            var stateChange = (IPanoramaStateListenerProxy.SwigDelegateIPanoramaStateListenerProxy_0)typeof(IPanoramaStateListenerProxy)
+                .GetField("swigDelegate0", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+
+            Assert.Null(Record.Exception(() => stateChange(new IntPtr(1), new IntPtr(2))));
+        }
+
         /// <summary>
         /// A GNSS sensor that reports itself connected; no native sensor is behind it.
         /// </summary>

@@ -122,17 +122,20 @@ public IPanoramaStateListenerProxy(IntPtr cPtr, bool cMemoryOwn) {
         break;
       }
     }
-    bool hasDerivedMethod = methodInfo != null && typeof(IPanoramaStateListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    bool hasDerivedMethod = methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(IPanoramaStateListenerProxy));
     return hasDerivedMethod;
   }
 
   private static void SwigDirectoronPanoramaStateChange(IntPtr cPtr, IntPtr panoramaStateUpdate) {
+    GCHandle gch;
     lock(swigDirectorDict) {
-      // Throws KeyNotFoundException if no entry exists for this native pointer, for example after
-      // Dispose removed it.
-      GCHandle gch = swigDirectorDict[cPtr];
-      ((IPanoramaStateListenerProxy)gch.Target).onPanoramaStateChange(new PanoramaStateUpdateEventProxy(panoramaStateUpdate, false));
+      // Ignored if no entry exists for this native pointer, for example after Dispose removed it,
+      // or if the listener was collected. Only the lookup runs under the lock.
+      if (!swigDirectorDict.TryGetValue(cPtr, out gch)) return;
     }
+    IPanoramaStateListenerProxy target = (IPanoramaStateListenerProxy)gch.Target;
+    if (target != null)
+      target.onPanoramaStateChange(new PanoramaStateUpdateEventProxy(panoramaStateUpdate, false));
   }
 
   /// <summary>
