@@ -124,9 +124,9 @@ public class IPanoramaStatusListenerProxy : IDisposable {
         break;
       }
     }
-    // A method found by this search is declared by this class or a subclass, so the check also
-    // passes when only the base method exists.
-    bool hasDerivedMethod = methodInfo != null && typeof(IPanoramaStatusListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    // A method found by this search counts only when a subclass declares it, so the check
+    // fails when only the base method exists.
+    bool hasDerivedMethod = methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(IPanoramaStatusListenerProxy));
     return hasDerivedMethod;
   }
 
@@ -135,12 +135,15 @@ public class IPanoramaStatusListenerProxy : IDisposable {
   /// selects the listener from the map.
   /// </summary>
   private static void SwigDirectorononPanoramaStatusChange(IntPtr swigCPtr, IntPtr update) {
+    GCHandle gch;
     lock (swigMethodMap) {
-      // Throws KeyNotFoundException if the pointer was never registered or has already been
-      // removed.
-      GCHandle gch = swigMethodMap[swigCPtr];
-      ((IPanoramaStatusListenerProxy)gch.Target).onPanoramaStatusChange(new PanoramaStatusUpdateEventProxy(update, false));
+      // Ignored if the pointer was never registered or has already been removed, or if the
+      // listener was collected. Only the lookup runs under the lock.
+      if (!swigMethodMap.TryGetValue(swigCPtr, out gch)) return;
     }
+    IPanoramaStatusListenerProxy target = (IPanoramaStatusListenerProxy)gch.Target;
+    if (target != null)
+      target.onPanoramaStatusChange(new PanoramaStatusUpdateEventProxy(update, false));
   }
 
 }

@@ -135,17 +135,17 @@ public class IVideoStreamingUpdateListenerProxy : IDisposable {
   private static void SwigDirectorvideoStreamigUpdateIVideoStreamingUpdateListenerProxy(IntPtr cPtr, IntPtr arg0) {
     IVideoStreamingUpdateListenerProxy obj;
     Dictionary<IntPtr, GCHandle> swigDispatcherLocal = swigDispatcher;
+    GCHandle handle;
     lock (swigDispatcherLocal) {
       // Ignored if the pointer has no entry, i.e. the derived class has no override or the wrapper
-      // was disposed, or if the wrapper was collected.
-      GCHandle handle;
+      // was disposed, or if the wrapper was collected. Only the lookup runs under the lock.
       if (!swigDispatcher.TryGetValue(cPtr, out handle)) return;
-      obj = (IVideoStreamingUpdateListenerProxy)handle.Target;
-      if (obj == null) return;
-      // The event wrapper is not owning, so disposing it never frees native memory held by the
-      // caller.
-      obj.videoStreamigUpdate(new VideoStreamingUpdateEventProxy(arg0, false));
     }
+    obj = (IVideoStreamingUpdateListenerProxy)handle.Target;
+    if (obj == null) return;
+    // The event wrapper is not owning, so disposing it never frees native memory held by the
+    // caller.
+    obj.videoStreamigUpdate(new VideoStreamingUpdateEventProxy(arg0, false));
   }
 
 }
