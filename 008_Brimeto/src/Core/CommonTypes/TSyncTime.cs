@@ -13,35 +13,35 @@ namespace Brimeto.Core.CommonTypes
 	[Brimeto.Types.Data]
 	internal class TSyncTime : Brimeto.Types.Devices.DeviceValueType
 	{
-		private Brimeto.Types.TU32 gy;
+		private Brimeto.Types.TU32 low;
 
-		private Brimeto.Types.TU32 gz;
+		private Brimeto.Types.TU32 high;
 
 		public const ushort TypeId = 30;
 
 		public TSyncTime()
 		{
 			// Both parts start as fresh default values, so neither is null before parsing.
-			this.gy = new Brimeto.Types.TU32();
-			this.gz = new Brimeto.Types.TU32();
+			this.low = new Brimeto.Types.TU32();
+			this.high = new Brimeto.Types.TU32();
 		}
 
 		public TSyncTime(Brimeto.Types.TU32 low, Brimeto.Types.TU32 high)
 		{
-			this.gy = low;
-			this.gz = high;
+			this.low = low;
+			this.high = high;
 		}
 
 		public Brimeto.Types.TU32 Low
 		{
 			get
 			{
-				return this.gy;
+				return this.low;
 			}
 
 			set
 			{
-				this.gy = value;
+				this.low = value;
 			}
 		}
 
@@ -49,12 +49,12 @@ namespace Brimeto.Core.CommonTypes
 		{
 			get
 			{
-				return this.gz;
+				return this.high;
 			}
 
 			set
 			{
-				this.gz = value;
+				this.high = value;
 			}
 		}
 
@@ -90,12 +90,12 @@ namespace Brimeto.Core.CommonTypes
 			tst = (TSyncTime)obj;
 
 			// Both Low and High must match for equality.
-			if (!this.gy.Equals(tst.gy))
+			if (!this.low.Equals(tst.low))
 			{
 				return false;
 			}
 
-			if (!this.gz.Equals(tst.gz))
+			if (!this.high.Equals(tst.high))
 			{
 				return false;
 			}
@@ -123,8 +123,8 @@ namespace Brimeto.Core.CommonTypes
 			{
 				// Low is written before High. ParseBinaryStream reads in the same order, so the
 				// two must change together.
-				this.gy.ToBinaryStream(writer);
-				this.gz.ToBinaryStream(writer);
+				this.low.ToBinaryStream(writer);
+				this.high.ToBinaryStream(writer);
 			}
 			catch (Exception e)
 			{
@@ -139,8 +139,8 @@ namespace Brimeto.Core.CommonTypes
 			{
 				// The read order mirrors the write order: Low first, then High. Parsed becomes
 				// Complete only after both are read.
-				Globals.UnPack(reader, out this.gy);
-				Globals.UnPack(reader, out this.gz);
+				Globals.UnPack(reader, out this.low);
+				Globals.UnPack(reader, out this.high);
 
 				this.Parsed = ParsedStatus.Complete;
 			}

@@ -16,17 +16,17 @@ namespace Brimeto.Core.DeviceCommon
 	{
 		public const ushort VariableId = 514;
 
-		private Brimeto.Types.TArray<Brimeto.Core.CommonTypes.CapabilityV2> gu;
+		private Brimeto.Types.TArray<Brimeto.Core.CommonTypes.CapabilityV2> capabilityList;
 
 		public CapabilitiesV2()
 		{
 			// An empty list, not null, lets a new instance be written and compared straight away.
-			this.gu = new Brimeto.Types.TArray<Brimeto.Core.CommonTypes.CapabilityV2>();
+			this.capabilityList = new Brimeto.Types.TArray<Brimeto.Core.CommonTypes.CapabilityV2>();
 		}
 
 		public CapabilitiesV2(Brimeto.Types.TArray<Brimeto.Core.CommonTypes.CapabilityV2> capabilityList)
 		{
-			this.gu = capabilityList;
+			this.capabilityList = capabilityList;
 		}
 
 		public Brimeto.Core.CommonTypes.CapabilityV2[] CapabilityList
@@ -35,12 +35,12 @@ namespace Brimeto.Core.DeviceCommon
 			{
 				// The property exposes a plain array. Assignment converts back to TArray through
 				// conversions defined by TArray.
-				return this.gu;
+				return this.capabilityList;
 			}
 
 			set
 			{
-				this.gu = value;
+				this.capabilityList = value;
 			}
 		}
 
@@ -92,7 +92,7 @@ namespace Brimeto.Core.DeviceCommon
 
 			tst = (CapabilitiesV2)obj;
 
-			if (!this.gu.Equals(tst.gu))
+			if (!this.capabilityList.Equals(tst.capabilityList))
 			{
 				return false;
 			}
@@ -118,7 +118,7 @@ namespace Brimeto.Core.DeviceCommon
 		{
 			try
 			{
-				this.gu.ToBinaryStream(writer);
+				this.capabilityList.ToBinaryStream(writer);
 			}
 			catch (Exception e)
 			{
@@ -133,7 +133,7 @@ namespace Brimeto.Core.DeviceCommon
 			{
 				// The list is read with its own length prefix, so count is not used here. Parsed
 				// is Complete only on success.
-				Globals.UnPack(reader, out this.gu);
+				Globals.UnPack(reader, out this.capabilityList);
 
 				this.Parsed = ParsedStatus.Complete;
 			}

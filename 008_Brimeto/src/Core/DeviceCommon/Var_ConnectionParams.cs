@@ -16,30 +16,30 @@ namespace Brimeto.Core.DeviceCommon
 	{
 		public const ushort VariableId = 517;
 
-		private Brimeto.Types.TStringA gv;
+		private Brimeto.Types.TStringA tcpIpAddr;
 
 		public Var_ConnectionParams()
 		{
 			// The default object holds the loopback address, so TcpIpAddr is never null before a
 			// value is set or parsed.
-			this.gv = new Brimeto.Types.TStringA("127.0.0.1");
+			this.tcpIpAddr = new Brimeto.Types.TStringA("127.0.0.1");
 		}
 
 		public Var_ConnectionParams(Brimeto.Types.TStringA tcpIpAddr)
 		{
-			this.gv = tcpIpAddr;
+			this.tcpIpAddr = tcpIpAddr;
 		}
 
 		public Brimeto.Types.TStringA TcpIpAddr
 		{
 			get
 			{
-				return this.gv;
+				return this.tcpIpAddr;
 			}
 
 			set
 			{
-				this.gv = value;
+				this.tcpIpAddr = value;
 			}
 		}
 
@@ -94,7 +94,7 @@ namespace Brimeto.Core.DeviceCommon
 
 			tst = (Var_ConnectionParams)obj;
 
-			if (!this.gv.Equals(tst.gv))
+			if (!this.tcpIpAddr.Equals(tst.tcpIpAddr))
 			{
 				return false;
 			}
@@ -120,7 +120,7 @@ namespace Brimeto.Core.DeviceCommon
 		{
 			try
 			{
-				this.gv.ToBinaryStream(writer);
+				this.tcpIpAddr.ToBinaryStream(writer);
 			}
 			catch (Exception e)
 			{
@@ -136,7 +136,7 @@ namespace Brimeto.Core.DeviceCommon
 			{
 				// Parsed is set to Complete only after the field has unpacked. Any failure marks
 				// it Failed and rethrows.
-				Globals.UnPack(reader, out this.gv);
+				Globals.UnPack(reader, out this.tcpIpAddr);
 
 				this.Parsed = ParsedStatus.Complete;
 			}

@@ -16,17 +16,17 @@ namespace Brimeto.Core.DeviceCommon
 	{
 		public const ushort VariableId = 516;
 
-		private Brimeto.Types.TArray<Brimeto.Core.CommonTypes.MountedDeviceV2> gx;
+		private Brimeto.Types.TArray<Brimeto.Core.CommonTypes.MountedDeviceV2> deviceList;
 
 		public Var_MountedDevicesV2()
 		{
 			// Defaults to an empty list so DeviceList is never null on a new instance.
-			this.gx = new Brimeto.Types.TArray<Brimeto.Core.CommonTypes.MountedDeviceV2>();
+			this.deviceList = new Brimeto.Types.TArray<Brimeto.Core.CommonTypes.MountedDeviceV2>();
 		}
 
 		public Var_MountedDevicesV2(Brimeto.Types.TArray<Brimeto.Core.CommonTypes.MountedDeviceV2> deviceList)
 		{
-			this.gx = deviceList;
+			this.deviceList = deviceList;
 		}
 
 		public Brimeto.Core.CommonTypes.MountedDeviceV2[] DeviceList
@@ -35,12 +35,12 @@ namespace Brimeto.Core.DeviceCommon
 			{
 				// The getter returns the array view of the TArray, so its element type is
 				// MountedDeviceV2.
-				return this.gx;
+				return this.deviceList;
 			}
 
 			set
 			{
-				this.gx = value;
+				this.deviceList = value;
 			}
 		}
 
@@ -93,7 +93,7 @@ namespace Brimeto.Core.DeviceCommon
 
 			tst = (Var_MountedDevicesV2)obj;
 
-			if (!this.gx.Equals(tst.gx))
+			if (!this.deviceList.Equals(tst.deviceList))
 			{
 				return false;
 			}
@@ -119,7 +119,7 @@ namespace Brimeto.Core.DeviceCommon
 		{
 			try
 			{
-				this.gx.ToBinaryStream(writer);
+				this.deviceList.ToBinaryStream(writer);
 			}
 			catch (Exception e)
 			{
@@ -134,7 +134,7 @@ namespace Brimeto.Core.DeviceCommon
 			{
 				// Unpacking writes the field directly. A throw marks Parsed Failed, logs the
 				// message and rethrows.
-				Globals.UnPack(reader, out this.gx);
+				Globals.UnPack(reader, out this.deviceList);
 
 				this.Parsed = ParsedStatus.Complete;
 			}

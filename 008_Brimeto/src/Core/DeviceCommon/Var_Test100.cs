@@ -16,18 +16,18 @@ namespace Brimeto.Core.DeviceCommon
 	{
 		public const ushort VariableId = 518;
 
-		private Brimeto.Types.TArray<Brimeto.Types.TU32> bi;
+		private Brimeto.Types.TArray<Brimeto.Types.TU32> value;
 
 		public Var_Test100()
 		{
 			// Starts as an empty array, never null, so writing a fresh instance serialises an
 			// empty list.
-			this.bi = new Brimeto.Types.TArray<Brimeto.Types.TU32>();
+			this.value = new Brimeto.Types.TArray<Brimeto.Types.TU32>();
 		}
 
 		public Var_Test100(Brimeto.Types.TArray<Brimeto.Types.TU32> value)
 		{
-			this.bi = value;
+			this.value = value;
 		}
 
 		public Brimeto.Types.TU32[] Value
@@ -36,12 +36,12 @@ namespace Brimeto.Core.DeviceCommon
 			{
 				// The getter and setter rely on conversions between TArray and a plain TU32 array
 				// that TArray provides.
-				return this.bi;
+				return this.value;
 			}
 
 			set
 			{
-				this.bi = value;
+				this.value = value;
 			}
 		}
 
@@ -95,7 +95,7 @@ namespace Brimeto.Core.DeviceCommon
 
 			tst = (Var_Test100)obj;
 
-			if (!this.bi.Equals(tst.bi))
+			if (!this.value.Equals(tst.value))
 			{
 				return false;
 			}
@@ -121,7 +121,7 @@ namespace Brimeto.Core.DeviceCommon
 		{
 			try
 			{
-				this.bi.ToBinaryStream(writer);
+				this.value.ToBinaryStream(writer);
 			}
 			catch (Exception e)
 			{
@@ -136,7 +136,7 @@ namespace Brimeto.Core.DeviceCommon
 			{
 				// Parsed becomes Complete only once the whole array has unpacked. A failure marks
 				// it Failed and rethrows.
-				Globals.UnPack(reader, out this.bi);
+				Globals.UnPack(reader, out this.value);
 
 				this.Parsed = ParsedStatus.Complete;
 			}

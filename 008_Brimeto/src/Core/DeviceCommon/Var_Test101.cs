@@ -16,30 +16,30 @@ namespace Brimeto.Core.DeviceCommon
 	{
 		public const ushort VariableId = 519;
 
-		private Brimeto.Types.TStringA gw;
+		private Brimeto.Types.TStringA ipAddr;
 
 		public Var_Test101()
 		{
 			// The default differs from Var_ConnectionParams, so a fresh instance of each type
 			// serialises to different contents.
-			this.gw = new Brimeto.Types.TStringA("192.168.0.1");
+			this.ipAddr = new Brimeto.Types.TStringA("192.168.0.1");
 		}
 
 		public Var_Test101(Brimeto.Types.TStringA ipAddr)
 		{
-			this.gw = ipAddr;
+			this.ipAddr = ipAddr;
 		}
 
 		public Brimeto.Types.TStringA IpAddr
 		{
 			get
 			{
-				return this.gw;
+				return this.ipAddr;
 			}
 
 			set
 			{
-				this.gw = value;
+				this.ipAddr = value;
 			}
 		}
 
@@ -91,7 +91,7 @@ namespace Brimeto.Core.DeviceCommon
 
 			tst = (Var_Test101)obj;
 
-			if (!this.gw.Equals(tst.gw))
+			if (!this.ipAddr.Equals(tst.ipAddr))
 			{
 				return false;
 			}
@@ -117,7 +117,7 @@ namespace Brimeto.Core.DeviceCommon
 		{
 			try
 			{
-				this.gw.ToBinaryStream(writer);
+				this.ipAddr.ToBinaryStream(writer);
 			}
 			catch (Exception e)
 			{
@@ -132,7 +132,7 @@ namespace Brimeto.Core.DeviceCommon
 			{
 				// Failure sets Parsed to Failed before rethrowing, so callers can see which parse
 				// broke.
-				Globals.UnPack(reader, out this.gw);
+				Globals.UnPack(reader, out this.ipAddr);
 
 				this.Parsed = ParsedStatus.Complete;
 
