@@ -22,11 +22,11 @@ namespace Brimeto.Core.SupervisorManagement
         /// <summary>
         /// The code is the only payload of this request.
         /// </summary>
-        private TStringA a; // a
+        private TStringA code;
 
         public SetPin_Request()
         {
-            a = new TStringA();
+            code = new TStringA();
         }
 
         /// <summary>
@@ -34,18 +34,18 @@ namespace Brimeto.Core.SupervisorManagement
         /// </summary>
         public SetPin_Request(TStringA code)
         {
-            a = code;
+            this.code = code;
         }
 
         public TStringA Code
         {
             get
             {
-                return a;
+                return code;
             }
             set
             {
-                a = value;
+                code = value;
             }
         }
 
@@ -97,7 +97,7 @@ namespace Brimeto.Core.SupervisorManagement
         {
             try
             {
-                a.ToBinaryStream(writer);
+                code.ToBinaryStream(writer);
             }
             catch (Exception)
             {
@@ -110,7 +110,7 @@ namespace Brimeto.Core.SupervisorManagement
             try
             {
                 // The request carries one string, so parsing reads exactly one field.
-                Globals.UnPack(reader, out a);
+                Globals.UnPack(reader, out code);
                 Parsed = ParsedStatus.Complete;
             }
             catch (Exception)

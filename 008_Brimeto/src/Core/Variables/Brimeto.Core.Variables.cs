@@ -1671,7 +1671,7 @@ namespace Brimeto.Core.Variables
         /// <summary>
         /// The value is stored as a TU32 and written with no extra encoding.
         /// </summary>
-        private TU32 bi;
+        private TU32 value;
 
         #endregion //End of PrivateVariables
 
@@ -1682,7 +1682,7 @@ namespace Brimeto.Core.Variables
             : base()
         {
             // The default value is 42, which matches the Default in the Value summary.
-            this.bi = new TU32(42);
+            this.value = new TU32(42);
         }
 
         /// <summary>
@@ -1691,7 +1691,7 @@ namespace Brimeto.Core.Variables
         public TestVar1(TU32 value)
             : base()
         {
-            this.bi = value;
+            this.value = value;
         }
 
         #region Properties
@@ -1703,8 +1703,8 @@ namespace Brimeto.Core.Variables
         /// </summary>
         public TU32 Value
         {
-            get { return bi; }
-            set { bi = value; }
+            get { return value; }
+            set { this.value = value; }
         }
 
 
@@ -1780,7 +1780,7 @@ namespace Brimeto.Core.Variables
                 TestVar1 t = (TestVar1)obj;
                 // Two instances are equal when their TU32 values are equal. Base-class state is
                 // not compared.
-                if (bi.Equals(t.bi))
+                if (value.Equals(t.value))
                     return true;
                 else return false;
             }
@@ -1865,7 +1865,7 @@ namespace Brimeto.Core.Variables
             try
             {
                 // The payload is only the TU32 value. The id and category are not written.
-                bi.ToBinaryStream(writer);
+                value.ToBinaryStream(writer);
             }
             catch
             {
@@ -1884,8 +1884,8 @@ namespace Brimeto.Core.Variables
         {
             try
             {
-                // Exactly one TU32 is read into bi, replacing the previous value.
-                Globals.UnPack<TU32>(reader, out bi);
+                // Exactly one TU32 is read into value, replacing the previous value.
+                Globals.UnPack<TU32>(reader, out value);
                 Parsed = ParsedStatus.Complete;
             }
             catch
@@ -1915,7 +1915,7 @@ namespace Brimeto.Core.Variables
 
         #region PrivateVariables
 
-        private TU32 bi;
+        private TU32 value;
 
         #endregion //End of PrivateVariables
 
@@ -1926,7 +1926,7 @@ namespace Brimeto.Core.Variables
             : base()
         {
             // The default value is 84, which matches the Default in the Value summary.
-            this.bi = new TU32(84);
+            this.value = new TU32(84);
         }
 
         /// <summary>
@@ -1935,7 +1935,7 @@ namespace Brimeto.Core.Variables
         public TestVar2(TU32 value)
             : base()
         {
-            this.bi = value;
+            this.value = value;
         }
 
         #region Properties
@@ -1947,8 +1947,8 @@ namespace Brimeto.Core.Variables
         /// </summary>
         public TU32 Value
         {
-            get { return bi; }
-            set { bi = value; }
+            get { return value; }
+            set { this.value = value; }
         }
 
 
@@ -2021,7 +2021,7 @@ namespace Brimeto.Core.Variables
             {
                 TestVar2 t = (TestVar2)obj;
                 // Equality depends only on the TU32 value.
-                if (bi.Equals(t.bi))
+                if (value.Equals(t.value))
                     return true;
                 else return false;
             }
@@ -2104,7 +2104,7 @@ namespace Brimeto.Core.Variables
             try
             {
                 // Only the TU32 value is written.
-                bi.ToBinaryStream(writer);
+                value.ToBinaryStream(writer);
             }
             catch
             {
@@ -2123,8 +2123,8 @@ namespace Brimeto.Core.Variables
         {
             try
             {
-                // Exactly one TU32 is read, replacing bi.
-                Globals.UnPack<TU32>(reader, out bi);
+                // Exactly one TU32 is read, replacing value.
+                Globals.UnPack<TU32>(reader, out value);
                 Parsed = ParsedStatus.Complete;
             }
             catch

@@ -28,18 +28,18 @@ namespace Brimeto.Core.Variables
         /// The twelve fields are written and read in this declaration order, one per basic type, so
         /// the wire layout follows this sequence.
         /// </summary>
-        private TU8       bj; // j
-        private TU16      bk; // k
-        private TU32      bl; // l
-        private TS8       bm; // m
-        private TS16      bn; // n
-        private TS32      bo; // o
-        private TD32      bp; // p
-        private TD64      bq; // q
-        private TBlob     br; // r
-        private TBool     bs; // s
-        private TStringA  bt; // t
-        private TSyncTime bu; // u
+        private TU8       valU8;
+        private TU16      valU16;
+        private TU32      valU32;
+        private TS8       valS8;
+        private TS16      valS16;
+        private TS32      valS32;
+        private TD32      valD32;
+        private TD64      valD64;
+        private TBlob     valBlob;
+        private TBool     valBool;
+        private TStringA  valString;
+        private TSyncTime valSyncTime;
 
         /// <summary>
         /// Defaults give every field a non-null value so serializing a freshly built instance does
@@ -47,18 +47,18 @@ namespace Brimeto.Core.Variables
         /// </summary>
         public TestVar3()
         {
-            bj = new TU8(8);
-            bk = new TU16(16);
-            bl = new TU32(32);
-            bm = new TS8();
-            bn = new TS16(6);
-            bo = new TS32(2);
-            bp = new TD32(3232);
-            bq = new TD64(6464);
-            br = new TBlob();
-            bs = new TBool(true);
-            bt = new TStringA("NaN");
-            bu = new TSyncTime();
+            valU8 = new TU8(8);
+            valU16 = new TU16(16);
+            valU32 = new TU32(32);
+            valS8 = new TS8();
+            valS16 = new TS16(6);
+            valS32 = new TS32(2);
+            valD32 = new TD32(3232);
+            valD64 = new TD64(6464);
+            valBlob = new TBlob();
+            valBool = new TBool(true);
+            valString = new TStringA("NaN");
+            valSyncTime = new TSyncTime();
         }
 
         /// <summary>
@@ -69,18 +69,18 @@ namespace Brimeto.Core.Variables
                         TD32 valD32, TD64 valD64, TBlob valBlob, TBool valBool, TStringA valString,
                         TSyncTime valSyncTime)
         {
-            bj = valU8;
-            bk = valU16;
-            bl = valU32;
-            bm = valS8;
-            bn = valS16;
-            bo = valS32;
-            bp = valD32;
-            bq = valD64;
-            br = valBlob;
-            bs = valBool;
-            bt = valString;
-            bu = valSyncTime;
+            this.valU8 = valU8;
+            this.valU16 = valU16;
+            this.valU32 = valU32;
+            this.valS8 = valS8;
+            this.valS16 = valS16;
+            this.valS32 = valS32;
+            this.valD32 = valD32;
+            this.valD64 = valD64;
+            this.valBlob = valBlob;
+            this.valBool = valBool;
+            this.valString = valString;
+            this.valSyncTime = valSyncTime;
         }
 
 
@@ -88,11 +88,11 @@ namespace Brimeto.Core.Variables
         {
             get
             {
-                return bj;
+                return valU8;
             }
             set
             {
-                bj = value;
+                valU8 = value;
             }
         }
 
@@ -100,11 +100,11 @@ namespace Brimeto.Core.Variables
         {
             get
             {
-                return bk;
+                return valU16;
             }
             set
             {
-                bk = value;
+                valU16 = value;
             }
         }
 
@@ -112,11 +112,11 @@ namespace Brimeto.Core.Variables
         {
             get
             {
-                return bl;
+                return valU32;
             }
             set
             {
-                bl = value;
+                valU32 = value;
             }
         }
 
@@ -124,11 +124,11 @@ namespace Brimeto.Core.Variables
         {
             get
             {
-                return bm;
+                return valS8;
             }
             set
             {
-                bm = value;
+                valS8 = value;
             }
         }
 
@@ -136,11 +136,11 @@ namespace Brimeto.Core.Variables
         {
             get
             {
-                return bn;
+                return valS16;
             }
             set
             {
-                bn = value;
+                valS16 = value;
             }
         }
 
@@ -148,11 +148,11 @@ namespace Brimeto.Core.Variables
         {
             get
             {
-                return bo;
+                return valS32;
             }
             set
             {
-                bo = value;
+                valS32 = value;
             }
         }
 
@@ -160,11 +160,11 @@ namespace Brimeto.Core.Variables
         {
             get
             {
-                return bp;
+                return valD32;
             }
             set
             {
-                bp = value;
+                valD32 = value;
             }
         }
 
@@ -172,11 +172,11 @@ namespace Brimeto.Core.Variables
         {
             get
             {
-                return bq;
+                return valD64;
             }
             set
             {
-                bq = value;
+                valD64 = value;
             }
         }
 
@@ -184,11 +184,11 @@ namespace Brimeto.Core.Variables
         {
             get
             {
-                return br;
+                return valBlob;
             }
             set
             {
-                br = value;
+                valBlob = value;
             }
         }
 
@@ -196,11 +196,11 @@ namespace Brimeto.Core.Variables
         {
             get
             {
-                return bs;
+                return valBool;
             }
             set
             {
-                bs = value;
+                valBool = value;
             }
         }
 
@@ -208,11 +208,11 @@ namespace Brimeto.Core.Variables
         {
             get
             {
-                return bt;
+                return valString;
             }
             set
             {
-                bt = value;
+                valString = value;
             }
         }
 
@@ -220,11 +220,11 @@ namespace Brimeto.Core.Variables
         {
             get
             {
-                return bu;
+                return valSyncTime;
             }
             set
             {
-                bu = value;
+                valSyncTime = value;
             }
         }
 
@@ -279,9 +279,9 @@ namespace Brimeto.Core.Variables
             {
                 var a = (TestVar3) obj;
                 if (
-                    !(bj.Equals(a.bj) && bk.Equals(a.bk) && bl.Equals(a.bl) && bm.Equals(a.bm) && bn.Equals(a.bn) &&
-                      bo.Equals(a.bo) && bp.Equals(a.bp) && bq.Equals(a.bq) && br.Equals(a.br) && bs.Equals(a.bs) &&
-                      bt.Equals(a.bt) && bu.Equals(a.bu))
+                    !(valU8.Equals(a.valU8) && valU16.Equals(a.valU16) && valU32.Equals(a.valU32) && valS8.Equals(a.valS8) && valS16.Equals(a.valS16) &&
+                      valS32.Equals(a.valS32) && valD32.Equals(a.valD32) && valD64.Equals(a.valD64) && valBlob.Equals(a.valBlob) && valBool.Equals(a.valBool) &&
+                      valString.Equals(a.valString) && valSyncTime.Equals(a.valSyncTime))
                     )
                 {
                     return false;
@@ -315,18 +315,18 @@ namespace Brimeto.Core.Variables
             {
                 // The write order must match the UnPack order in ParseBinaryStream, or a round
                 // trip puts values into the wrong fields.
-                bj.ToBinaryStream(writer);
-                bk.ToBinaryStream(writer);
-                bl.ToBinaryStream(writer);
-                bm.ToBinaryStream(writer);
-                bn.ToBinaryStream(writer);
-                bo.ToBinaryStream(writer);
-                bp.ToBinaryStream(writer);
-                bq.ToBinaryStream(writer);
-                br.ToBinaryStream(writer);
-                bs.ToBinaryStream(writer);
-                bt.ToBinaryStream(writer);
-                bu.ToBinaryStream(writer);
+                valU8.ToBinaryStream(writer);
+                valU16.ToBinaryStream(writer);
+                valU32.ToBinaryStream(writer);
+                valS8.ToBinaryStream(writer);
+                valS16.ToBinaryStream(writer);
+                valS32.ToBinaryStream(writer);
+                valD32.ToBinaryStream(writer);
+                valD64.ToBinaryStream(writer);
+                valBlob.ToBinaryStream(writer);
+                valBool.ToBinaryStream(writer);
+                valString.ToBinaryStream(writer);
+                valSyncTime.ToBinaryStream(writer);
             }
             catch (Exception)
             {
@@ -340,18 +340,18 @@ namespace Brimeto.Core.Variables
             {
                 // Each UnPack consumes exactly its own field, so the reader must be positioned at
                 // the start of this variable; count is not consulted.
-                Globals.UnPack(reader, out bj);
-                Globals.UnPack(reader, out bk);
-                Globals.UnPack(reader, out bl);
-                Globals.UnPack(reader, out bm);
-                Globals.UnPack(reader, out bn);
-                Globals.UnPack(reader, out bo);
-                Globals.UnPack(reader, out bp);
-                Globals.UnPack(reader, out bq);
-                Globals.UnPack(reader, out br);
-                Globals.UnPack(reader, out bs);
-                Globals.UnPack(reader, out bt);
-                Globals.UnPack(reader, out bu);
+                Globals.UnPack(reader, out valU8);
+                Globals.UnPack(reader, out valU16);
+                Globals.UnPack(reader, out valU32);
+                Globals.UnPack(reader, out valS8);
+                Globals.UnPack(reader, out valS16);
+                Globals.UnPack(reader, out valS32);
+                Globals.UnPack(reader, out valD32);
+                Globals.UnPack(reader, out valD64);
+                Globals.UnPack(reader, out valBlob);
+                Globals.UnPack(reader, out valBool);
+                Globals.UnPack(reader, out valString);
+                Globals.UnPack(reader, out valSyncTime);
                 // Parsed is set to Complete only after all twelve fields are read; a failure
                 // partway leaves earlier fields overwritten and marks Failed before rethrowing.
                 Parsed = ParsedStatus.Complete;

@@ -27,7 +27,7 @@ namespace Brimeto.Core.Variables
         /// The array starts empty rather than null, so a default instance serializes and compares
         /// without a null check.
         /// </summary>
-        private TArray<TU32> bi = new TArray<TU32>(); // i
+        private TArray<TU32> value = new TArray<TU32>();
 
         public TestVar4()
         {
@@ -35,7 +35,7 @@ namespace Brimeto.Core.Variables
 
         public TestVar4(TArray<TU32> value)
         {
-            bi = value;
+            this.value = value;
         }
 
         /// <summary>
@@ -46,11 +46,11 @@ namespace Brimeto.Core.Variables
         {
             get
             {
-                return (TU32[]) bi;
+                return (TU32[]) value;
             }
             set
             {
-                bi = (TArray<TU32>) value;
+                this.value = (TArray<TU32>) value;
             }
         }
 
@@ -99,7 +99,7 @@ namespace Brimeto.Core.Variables
             {
                 var a = (TestVar4) obj;
                 // Equality rests entirely on the array's own Equals.
-                if (!bi.Equals(a.bi))
+                if (!value.Equals(a.value))
                 {
                     return false;
                 }
@@ -126,7 +126,7 @@ namespace Brimeto.Core.Variables
         {
             try
             {
-                bi.ToBinaryStream(writer);
+                value.ToBinaryStream(writer);
             }
             catch (Exception)
             {
@@ -139,7 +139,7 @@ namespace Brimeto.Core.Variables
             try
             {
                 // Replaces the whole array with what is read; count is not used to bound it.
-                Globals.UnPack(reader, out bi);
+                Globals.UnPack(reader, out value);
                 Parsed = ParsedStatus.Complete;
             }
             catch (Exception)
