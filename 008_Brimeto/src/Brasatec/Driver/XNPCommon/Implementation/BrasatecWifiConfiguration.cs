@@ -16,11 +16,11 @@ namespace Brimeto.Brasatec.Driver.XNPCommon.Implementation
     /// Instrument that every read and write of the network info, channel range and capabilities
     /// goes through.
     /// </summary>
-    private readonly SallnicusInstrument pw;
+    private readonly SallnicusInstrument instrument;
 
     public BrasatecWifiConfiguration(SallnicusInstrument instrument)
     {
-      pw = instrument;
+      this.instrument = instrument;
     }
 
     /// <summary>
@@ -48,7 +48,7 @@ namespace Brimeto.Brasatec.Driver.XNPCommon.Implementation
       {
         // The default encryption depends on the MainWifiAp capability: WEP when the device has it,
         // no security when it does not.
-        if (pw.Supports(CapabilityId.MainWifiAp))
+        if (instrument.Supports(CapabilityId.MainWifiAp))
         {
           //// M3Ds on access point required default security settings
           return new WifiParameterEncryption(new[] { EncryptionType.Wep }, EncryptionType.Wep, string.Empty);
@@ -62,7 +62,7 @@ namespace Brimeto.Brasatec.Driver.XNPCommon.Implementation
       else if (parameterType == WifiParameterType.Channel)
       {
         // Asks the instrument for its channel range, so each call is a round trip to the device.
-        var temp = pw.GetChannelRange();
+        var temp = instrument.GetChannelRange();
         var temp2 = new List<int>();
         // Copies the reported channels into a list, which is the form ChannelHelper.Map takes
         // here.
@@ -93,7 +93,7 @@ namespace Brimeto.Brasatec.Driver.XNPCommon.Implementation
 
       // The current range supplies the fallback channel, the frequency and the channel list that
       // are written back unchanged.
-      var channelRangeInformation = pw.GetChannelRange();
+      var channelRangeInformation = instrument.GetChannelRange();
 
       // SingleOrDefault throws when settings holds more than one channel parameter; the same
       // applies to SSID and encryption below.
@@ -102,13 +102,13 @@ namespace Brimeto.Brasatec.Driver.XNPCommon.Implementation
       // parameters change.
       int ch = (s == null) ? ((ushort)channelRangeInformation.ServerChannel) : ChannelHelper.Map(s.Channel);
 
-      pw.SetChannelRange(ch, channelRangeInformation.Frequency, channelRangeInformation.Channels.Select((c) => (int)((ushort)c)));
+      instrument.SetChannelRange(ch, channelRangeInformation.Frequency, channelRangeInformation.Channels.Select((c) => (int)((ushort)c)));
 
       bool flag;
       string ssid, key;
       // Reads the current name and key, so that an SSID or encryption left out of settings keeps
       // its value on the device.
-      pw.GetNetworkInfo(out flag, out ssid, out key);
+      instrument.GetNetworkInfo(out flag, out ssid, out key);
 
       var ssidResult = settings.Parameters.OfType<IWifiParameterSSID>().SingleOrDefault();
       if (ssidResult != null)
@@ -132,7 +132,7 @@ namespace Brimeto.Brasatec.Driver.XNPCommon.Implementation
         }
       }
 
-      pw.SetNetworkInfo(ssid, key);
+      instrument.SetNetworkInfo(ssid, key);
     }
 
     /// <summary>
@@ -144,8 +144,8 @@ namespace Brimeto.Brasatec.Driver.XNPCommon.Implementation
       bool flag;
       string ssid, key;
 
-      pw.GetNetworkInfo(out flag, out ssid, out key);
-      bool useAs = pw.Supports(CapabilityId.MainWifiAp);
+      instrument.GetNetworkInfo(out flag, out ssid, out key);
+      bool useAs = instrument.Supports(CapabilityId.MainWifiAp);
 
       ws.Parameters.Add(new WifiParameterSSID(ssid));
       // Starts from the default encryption parameter and then fills in the key read from the
@@ -157,7 +157,7 @@ namespace Brimeto.Brasatec.Driver.XNPCommon.Implementation
       encryption.Encryption = useAs ? EncryptionType.Wep : EncryptionType.None;
       ws.Parameters.Add(encryption);
 
-      var ec = pw.GetChannelRange();
+      var ec = instrument.GetChannelRange();
       IWifiParameterChannel channel = this.CreateWifiParameter<IWifiParameterChannel>(WifiParameterType.Channel);
       // The channel parameter carries the full channel list from CreateWifiParameter, while its
       // selected value is the current server channel.
