@@ -313,7 +313,7 @@ namespace Brimeto.Core.Battery
 		{
 			get
 			{
-				return 0x6001;
+				return TypeId;
 			}
 		}
 		

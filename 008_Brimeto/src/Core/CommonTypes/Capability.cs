@@ -141,7 +141,7 @@ namespace Brimeto.Core.CommonTypes
         public override ushort Type_Id
         {
             // Must match TypeId, because readers select the record type by this number.
-            get { return 52; }
+            get { return TypeId; }
         }
 
         /// <summary>

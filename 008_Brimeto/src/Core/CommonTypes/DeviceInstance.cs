@@ -52,7 +52,7 @@ namespace Brimeto.Core.CommonTypes
         {
             get
             {
-                return 57;
+                return TypeId;
             }
         }
         /// <summary>

@@ -100,7 +100,7 @@ namespace Brimeto.Core.CommonTypes
         {
             get
             {
-                return 53;
+                return TypeId;
             }
         }
         /// <summary>

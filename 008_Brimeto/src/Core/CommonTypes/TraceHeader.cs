@@ -165,7 +165,7 @@ namespace Brimeto.Core.CommonTypes
         {
             // Must match TypeId, because readers pick the record type by this number before
             // parsing.
-            get { return 1040; }
+            get { return TypeId; }
         }
 
         /// <summary>

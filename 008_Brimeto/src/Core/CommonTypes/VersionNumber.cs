@@ -76,7 +76,7 @@ namespace Brimeto.Core.CommonTypes
         {
             get
             {
-                return 55;
+                return TypeId;
             }
         }
         /// <summary>

@@ -36,7 +36,7 @@ namespace Brimeto.Core.DeviceCommon
 
 		public override byte Func_Id
 		{
-			get { return 219; }
+			get { return Id; }
 		}
 
 		public override string Func_Name

@@ -33,7 +33,7 @@ namespace Brimeto.Core.DeviceCommon
 
 		public override byte Func_Id
 		{
-			get { return 03; }
+			get { return Id; }
 		}
 
 		public override string Func_Name

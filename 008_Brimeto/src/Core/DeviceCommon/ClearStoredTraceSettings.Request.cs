@@ -40,7 +40,7 @@ namespace Brimeto.Core.DeviceCommon
 
 		public override byte Func_Id
 		{
-			get { return 222; }
+			get { return Id; }
 		}
 
 		public override string Func_Name

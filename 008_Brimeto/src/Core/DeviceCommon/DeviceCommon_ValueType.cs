@@ -123,7 +123,7 @@ namespace Brimeto.Core.DeviceCommon
         /// <inheritdoc />
         public override ushort Type_Id
         {
-            get { return 17230; }
+            get { return TypeId; }
         }
 
         #endregion Data_ValueType
@@ -325,7 +325,7 @@ namespace Brimeto.Core.DeviceCommon
         /// <inheritdoc />
         public override ushort Type_Id
         {
-            get { return 13906; }
+            get { return TypeId; }
         }
 
         #endregion Data_ValueType
@@ -707,7 +707,7 @@ namespace Brimeto.Core.DeviceCommon
         /// <inheritdoc />
         public override ushort Type_Id
         {
-            get { return 64622; }
+            get { return TypeId; }
         }
 
         #endregion Data_ValueType

@@ -57,7 +57,7 @@ namespace Brimeto.Core.DeviceCommon
 
 		public override byte Func_Id
 		{
-			get { return 220; }
+			get { return Id; }
 		}
 
 		public override string Func_Name

@@ -61,7 +61,7 @@ namespace Brimeto.Core.DeviceCommon
 
 		public override byte Func_Id
 		{
-			get { return 218; }
+			get { return Id; }
 		}
 
 		public override string Func_Name

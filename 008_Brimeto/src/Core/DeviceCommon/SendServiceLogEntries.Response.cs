@@ -55,7 +55,7 @@ namespace Brimeto.Core.DeviceCommon
 
 		public override byte Func_Id
 		{
-			get { return 02; }
+			get { return Id; }
 		}
 
 		public override string Func_Name

@@ -149,7 +149,7 @@ namespace Brimeto.Core.DeviceCommon
 
             get
             {
-                return 64624; //ServiceLogCapabilityChanged;
+                return TypeId; //ServiceLogCapabilityChanged;
             }
         }
 

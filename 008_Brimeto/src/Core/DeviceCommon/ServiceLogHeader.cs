@@ -140,7 +140,7 @@ namespace Brimeto.Core.DeviceCommon
 
             get
             {
-                return 64623; //ServiceLogHeader;
+                return TypeId; //ServiceLogHeader;
             }
         }
 

@@ -73,7 +73,7 @@ namespace Brimeto.Core.DeviceCommon
 
             get
             {
-                return 64625; //ServiceLogVariableChanged;
+                return TypeId; //ServiceLogVariableChanged;
             }
         }
 

@@ -31,7 +31,7 @@ namespace Brimeto.Core.DeviceCommon
 
 		public override byte Func_Id
 		{
-			get { return 1; }
+			get { return Id; }
 		}
 
 		public override string Func_Name

@@ -60,7 +60,7 @@ namespace Brimeto.Core.DeviceCommon
 
 		public override byte Func_Id
 		{
-			get { return 221; }
+			get { return Id; }
 		}
 
 		public override string Func_Name

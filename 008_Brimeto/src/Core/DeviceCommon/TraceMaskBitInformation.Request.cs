@@ -67,7 +67,7 @@ namespace Brimeto.Core.DeviceCommon
 
 		public override byte Func_Id
 		{
-			get { return 237; }
+			get { return Id; }
 		}
 
 		public override string Func_Name

@@ -184,9 +184,7 @@ namespace Brimeto.Core.FileTransfer
         /// <inheritdoc/>
         public override byte Func_Id
         {
-            // Matches the Id constant; the two must change together or lookups by constant and by
-            // instance will disagree.
-            get { return 20; }
+            get { return Id; }
         }
 
         /// <inheritdoc/>

@@ -52,7 +52,7 @@ namespace Brimeto.Core.Supervisor
 
         public override byte Func_Id
         {
-            get { return 44; }
+            get { return Id; }
         }
 
         public override string Func_Name

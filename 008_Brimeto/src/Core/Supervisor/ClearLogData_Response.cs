@@ -34,7 +34,7 @@ namespace Brimeto.Core.Supervisor
 
         public override byte Func_Id
         {
-            get { return 42; }
+            get { return Id; }
         }
 
         public override string Func_Name

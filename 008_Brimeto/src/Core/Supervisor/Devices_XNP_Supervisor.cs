@@ -125,9 +125,8 @@ namespace Brimeto.Core.Supervisor {
         ///This Variables Supervisor unique id
         ///</summary>
         public override ushort Variable_Id {
-            // Returns the same value as the VariableId constant. The two must change together.
             get {
-                return 65286;
+                return VariableId;
             }
         }
         
@@ -430,8 +429,7 @@ namespace Brimeto.Core.Supervisor {
         ///</summary>
         public override ushort Variable_Id {
             get {
-                // Must match the VariableId constant 65287.
-                return 65287;
+                return VariableId;
             }
         }
         
@@ -619,8 +617,7 @@ namespace Brimeto.Core.Supervisor {
         ///</summary>
         public override ushort Variable_Id {
             get {
-                // Must stay equal to the VariableId constant 65288.
-                return 65288;
+                return VariableId;
             }
         }
         
@@ -782,8 +779,7 @@ namespace Brimeto.Core.Supervisor {
         ///</summary>
         public override ushort Variable_Id {
             get {
-                // Must match the VariableId constant 65289.
-                return 65289;
+                return VariableId;
             }
         }
         

@@ -82,7 +82,7 @@ namespace Brimeto.Core.Supervisor
         /// <summary>
         /// The function numeric ID. This ID is set in the CombinedProtocolCmd
         /// </summary>
-        public override byte Func_Id { get { return 15; } }
+        public override byte Func_Id { get { return Id; } }
 
         /// <summary>
         /// The function name, serving as a device independent identification string

@@ -35,7 +35,7 @@ namespace Brimeto.Core.Supervisor
 
         public override byte Func_Id
         {
-            get { return 47; }
+            get { return Id; }
         }
 
         public override string Func_Name

@@ -60,7 +60,7 @@ namespace Brimeto.Core.Supervisor
         {
             get
             {
-                return 28;
+                return Id;
             }
         }
 

@@ -65,7 +65,7 @@ namespace Brimeto.Core.Supervisor
         /// <summary>
         /// The function numeric ID. This ID is set in the CombinedProtocolCmd
         /// </summary>
-        public override byte Func_Id { get { return 18; } }
+        public override byte Func_Id { get { return Id; } }
 
         /// <summary>
         /// The function name, serving as a device independent identification string

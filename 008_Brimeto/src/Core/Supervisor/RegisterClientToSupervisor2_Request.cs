@@ -63,7 +63,7 @@ namespace Brimeto.Core.Supervisor
 
         public override byte Func_Id
         {
-            get { return 43; }
+            get { return Id; }
         }
 
         public override string Func_Name

@@ -43,7 +43,7 @@ namespace Brimeto.Core.Supervisor {
         
         public override byte Func_Id {
             get {
-                return 29;
+                return Id;
             }
         }
         
@@ -125,7 +125,7 @@ namespace Brimeto.Core.Supervisor {
         
         public override byte Func_Id {
             get {
-                return 29;
+                return Id;
             }
         }
         
@@ -205,7 +205,7 @@ namespace Brimeto.Core.Supervisor {
         
         public override byte Func_Id {
             get {
-                return 31;
+                return Id;
             }
         }
         
@@ -288,7 +288,7 @@ namespace Brimeto.Core.Supervisor {
         
         public override byte Func_Id {
             get {
-                return 31;
+                return Id;
             }
         }
         
@@ -400,7 +400,7 @@ namespace Brimeto.Core.Supervisor {
         
         public override byte Func_Id {
             get {
-                return 32;
+                return Id;
             }
         }
         
@@ -487,7 +487,7 @@ namespace Brimeto.Core.Supervisor {
         
         public override byte Func_Id {
             get {
-                return 32;
+                return Id;
             }
         }
         
@@ -568,7 +568,7 @@ namespace Brimeto.Core.Supervisor {
         
         public override byte Func_Id {
             get {
-                return 33;
+                return Id;
             }
         }
         
@@ -631,7 +631,7 @@ namespace Brimeto.Core.Supervisor {
         
         public override byte Func_Id {
             get {
-                return 33;
+                return Id;
             }
         }
         
@@ -693,7 +693,7 @@ namespace Brimeto.Core.Supervisor {
         
         public override byte Func_Id {
             get {
-                return 34;
+                return Id;
             }
         }
         
@@ -876,7 +876,7 @@ namespace Brimeto.Core.Supervisor {
         
         public override byte Func_Id {
             get {
-                return 34;
+                return Id;
             }
         }
         
@@ -989,7 +989,7 @@ namespace Brimeto.Core.Supervisor {
         
         public override byte Func_Id {
             get {
-                return 35;
+                return Id;
             }
         }
         

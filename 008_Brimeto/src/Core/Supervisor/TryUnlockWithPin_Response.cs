@@ -58,7 +58,7 @@ namespace Brimeto.Core.Supervisor
 
         public override byte Func_Id
         {
-            get { return 45; }
+            get { return Id; }
         }
 
         public override string Func_Name

@@ -55,7 +55,7 @@ namespace Brimeto.Core.Supervisor
 
         public override byte Func_Id
         {
-            get { return 46; }
+            get { return Id; }
         }
 
         public override string Func_Name

@@ -27,7 +27,7 @@ namespace Brimeto.Core.SupervisorDiagnostic
         public override bool IsInternal { get { return false; } } 
     
         /// <summary>Gets the Func_Id for AutoConfigMountedDevices_Request</summary>
-        public override byte Func_Id { get { return 1; } } 
+        public override byte Func_Id { get { return Id; } } 
     
         /// <summary>Gets the Func_Name for AutoConfigMountedDevices_Request</summary>
         public override string Func_Name { get { return "AutoConfigMountedDevices"; } } 

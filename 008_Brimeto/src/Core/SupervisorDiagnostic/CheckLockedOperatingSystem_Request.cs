@@ -28,7 +28,7 @@ namespace Brimeto.Core.SupervisorDiagnostic
         public override bool IsInternal { get { return false; } } 
     
         /// <summary>Gets the Func_Id for CheckLockedOperatingSystem_Request</summary>
-        public override byte Func_Id { get { return 2; } } 
+        public override byte Func_Id { get { return Id; } } 
     
         /// <summary>Gets the Func_Name for CheckLockedOperatingSystem_Request</summary>
         public override string Func_Name { get { return "CheckLockedOperatingSystem"; } } 

@@ -60,7 +60,7 @@ public CheckLockedOperatingSystem_Response(TBool isLocked)
         public override bool IsInternal { get { return false; } } 
     
         /// <summary>Gets the Func_Id for CheckLockedOperatingSystem_Response</summary>
-        public override byte Func_Id { get { return 2; } } 
+        public override byte Func_Id { get { return Id; } } 
     
         /// <summary>Gets the Func_Name for CheckLockedOperatingSystem_Response</summary>
         public override string Func_Name { get { return "CheckLockedOperatingSystem"; } } 

@@ -61,7 +61,7 @@ public ConsoleTarget( ConsoleAppendMode appendMode, TStringW filename)
         }
     
         /// <summary>Gets the Type_Id for ConsoleTarget</summary>
-        public override ushort Type_Id { get { return 65030; } } 
+        public override ushort Type_Id { get { return TypeId; } } 
     
         #endregion Properties
     

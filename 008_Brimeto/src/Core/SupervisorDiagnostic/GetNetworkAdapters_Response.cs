@@ -61,7 +61,7 @@ namespace Brimeto.Core.SupervisorDiagnostic
         {
             get
             {
-                return 0x11;
+                return Id;
             }
         }
 

@@ -32,7 +32,7 @@ namespace Brimeto.Core.SupervisorDiagnostic
         {
             get
             {
-                return 0x14;
+                return Id;
             }
         }
 

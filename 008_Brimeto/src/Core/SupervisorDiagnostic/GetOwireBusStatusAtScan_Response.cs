@@ -52,7 +52,7 @@ namespace Brimeto.Core.SupervisorDiagnostic
         {
             get
             {
-                return 0x14;
+                return Id;
             }
         }
 

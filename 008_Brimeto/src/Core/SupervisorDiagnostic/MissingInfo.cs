@@ -107,7 +107,7 @@ namespace Brimeto.Core.SupervisorDiagnostic
         }
         public override ushort Type_Id
         {
-            get { return 0xFE01; }
+            get { return TypeId; }
         }
         #endregion
 

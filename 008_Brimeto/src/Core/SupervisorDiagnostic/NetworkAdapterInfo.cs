@@ -144,7 +144,7 @@ public NetworkAdapterInfo( TStringA name, TStringW friendlyName, TStringW descri
         }
     
         /// <summary>Gets the Type_Id for NetworkAdapterInfo</summary>
-        public override ushort Type_Id { get { return 65029; } } 
+        public override ushort Type_Id { get { return TypeId; } } 
     
         #endregion Properties
     

@@ -84,7 +84,7 @@ namespace Brimeto.Core.SupervisorDiagnostic
         }
         public override ushort Type_Id
         {
-            get { return 0xFE02; }
+            get { return TypeId; }
         }
         #endregion
 

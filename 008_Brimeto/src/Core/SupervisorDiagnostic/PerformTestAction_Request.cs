@@ -74,7 +74,7 @@ namespace Brimeto.Core.SupervisorDiagnostic
         {
             get
             {
-                return 0x12;
+                return Id;
             }
         }
 

@@ -27,7 +27,7 @@ namespace Brimeto.Core.SupervisorDiagnostic
         public override bool IsInternal { get { return false; } } 
     
         /// <summary>Gets the Func_Id for ResetServiceStatus_Response</summary>
-        public override byte Func_Id { get { return 3; } } 
+        public override byte Func_Id { get { return Id; } } 
     
         /// <summary>Gets the Func_Name for ResetServiceStatus_Response</summary>
         public override string Func_Name { get { return "ResetServiceStatus"; } } 

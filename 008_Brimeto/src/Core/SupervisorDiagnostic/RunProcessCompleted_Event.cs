@@ -90,7 +90,7 @@ namespace Brimeto.Core.SupervisorDiagnostic
         }
     
         /// <summary>Gets the Func_Id for RunProcessCompleted_Event</summary>
-        public override byte Func_Id { get { return 19; } } 
+        public override byte Func_Id { get { return Id; } } 
     
         /// <inheritdoc/>
         [DefaultValue(false)]

@@ -57,7 +57,7 @@ namespace Brimeto.Core.SupervisorDiagnostic
         {
             get
             {
-                return 0x13;
+                return Id;
             }
         }
 

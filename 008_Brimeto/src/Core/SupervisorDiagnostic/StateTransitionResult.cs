@@ -111,7 +111,7 @@ namespace Brimeto.Core.SupervisorDiagnostic
         }
         public override ushort Type_Id
         {
-            get { return 0xFE03; }
+            get { return TypeId; }
         }
         #endregion
 

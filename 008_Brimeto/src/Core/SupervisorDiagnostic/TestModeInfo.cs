@@ -114,7 +114,7 @@ namespace Brimeto.Core.SupervisorDiagnostic
         }
         public override ushort Type_Id
         {
-            get { return 0xFE04; }
+            get { return TypeId; }
         }
         #endregion
 

@@ -37,7 +37,7 @@ namespace Brimeto.Core.SupervisorManagement
         {
             get
             {
-                return 3;
+                return Id;
             }
         }
 
@@ -152,7 +152,7 @@ namespace Brimeto.Core.SupervisorManagement
         {
             get
             {
-                return 3;
+                return Id;
             }
         }
 

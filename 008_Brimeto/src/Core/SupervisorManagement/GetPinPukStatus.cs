@@ -38,7 +38,7 @@ namespace Brimeto.Core.SupervisorManagement
         {
             get
             {
-                return 2;
+                return Id;
             }
         }
 
@@ -152,7 +152,7 @@ namespace Brimeto.Core.SupervisorManagement
         {
             get
             {
-                return 2;
+                return Id;
             }
         }
 

@@ -64,7 +64,7 @@ namespace Brimeto.Core.SupervisorManagement
             {
                 // Func_Id, Func_Name and Func_InterfaceId together identify this call; they must
                 // match the Id constant and the response class below.
-                return 1;
+                return Id;
             }
         }
 
@@ -149,7 +149,7 @@ namespace Brimeto.Core.SupervisorManagement
         {
             get
             {
-                return 1;
+                return Id;
             }
         }
 

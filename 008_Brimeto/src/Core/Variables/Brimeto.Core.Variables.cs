@@ -1714,9 +1714,7 @@ namespace Brimeto.Core.Variables
         /// </summary>
         public override UInt16 Variable_Id
         {
-            // This matches the VariableId constant of 6401. Changing one without the other makes
-            // the constant and the override disagree.
-            get { return 6401; }
+            get { return VariableId; }
         }
         /// <summary>
         /// Category of Variable,32.
@@ -1958,8 +1956,7 @@ namespace Brimeto.Core.Variables
         /// </summary>
         public override UInt16 Variable_Id
         {
-            // This matches the VariableId constant of 6402.
-            get { return 6402; }
+            get { return VariableId; }
         }
         /// <summary>
         /// Category of Variable,32.

@@ -236,7 +236,7 @@ namespace Brimeto.Core.Variables
         {
             get
             {
-                return 6403;
+                return VariableId;
             }
         }
 

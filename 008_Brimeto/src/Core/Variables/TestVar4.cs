@@ -61,7 +61,7 @@ namespace Brimeto.Core.Variables
         {
             get
             {
-                return 6404;
+                return VariableId;
             }
         }
 

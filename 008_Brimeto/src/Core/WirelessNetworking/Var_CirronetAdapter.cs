@@ -30,7 +30,7 @@ namespace Brimeto.Core.WirelessNetworking
         }
 
         public TStringW ComPortName { get { return _comPortName; } set {_comPortName = value;} }
-        public override UInt16 Variable_Id { get {return 0xFD07;}}
+        public override UInt16 Variable_Id { get {return VariableId;}}
         public override UInt16 Category { get {return 0x02;}}
         /// <summary>
         /// Equals the high byte of the variable id: 0xFD07 &gt;&gt; 8 = 0xFD.

@@ -218,7 +218,7 @@ namespace Brimeto.Core.WirelessNetworking
             {
                 // 64769 is 0xFD41: interface 253 (0xFD) in the high byte and 65 (0x41) in the low
                 // byte, so it must stay consistent with Func_InterfaceId and VariableId.
-                return 64769;
+                return VariableId;
             }
         }
         /// <summary>
