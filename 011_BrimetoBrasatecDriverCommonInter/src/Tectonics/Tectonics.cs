@@ -336,13 +336,13 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Tectonics
 			bool refined;
 			do
 			{
-				// Sorting changes distances' order, so each pass refines the first b.f entries
+				// Sorting changes distances' order, so each pass refines the first RefinedEntryCount entries
 				// that are not yet accurate and sorts again. The loop ends once those leading
 				// entries are all accurate; each pass marks what it refines, so it cannot repeat
-				// forever. b.f must not exceed the table size.
+				// forever. RefinedEntryCount must not exceed the table size.
 				Array.Sort(Info, new Comparison<TectonicsPlateInfo>(Tectonics.ComparePlateInfo));
 				refined = false;
-				for (int index = 0; index < b.f; index++)
+				for (int index = 0; index < TectonicsConstants.RefinedEntryCount; index++)
 				{
 					if (!Info[index].Accurate)
 					{

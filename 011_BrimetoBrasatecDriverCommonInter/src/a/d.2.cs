@@ -18,9 +18,9 @@ namespace a
             double crossTrack = Math.Asin(Math.Sin(toStart) * Math.Sin(angle));
             double alongTrack = Math.Acos(Math.Max(-1.0, Math.Min(1.0, Math.Cos(toStart) / Math.Cos(crossTrack))));
             if (length == 0 || Math.Cos(angle) < 0 || alongTrack > length)
-                return Math.Min(toStart, toEnd) * global::a.b.d;
+                return Math.Min(toStart, toEnd) * TectonicsConstants.EarthRadius;
 
-            return Math.Abs(crossTrack) * global::a.b.d;
+            return Math.Abs(crossTrack) * TectonicsConstants.EarthRadius;
         }
 
         /// <summary>

@@ -57,9 +57,9 @@ namespace a
             if (pointIndex < 0 || pointIndex >= Points.Count)
                 throw new ArgumentOutOfRangeException("pointIndex");
 
-            // Stored values are scaled by global::a.b.g, and all later tests and extents work on
+            // Stored values are scaled by RadiansPerDegree, and all later tests and extents work on
             // the scaled values.
-            return Points[pointIndex].b * global::a.b.g;
+            return Points[pointIndex].b * TectonicsConstants.RadiansPerDegree;
         }
 
         public double GetLongitude(int pointIndex)
@@ -67,7 +67,7 @@ namespace a
             if (pointIndex < 0 || pointIndex >= Points.Count)
                 throw new ArgumentOutOfRangeException("pointIndex");
 
-            return Points[pointIndex].a * global::a.b.g;
+            return Points[pointIndex].a * TectonicsConstants.RadiansPerDegree;
         }
         //**************************************************************************
         // Method:     IsInBounds
@@ -153,8 +153,8 @@ namespace a
 
         public double GetAngularDistance(double latitude1, double longitude1, double latitude2, double longitude2)
         {
-            double colatitude1 = global::a.b.h - latitude1;
-            double colatitude2 = global::a.b.h - latitude2;
+            double colatitude1 = TectonicsConstants.QuarterTurn - latitude1;
+            double colatitude2 = TectonicsConstants.QuarterTurn - latitude2;
             double deltaLongitude = longitude2 - longitude1;
 
             // Spherical law of cosines on colatitudes, in radians. Rounding can push the argument
@@ -254,13 +254,13 @@ namespace a
             }
 
             // Without an edge the nearest feature is a corner, measured as a great-circle arc
-            // scaled by global::a.b.d.
+            // scaled by EarthRadius.
             if (!hasEdge)
-                distance = GetAngularDistance(coord.Lat, coord.Long, start.Lat, start.Long) * global::a.b.d;
+                distance = GetAngularDistance(coord.Lat, coord.Long, start.Lat, start.Long) * TectonicsConstants.EarthRadius;
             else if (isSideEdge)
                 distance = f(coord.Lat, coord.Long, start.Lat, start.Long, end.Lat, end.Long);
             else
-                distance = Math.Abs(coord.Lat - start.Lat) * global::a.b.d;
+                distance = Math.Abs(coord.Lat - start.Lat) * TectonicsConstants.EarthRadius;
 
             return distance;
         }
