@@ -11,13 +11,13 @@ namespace a
         private TectonicPlate secondaryPlate;
         private TectonicPlate plate;
         private byte priority;
-        private List<c> points;
+        private List<BoundaryPoint> points;
         private double minLatitude;
         private double maxLatitude;
         private double minLongitude;
         private double maxLongitude;
 
-        public d(TectonicPlate plate, byte priority, TectonicPlate secondaryPlate, List<c> points)
+        public d(TectonicPlate plate, byte priority, TectonicPlate secondaryPlate, List<BoundaryPoint> points)
         {
             this.Plate = plate;
             this.Priority = priority;
@@ -46,7 +46,7 @@ namespace a
             private set { priority = value; }
         }
 
-        public List<c> Points
+        public List<BoundaryPoint> Points
         {
             get { return points; }
             private set { points = value; }
@@ -59,7 +59,7 @@ namespace a
 
             // Stored values are scaled by RadiansPerDegree, and all later tests and extents work on
             // the scaled values.
-            return Points[pointIndex].b * TectonicsConstants.RadiansPerDegree;
+            return Points[pointIndex].Latitude * TectonicsConstants.RadiansPerDegree;
         }
 
         public double GetLongitude(int pointIndex)
@@ -67,7 +67,7 @@ namespace a
             if (pointIndex < 0 || pointIndex >= Points.Count)
                 throw new ArgumentOutOfRangeException("pointIndex");
 
-            return Points[pointIndex].a * TectonicsConstants.RadiansPerDegree;
+            return Points[pointIndex].Longitude * TectonicsConstants.RadiansPerDegree;
         }
         //**************************************************************************
         // Method:     IsInBounds
