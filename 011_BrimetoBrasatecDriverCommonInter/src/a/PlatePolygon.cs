@@ -6,7 +6,7 @@ using Brimeto.Brasatec.Interfaces.Gnss.Rtk;
 
 namespace a
 {
-    internal partial class d
+    internal partial class PlatePolygon
     {
         private TectonicPlate secondaryPlate;
         private TectonicPlate plate;
@@ -17,7 +17,7 @@ namespace a
         private double minLongitude;
         private double maxLongitude;
 
-        public d(TectonicPlate plate, byte priority, TectonicPlate secondaryPlate, List<BoundaryPoint> points)
+        public PlatePolygon(TectonicPlate plate, byte priority, TectonicPlate secondaryPlate, List<BoundaryPoint> points)
         {
             this.Plate = plate;
             this.Priority = priority;
@@ -258,7 +258,7 @@ namespace a
             if (!hasEdge)
                 distance = GetAngularDistance(coord.Lat, coord.Long, start.Lat, start.Long) * TectonicsConstants.EarthRadius;
             else if (isSideEdge)
-                distance = f(coord.Lat, coord.Long, start.Lat, start.Long, end.Lat, end.Long);
+                distance = GetDistanceFromSegment(coord.Lat, coord.Long, start.Lat, start.Long, end.Lat, end.Long);
             else
                 distance = Math.Abs(coord.Lat - start.Lat) * TectonicsConstants.EarthRadius;
 
@@ -276,7 +276,7 @@ namespace a
                 // measured too.
                 int nextIndex = (index + 1) % Points.Count;
 
-                double distance = f(coord.Lat, coord.Long, GetLatitude(index), GetLongitude(index), GetLatitude(nextIndex), GetLongitude(nextIndex));
+                double distance = GetDistanceFromSegment(coord.Lat, coord.Long, GetLatitude(index), GetLongitude(index), GetLatitude(nextIndex), GetLongitude(nextIndex));
                 if (distance < minDistance)
                 {
                     minDistance = distance;

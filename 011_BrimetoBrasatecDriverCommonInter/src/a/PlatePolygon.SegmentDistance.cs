@@ -2,14 +2,14 @@ using System;
 
 namespace a
 {
-    internal partial class d
+    internal partial class PlatePolygon
     {
         /// <summary>
         /// Distance in meters from a position to the great-circle segment between two boundary
         /// points; all angles in radians. Where the foot of the perpendicular falls outside the
         /// segment, the nearer end point gives the distance.
         /// </summary>
-        private double f(double latitude, double longitude, double latitude1, double longitude1, double latitude2, double longitude2)
+        private double GetDistanceFromSegment(double latitude, double longitude, double latitude1, double longitude1, double latitude2, double longitude2)
         {
             double toStart = Clean(GetAngularDistance(latitude1, longitude1, latitude, longitude));
             double toEnd = Clean(GetAngularDistance(latitude2, longitude2, latitude, longitude));
