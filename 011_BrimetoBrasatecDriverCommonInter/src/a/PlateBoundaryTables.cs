@@ -8,7 +8,7 @@ namespace a
     /// list is empty: no position is found inside a plate, and a datum transformation needs its
     /// tectonic plate set explicitly.
     /// </summary>
-    internal static class e
+    internal static class PlateBoundaryTables
     {
         internal static readonly List<BoundaryPoint> ai = new List<BoundaryPoint>();
         internal static readonly List<BoundaryPoint> bd = new List<BoundaryPoint>();
