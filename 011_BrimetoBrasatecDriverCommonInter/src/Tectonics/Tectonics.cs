@@ -117,7 +117,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Tectonics
 		/// PlateFromIndex, so reordering entries changes those indices. A plate may appear in
 		/// several entries, and parent 0 marks a top-level plate.
 		/// </summary>
-		internal static readonly List<PlatePolygon> cv = new List<PlatePolygon>
+		internal static readonly List<PlatePolygon> PlatePolygons = new List<PlatePolygon>
 		{
 			new PlatePolygon((TectonicPlate)3, 3, (TectonicPlate)18, PlateBoundaryTables.ai),
 			new PlatePolygon((TectonicPlate)44, 3, (TectonicPlate)5, PlateBoundaryTables.bd),
@@ -214,24 +214,24 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Tectonics
 
 		public static int GetPlateCount()
 		{
-			return cv.Count;
+			return PlatePolygons.Count;
 		}
 
 		public static TectonicsPlateList GetNeighbours(CoordWGS84 whereFor)
 		{
 			TectonicsPlateList tectonicsPlateList = new TectonicsPlateList();
-			tectonicsPlateList.Count = cv.Count;
+			tectonicsPlateList.Count = PlatePolygons.Count;
 			tectonicsPlateList.FindNeighbours(whereFor);
 			return tectonicsPlateList;
 		}
 
 		/// <summary>
-		/// index refers to cv, not to a position in the sorted Info array. Use Info[i].Plate to
-		/// convert, and note that an index outside cv throws.
+		/// index refers to PlatePolygons, not to a position in the sorted Info array. Use Info[i].Plate to
+		/// convert, and note that an index outside PlatePolygons throws.
 		/// </summary>
 		public static TectonicPlate PlateFromIndex(int index)
 		{
-			return cv[index].Plate;
+			return PlatePolygons[index].Plate;
 		}
 	}
 	public class TectonicsPlateList
@@ -239,10 +239,10 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Tectonics
 		private int count;
 
 		/// <summary>
-		/// Sized from cv once, so the list always holds one slot per table entry whatever Count is
+		/// Sized from PlatePolygons once, so the list always holds one slot per table entry whatever Count is
 		/// set to.
 		/// </summary>
-		private readonly TectonicsPlateInfo[] info = new TectonicsPlateInfo[Tectonics.cv.Count];
+		private readonly TectonicsPlateInfo[] info = new TectonicsPlateInfo[Tectonics.PlatePolygons.Count];
 
 		public int Count
 		{
@@ -260,17 +260,17 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Tectonics
 
 		internal void FindNeighbours(CoordWGS84 position)
 		{
-			int plateCount = Tectonics.cv.Count;
+			int plateCount = Tectonics.PlatePolygons.Count;
 			for (int index = 0; index < plateCount; index++)
 			{
-				Info[index].Rank = Tectonics.cv[index].Priority;
+				Info[index].Rank = Tectonics.PlatePolygons[index].Priority;
 				Info[index].Plate = index;
 				// IsInBounds is tried first and IsInPoly only when it passes. A pass on IsInBounds
 				// alone sets distance 0 but leaves Accurate false, so the entry sorts among the
 				// nearest and gets an exact distance in the refinement loop.
-				if (Tectonics.cv[index].IsInBounds(position.Lat, position.Long))
+				if (Tectonics.PlatePolygons[index].IsInBounds(position.Lat, position.Long))
 				{
-					if (Tectonics.cv[index].IsInPoly(position.Lat, position.Long))
+					if (Tectonics.PlatePolygons[index].IsInPoly(position.Lat, position.Long))
 					{
 						Info[index].Distance = 0.0;
 						Info[index].Inside = true;
@@ -286,24 +286,24 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Tectonics
 				else
 				{
 					// Plate still equals index here because Info has not been sorted yet.
-					Info[index].Distance = Tectonics.cv[Info[index].Plate].GetMinDistanceFromExtents(position);
+					Info[index].Distance = Tectonics.PlatePolygons[Info[index].Plate].GetMinDistanceFromExtents(position);
 					Info[index].Accurate = false;
 					Info[index].Inside = false;
 				}
 			}
 			// Marks up to two ancestors of each containing entry as containing too, which matches
-			// the three rank levels in cv. A result of 0 from Tectonics.a is taken as "no parent".
-			for (int index = 0; index < Tectonics.cv.Count; index++)
+			// the three rank levels in PlatePolygons. A result of 0 from Tectonics.IndexOfPlate is taken as "no parent".
+			for (int index = 0; index < Tectonics.PlatePolygons.Count; index++)
 			{
 				if (Info[index].Inside)
 				{
-					int parent = Tectonics.a(Tectonics.cv[index].SecondaryPlate);
+					int parent = Tectonics.IndexOfPlate(Tectonics.PlatePolygons[index].SecondaryPlate);
 					if (parent != 0)
 					{
 						Info[parent].Inside = true;
 						Info[parent].Distance = 0.0;
 						Info[parent].Accurate = true;
-						parent = Tectonics.a(Tectonics.cv[parent].SecondaryPlate);
+						parent = Tectonics.IndexOfPlate(Tectonics.PlatePolygons[parent].SecondaryPlate);
 						if (parent != 0)
 						{
 							Info[parent].Inside = true;
@@ -313,14 +313,14 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Tectonics
 					}
 				}
 			}
-			// Several cv entries share one plate. Of each such pair, the one inside or nearer
+			// Several PlatePolygons entries share one plate. Of each such pair, the one inside or nearer
 			// keeps its distance and the other gets double.MaxValue, so it sorts behind every real
 			// candidate.
-			for (int current = 0; current < Tectonics.cv.Count; current++)
+			for (int current = 0; current < Tectonics.PlatePolygons.Count; current++)
 			{
 				for (int earlier = 0; earlier < current; earlier++)
 				{
-					if (Tectonics.cv[Info[earlier].Plate].Plate == Tectonics.cv[Info[current].Plate].Plate)
+					if (Tectonics.PlatePolygons[Info[earlier].Plate].Plate == Tectonics.PlatePolygons[Info[current].Plate].Plate)
 					{
 						if (Info[earlier].Inside || Info[earlier].Distance < Info[current].Distance)
 						{
@@ -347,7 +347,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Tectonics
 					if (!Info[index].Accurate)
 					{
 						refined = true;
-						Info[index].Distance = Tectonics.cv[Info[index].Plate].GetMinDistanceFromPolygon(position);
+						Info[index].Distance = Tectonics.PlatePolygons[Info[index].Plate].GetMinDistanceFromPolygon(position);
 						Info[index].Accurate = true;
 					}
 				}
