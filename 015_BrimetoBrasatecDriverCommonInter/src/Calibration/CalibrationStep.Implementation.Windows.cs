@@ -52,7 +52,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Calibration
                     // field still holds the snapshot taken. If another thread changed the field in
                     // between, the loop retries with the value it found. No handler is lost under
                     // concurrent add.
-                    eventHandler2 = System.Threading.Interlocked.CompareExchange(ref this.stateChanged, (System.EventHandler<Brimeto.Brasatec.Interfaces.Calibration.CalibrationStateChangedEventArgs>)System.Delegate.Combine((System.Delegate)eventHandler, (System.Delegate)value), eventHandler2);
+                    eventHandler2 = System.Threading.Interlocked.CompareExchange(ref this.stateChanged, (System.EventHandler<Brimeto.Brasatec.Interfaces.Calibration.CalibrationStateChangedEventArgs>)System.Delegate.Combine(eventHandler, value), eventHandler2);
                 }
                 while ((object)eventHandler2 != (object)eventHandler);
             }
@@ -65,7 +65,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Calibration
                     eventHandler = eventHandler2;
                     // Same retry loop as add, but it removes the handler. Removing a handler that
                     // was never added leaves the list unchanged.
-                    eventHandler2 = System.Threading.Interlocked.CompareExchange(ref this.stateChanged, (System.EventHandler<Brimeto.Brasatec.Interfaces.Calibration.CalibrationStateChangedEventArgs>)System.Delegate.Remove((System.Delegate)eventHandler, (System.Delegate)value), eventHandler2);
+                    eventHandler2 = System.Threading.Interlocked.CompareExchange(ref this.stateChanged, (System.EventHandler<Brimeto.Brasatec.Interfaces.Calibration.CalibrationStateChangedEventArgs>)System.Delegate.Remove(eventHandler, value), eventHandler2);
                 }
                 while ((object)eventHandler2 != (object)eventHandler);
             }
