@@ -4,7 +4,7 @@ namespace a
 {
     /// <summary>
     /// Stands in for the plate boundary tables of <see cref="Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Tectonics.Tectonics"/>,
-    /// one list of boundary points per plate entry. The tables are not part of the first commit, so every
+    /// one list of boundary points per plate entry. The tables are not included, so every
     /// list is empty: no position is found inside a plate, and a datum transformation needs its
     /// tectonic plate set explicitly.
     /// </summary>
