@@ -9,16 +9,16 @@ namespace AutolockCalibrationBridge {
 internal partial class NativeMethods {
 
   [DllImport("Brimeto.Brasatec.CSWrapped.TotalStation.dll", EntryPoint="CSharp_akv")]
-  public static extern IntPtr akv(IntPtr jarg1);
+  public static extern IntPtr CSharp_IBrasatecServiceInfoProxy_SWIGUpcast(IntPtr jarg1);
 
   [DllImport("Brimeto.Brasatec.CSWrapped.TotalStation.dll", EntryPoint="CSharp_alt")]
-  public static extern IntPtr alt(IntPtr jarg1);
+  public static extern IntPtr CSharp_IBrasatecServoFocusProxy_SWIGUpcast(IntPtr jarg1);
 
   [DllImport("Brimeto.Brasatec.CSWrapped.TotalStation.dll", EntryPoint="CSharp_alv")]
-  public static extern IntPtr alv(IntPtr jarg1);
+  public static extern IntPtr CSharp_IBrasatecReticleProxy_SWIGUpcast(IntPtr jarg1);
 
   [DllImport("Brimeto.Brasatec.CSWrapped.TotalStation.dll", EntryPoint="CSharp_aly")]
-  public static extern IntPtr aly(IntPtr jarg1);
+  public static extern IntPtr CSharp_IBrasatecSearchProxy_SWIGUpcast(IntPtr jarg1);
 
   [DllImport("Brimeto.Brasatec.CSWrapped.TotalStation.dll", EntryPoint="CSharp_Brimeto360CheckIdModeVector_getitem")]
   public static extern int Brimeto360CheckIdModeVector_getitem(HandleRef jarg1, int jarg2);
@@ -1137,13 +1137,13 @@ internal partial class NativeMethods {
   public static extern uint GreenHighPowerLaserStateVector_size(HandleRef jarg1);
 
   [DllImport("Brimeto.Brasatec.CSWrapped.TotalStation.dll", EntryPoint="CSharp_gs")]
-  public static extern void gs(HandleRef jarg1);
+  public static extern void CSharp_delete_IBrasatecServiceInfoProxy(HandleRef jarg1);
 
   [DllImport("Brimeto.Brasatec.CSWrapped.TotalStation.dll", EntryPoint="CSharp_gt")]
-  public static extern IntPtr gt(HandleRef jarg1, int jarg2);
+  public static extern IntPtr CSharp_IBrasatecServiceInfoProxy_getInfo(HandleRef jarg1, int jarg2);
 
   [DllImport("Brimeto.Brasatec.CSWrapped.TotalStation.dll", EntryPoint="CSharp_gu")]
-  public static extern IntPtr gu(HandleRef jarg1);
+  public static extern IntPtr CSharp_IBrasatecServiceInfoProxy_getBrasatecServiceInfo(HandleRef jarg1);
 
   [DllImport("Brimeto.Brasatec.CSWrapped.TotalStation.dll", EntryPoint="CSharp_IAngleAccuracyObservationProxy_getHorizontalAngleAccuracy")]
   public static extern double IAngleAccuracyObservationProxy_getHorizontalAngleAccuracy(HandleRef jarg1);
@@ -2262,58 +2262,58 @@ internal partial class NativeMethods {
   public static extern IntPtr new_TrackLightStateVector();
 
   [DllImport("Brimeto.Brasatec.CSWrapped.TotalStation.dll", EntryPoint="CSharp_pa")]
-  public static extern void pa(HandleRef jarg1);
+  public static extern void CSharp_delete_IBrasatecServoFocusProxy(HandleRef jarg1);
 
   [DllImport("Brimeto.Brasatec.CSWrapped.TotalStation.dll", EntryPoint="CSharp_pb")]
-  public static extern void pb(HandleRef jarg1, double jarg2);
+  public static extern void CSharp_IBrasatecServoFocusProxy_SetFocusDistance(HandleRef jarg1, double jarg2);
 
   [DllImport("Brimeto.Brasatec.CSWrapped.TotalStation.dll", EntryPoint="CSharp_pc")]
-  public static extern IntPtr pc(HandleRef jarg1);
+  public static extern IntPtr CSharp_IBrasatecServoFocusProxy_getBrasatecServoFocus(HandleRef jarg1);
 
   [DllImport("Brimeto.Brasatec.CSWrapped.TotalStation.dll", EntryPoint="CSharp_pj")]
-  public static extern void pj(HandleRef jarg1);
+  public static extern void CSharp_delete_IBrasatecReticleProxy(HandleRef jarg1);
 
   [DllImport("Brimeto.Brasatec.CSWrapped.TotalStation.dll", EntryPoint="CSharp_pk")]
-  public static extern int pk(HandleRef jarg1);
+  public static extern int CSharp_IBrasatecReticleProxy_getReticleBrightness(HandleRef jarg1);
 
   [DllImport("Brimeto.Brasatec.CSWrapped.TotalStation.dll", EntryPoint="CSharp_pl")]
-  public static extern void pl(HandleRef jarg1, int jarg2);
+  public static extern void CSharp_IBrasatecReticleProxy_setReticleBrightness(HandleRef jarg1, int jarg2);
 
   [DllImport("Brimeto.Brasatec.CSWrapped.TotalStation.dll", EntryPoint="CSharp_pm")]
-  public static extern IntPtr pm(HandleRef jarg1);
+  public static extern IntPtr CSharp_IBrasatecReticleProxy_getBrasatecReticle(HandleRef jarg1);
 
   [DllImport("Brimeto.Brasatec.CSWrapped.TotalStation.dll", EntryPoint="CSharp_qq")]
-  public static extern void qq(HandleRef jarg1);
+  public static extern void CSharp_delete_IBrasatecSearchProxy(HandleRef jarg1);
 
   [DllImport("Brimeto.Brasatec.CSWrapped.TotalStation.dll", EntryPoint="CSharp_qr")]
-  public static extern void qr(HandleRef jarg1, HandleRef jarg2);
+  public static extern void CSharp_IBrasatecSearchProxy_addSearchStateChangedListener(HandleRef jarg1, HandleRef jarg2);
 
   [DllImport("Brimeto.Brasatec.CSWrapped.TotalStation.dll", EntryPoint="CSharp_qs")]
-  public static extern void qs(HandleRef jarg1, HandleRef jarg2);
+  public static extern void CSharp_IBrasatecSearchProxy_removeSearchStateChangedListener(HandleRef jarg1, HandleRef jarg2);
 
   [DllImport("Brimeto.Brasatec.CSWrapped.TotalStation.dll", EntryPoint="CSharp_qt")]
-  public static extern int qt(HandleRef jarg1);
+  public static extern int CSharp_IBrasatecSearchProxy_getSearchState(HandleRef jarg1);
 
   [DllImport("Brimeto.Brasatec.CSWrapped.TotalStation.dll", EntryPoint="CSharp_qu")]
-  public static extern IntPtr qu(HandleRef jarg1);
+  public static extern IntPtr CSharp_IBrasatecSearchProxy_listSupportedParameterTypes(HandleRef jarg1);
 
   [DllImport("Brimeto.Brasatec.CSWrapped.TotalStation.dll", EntryPoint="CSharp_qv")]
-  public static extern bool qv(HandleRef jarg1, int jarg2);
+  public static extern bool CSharp_IBrasatecSearchProxy_isParameterSupported(HandleRef jarg1, int jarg2);
 
   [DllImport("Brimeto.Brasatec.CSWrapped.TotalStation.dll", EntryPoint="CSharp_qw")]
-  public static extern IntPtr qw(HandleRef jarg1, int jarg2);
+  public static extern IntPtr CSharp_IBrasatecSearchProxy_createParameter(HandleRef jarg1, int jarg2);
 
   [DllImport("Brimeto.Brasatec.CSWrapped.TotalStation.dll", EntryPoint="CSharp_qx")]
-  public static extern bool qx(HandleRef jarg1, HandleRef jarg2);
+  public static extern bool CSharp_IBrasatecSearchProxy_isTargetSupported(HandleRef jarg1, HandleRef jarg2);
 
   [DllImport("Brimeto.Brasatec.CSWrapped.TotalStation.dll", EntryPoint="CSharp_qy")]
-  public static extern void qy(HandleRef jarg1, HandleRef jarg2);
+  public static extern void CSharp_IBrasatecSearchProxy_search(HandleRef jarg1, HandleRef jarg2);
 
   [DllImport("Brimeto.Brasatec.CSWrapped.TotalStation.dll", EntryPoint="CSharp_qz")]
-  public static extern void qz(HandleRef jarg1);
+  public static extern void CSharp_IBrasatecSearchProxy_cancelSearch(HandleRef jarg1);
 
   [DllImport("Brimeto.Brasatec.CSWrapped.TotalStation.dll", EntryPoint="CSharp_ra")]
-  public static extern IntPtr ra(HandleRef jarg1);
+  public static extern IntPtr CSharp_IBrasatecSearchProxy_getBrasatecSearch(HandleRef jarg1);
 
   [DllImport("Brimeto.Brasatec.CSWrapped.TotalStation.dll", EntryPoint="CSharp_RectangleProxy_Height_get")]
   public static extern int RectangleProxy_Height_get(HandleRef jarg1);

@@ -12,7 +12,7 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
 public class IBrasatecReticleProxy : IBrasatecInterfaceProxy {
   private HandleRef swigCPtr;
 
-  internal IBrasatecReticleProxy(IntPtr cPtr, bool cMemoryOwn) : base(NativeMethods.alv(cPtr), cMemoryOwn) {
+  internal IBrasatecReticleProxy(IntPtr cPtr, bool cMemoryOwn) : base(NativeMethods.CSharp_IBrasatecReticleProxy_SWIGUpcast(cPtr), cMemoryOwn) {
     swigCPtr = new HandleRef(this, cPtr);
   }
 
@@ -32,7 +32,7 @@ public class IBrasatecReticleProxy : IBrasatecInterfaceProxy {
         // native object twice.
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          NativeMethods.pj(swigCPtr);
+          NativeMethods.CSharp_delete_IBrasatecReticleProxy(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
@@ -56,7 +56,7 @@ public class IBrasatecReticleProxy : IBrasatecInterfaceProxy {
   }
 
   public virtual int getReticleBrightness() {
-    int ret = NativeMethods.pk(swigCPtr);
+    int ret = NativeMethods.CSharp_IBrasatecReticleProxy_getReticleBrightness(swigCPtr);
     // Errors raised natively are queued rather than thrown across the boundary; they are rethrown
     // here after the call returns.
     if (NativeMethods.PendingException.HasPendingException) throw NativeMethods.PendingException.TakePendingException();
@@ -64,12 +64,12 @@ public class IBrasatecReticleProxy : IBrasatecInterfaceProxy {
   }
 
   public virtual void setReticleBrightness(int brightness) {
-    NativeMethods.pl(swigCPtr, brightness);
+    NativeMethods.CSharp_IBrasatecReticleProxy_setReticleBrightness(swigCPtr, brightness);
     if (NativeMethods.PendingException.HasPendingException) throw NativeMethods.PendingException.TakePendingException();
   }
 
   public static IBrasatecReticleProxy getBrasatecReticle(IBrasatecInterfaceProxy iObj) {
-    IntPtr cPtr = NativeMethods.pm(IBrasatecInterfaceProxy.getCPtr(iObj));
+    IntPtr cPtr = NativeMethods.CSharp_IBrasatecReticleProxy_getBrasatecReticle(IBrasatecInterfaceProxy.getCPtr(iObj));
     // Passing false means this proxy never frees the native object, which stays owned by iObj. A
     // zero pointer gives null when the interface is unsupported.
     IBrasatecReticleProxy ret = (cPtr == IntPtr.Zero) ? null : new IBrasatecReticleProxy(cPtr, false);

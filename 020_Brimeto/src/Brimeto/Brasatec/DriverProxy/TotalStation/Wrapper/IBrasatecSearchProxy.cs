@@ -12,7 +12,7 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
 public class IBrasatecSearchProxy : IBrasatecInterfaceProxy {
   private HandleRef swigCPtr;
 
-  internal IBrasatecSearchProxy(IntPtr cPtr, bool cMemoryOwn) : base(NativeMethods.aly(cPtr), cMemoryOwn) {
+  internal IBrasatecSearchProxy(IntPtr cPtr, bool cMemoryOwn) : base(NativeMethods.CSharp_IBrasatecSearchProxy_SWIGUpcast(cPtr), cMemoryOwn) {
     swigCPtr = new HandleRef(this, cPtr);
   }
 
@@ -31,7 +31,7 @@ public class IBrasatecSearchProxy : IBrasatecInterfaceProxy {
         // Dispose skips the release.
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          NativeMethods.qq(swigCPtr);
+          NativeMethods.CSharp_delete_IBrasatecSearchProxy(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
@@ -55,38 +55,38 @@ public class IBrasatecSearchProxy : IBrasatecInterfaceProxy {
   public virtual void addSearchStateChangedListener(ISearchStateChangedListenerProxy listener) {
     // Only the listener's native pointer is passed, so the managed listener must stay alive while
     // it is registered or the native side may call into a collected object.
-    NativeMethods.qr(swigCPtr, ISearchStateChangedListenerProxy.GetCPointer(listener));
+    NativeMethods.CSharp_IBrasatecSearchProxy_addSearchStateChangedListener(swigCPtr, ISearchStateChangedListenerProxy.GetCPointer(listener));
     if (NativeMethods.PendingException.HasPendingException) throw NativeMethods.PendingException.TakePendingException();
   }
 
   public virtual void removeSearchStateChangedListener(ISearchStateChangedListenerProxy listener) {
-    NativeMethods.qs(swigCPtr, ISearchStateChangedListenerProxy.GetCPointer(listener));
+    NativeMethods.CSharp_IBrasatecSearchProxy_removeSearchStateChangedListener(swigCPtr, ISearchStateChangedListenerProxy.GetCPointer(listener));
     if (NativeMethods.PendingException.HasPendingException) throw NativeMethods.PendingException.TakePendingException();
   }
 
   public virtual SearchStateProxy getSearchState() {
     // The native int is cast straight to the enum, so a value the enum does not define passes
     // through unchecked.
-    SearchStateProxy ret = (SearchStateProxy)NativeMethods.qt(swigCPtr);
+    SearchStateProxy ret = (SearchStateProxy)NativeMethods.CSharp_IBrasatecSearchProxy_getSearchState(swigCPtr);
     if (NativeMethods.PendingException.HasPendingException) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 
   public virtual SearchParameterTypeVector listSupportedParameterTypes() {
     // True makes the returned vector own, and on dispose free, the native list.
-    SearchParameterTypeVector ret = new SearchParameterTypeVector(NativeMethods.qu(swigCPtr), true);
+    SearchParameterTypeVector ret = new SearchParameterTypeVector(NativeMethods.CSharp_IBrasatecSearchProxy_listSupportedParameterTypes(swigCPtr), true);
     if (NativeMethods.PendingException.HasPendingException) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 
   public virtual bool isParameterSupported(SearchParameterTypeProxy searchParameterType) {
-    bool ret = NativeMethods.qv(swigCPtr, (int)searchParameterType);
+    bool ret = NativeMethods.CSharp_IBrasatecSearchProxy_isParameterSupported(swigCPtr, (int)searchParameterType);
     if (NativeMethods.PendingException.HasPendingException) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 
   public virtual ISearchParameterProxy createParameter(SearchParameterTypeProxy searchParameterType) {
-    IntPtr cPtr = NativeMethods.qw(swigCPtr, (int)searchParameterType);
+    IntPtr cPtr = NativeMethods.CSharp_IBrasatecSearchProxy_createParameter(swigCPtr, (int)searchParameterType);
     // The caller owns the new parameter, which frees its native object when disposed. A zero
     // pointer gives null.
     ISearchParameterProxy ret = (cPtr == IntPtr.Zero) ? null : new ISearchParameterProxy(cPtr, true);
@@ -95,7 +95,7 @@ public class IBrasatecSearchProxy : IBrasatecInterfaceProxy {
   }
 
   public virtual bool isTargetSupported(ITargetProxy target) {
-    bool ret = NativeMethods.qx(swigCPtr, ITargetProxy.a(target));
+    bool ret = NativeMethods.CSharp_IBrasatecSearchProxy_isTargetSupported(swigCPtr, ITargetProxy.a(target));
     if (NativeMethods.PendingException.HasPendingException) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
@@ -103,17 +103,17 @@ public class IBrasatecSearchProxy : IBrasatecInterfaceProxy {
   public virtual void search(ISearchParameterProxy searchParameter) {
     // Exceptions from the native search surface here after the call returns; the shown code does
     // not say whether the search finishes before it returns.
-    NativeMethods.qy(swigCPtr, ISearchParameterProxy.a(searchParameter));
+    NativeMethods.CSharp_IBrasatecSearchProxy_search(swigCPtr, ISearchParameterProxy.a(searchParameter));
     if (NativeMethods.PendingException.HasPendingException) throw NativeMethods.PendingException.TakePendingException();
   }
 
   public virtual void cancelSearch() {
-    NativeMethods.qz(swigCPtr);
+    NativeMethods.CSharp_IBrasatecSearchProxy_cancelSearch(swigCPtr);
     if (NativeMethods.PendingException.HasPendingException) throw NativeMethods.PendingException.TakePendingException();
   }
 
   public static IBrasatecSearchProxy getBrasatecSearch(IBrasatecInterfaceProxy iObj) {
-    IntPtr cPtr = NativeMethods.ra(IBrasatecInterfaceProxy.getCPtr(iObj));
+    IntPtr cPtr = NativeMethods.CSharp_IBrasatecSearchProxy_getBrasatecSearch(IBrasatecInterfaceProxy.getCPtr(iObj));
     // Borrowed view: ownership stays with iObj, so this proxy must not outlive it. Null means the
     // interface is unsupported.
     IBrasatecSearchProxy ret = (cPtr == IntPtr.Zero) ? null : new IBrasatecSearchProxy(cPtr, false);

@@ -11,7 +11,7 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
 public class IBrasatecServiceInfoProxy : IBrasatecInterfaceProxy {
   private HandleRef swigCPtr;
 
-  internal IBrasatecServiceInfoProxy(IntPtr cPtr, bool cMemoryOwn) : base(NativeMethods.akv(cPtr), cMemoryOwn) {
+  internal IBrasatecServiceInfoProxy(IntPtr cPtr, bool cMemoryOwn) : base(NativeMethods.CSharp_IBrasatecServiceInfoProxy_SWIGUpcast(cPtr), cMemoryOwn) {
     swigCPtr = new HandleRef(this, cPtr);
   }
 
@@ -30,7 +30,7 @@ public class IBrasatecServiceInfoProxy : IBrasatecInterfaceProxy {
         // finalizer both run.
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          NativeMethods.gs(swigCPtr);
+          NativeMethods.CSharp_delete_IBrasatecServiceInfoProxy(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
@@ -52,7 +52,7 @@ public class IBrasatecServiceInfoProxy : IBrasatecInterfaceProxy {
   }
 
   public virtual IServiceInfoProxy getInfo(ServiceInfoTypeProxy serviceInfoType) {
-    IntPtr cPtr = NativeMethods.gt(swigCPtr, (int)serviceInfoType);
+    IntPtr cPtr = NativeMethods.CSharp_IBrasatecServiceInfoProxy_getInfo(swigCPtr, (int)serviceInfoType);
     // The info proxy is created non-owning, so the native object stays owned elsewhere and may
     // become invalid once this interface is released. A zero pointer gives null.
     IServiceInfoProxy ret = (cPtr == IntPtr.Zero) ? null : new IServiceInfoProxy(cPtr, false);
@@ -61,7 +61,7 @@ public class IBrasatecServiceInfoProxy : IBrasatecInterfaceProxy {
   }
 
   public static IBrasatecServiceInfoProxy getBrasatecServiceInfo(IBrasatecInterfaceProxy iObj) {
-    IntPtr cPtr = NativeMethods.gu(IBrasatecInterfaceProxy.getCPtr(iObj));
+    IntPtr cPtr = NativeMethods.CSharp_IBrasatecServiceInfoProxy_getBrasatecServiceInfo(IBrasatecInterfaceProxy.getCPtr(iObj));
     // Non-owning: the native object belongs to iObj. A zero pointer, meaning the interface is
     // unsupported, gives null.
     IBrasatecServiceInfoProxy ret = (cPtr == IntPtr.Zero) ? null : new IBrasatecServiceInfoProxy(cPtr, false);

@@ -11,7 +11,7 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
 public class IBrasatecServoFocusProxy : IBrasatecInterfaceProxy {
   private HandleRef swigCPtr;
 
-  internal IBrasatecServoFocusProxy(IntPtr cPtr, bool cMemoryOwn) : base(NativeMethods.alt(cPtr), cMemoryOwn) {
+  internal IBrasatecServoFocusProxy(IntPtr cPtr, bool cMemoryOwn) : base(NativeMethods.CSharp_IBrasatecServoFocusProxy_SWIGUpcast(cPtr), cMemoryOwn) {
     swigCPtr = new HandleRef(this, cPtr);
   }
 
@@ -30,7 +30,7 @@ public class IBrasatecServoFocusProxy : IBrasatecInterfaceProxy {
         // freed at most once.
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          NativeMethods.pa(swigCPtr);
+          NativeMethods.CSharp_delete_IBrasatecServoFocusProxy(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
@@ -54,12 +54,12 @@ public class IBrasatecServoFocusProxy : IBrasatecInterfaceProxy {
   public virtual void SetFocusDistance(double slopeDistance) {
     // The distance goes to the native layer unchecked; any range errors come back as the pending
     // exception below.
-    NativeMethods.pb(swigCPtr, slopeDistance);
+    NativeMethods.CSharp_IBrasatecServoFocusProxy_SetFocusDistance(swigCPtr, slopeDistance);
     if (NativeMethods.PendingException.HasPendingException) throw NativeMethods.PendingException.TakePendingException();
   }
 
   public static IBrasatecServoFocusProxy getBrasatecServoFocus(IBrasatecInterfaceProxy iObj) {
-    IntPtr cPtr = NativeMethods.pc(IBrasatecInterfaceProxy.getCPtr(iObj));
+    IntPtr cPtr = NativeMethods.CSharp_IBrasatecServoFocusProxy_getBrasatecServoFocus(IBrasatecInterfaceProxy.getCPtr(iObj));
     // Created without ownership, so disposing this proxy leaves the native object alive under
     // iObj. Null means unsupported.
     IBrasatecServoFocusProxy ret = (cPtr == IntPtr.Zero) ? null : new IBrasatecServoFocusProxy(cPtr, false);
