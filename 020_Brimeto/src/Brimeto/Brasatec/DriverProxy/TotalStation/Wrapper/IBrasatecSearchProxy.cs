@@ -95,7 +95,7 @@ public class IBrasatecSearchProxy : IBrasatecInterfaceProxy {
   }
 
   public virtual bool isTargetSupported(ITargetProxy target) {
-    bool ret = NativeMethods.CSharp_IBrasatecSearchProxy_isTargetSupported(swigCPtr, ITargetProxy.a(target));
+    bool ret = NativeMethods.CSharp_IBrasatecSearchProxy_isTargetSupported(swigCPtr, ITargetProxy.getCPtr(target));
     if (NativeMethods.PendingException.HasPendingException) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
@@ -103,7 +103,7 @@ public class IBrasatecSearchProxy : IBrasatecInterfaceProxy {
   public virtual void search(ISearchParameterProxy searchParameter) {
     // Exceptions from the native search surface here after the call returns; the shown code does
     // not say whether the search finishes before it returns.
-    NativeMethods.CSharp_IBrasatecSearchProxy_search(swigCPtr, ISearchParameterProxy.a(searchParameter));
+    NativeMethods.CSharp_IBrasatecSearchProxy_search(swigCPtr, ISearchParameterProxy.GetHandle(searchParameter));
     if (NativeMethods.PendingException.HasPendingException) throw NativeMethods.PendingException.TakePendingException();
   }
 

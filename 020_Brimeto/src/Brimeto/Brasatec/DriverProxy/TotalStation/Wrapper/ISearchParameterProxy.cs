@@ -21,10 +21,6 @@ public class ISearchParameterProxy : IDisposable {
     return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
   }
 
-  public static HandleRef a(ISearchParameterProxy obj) {
-    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
-  }
-
   ~ISearchParameterProxy() {
     Dispose();
   }

@@ -21,10 +21,6 @@ public class ITargetProxy : IDisposable {
     return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
   }
 
-  public static HandleRef a(ITargetProxy obj) {
-    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
-  }
-
   ~ITargetProxy() {
     Dispose();
   }
