@@ -382,7 +382,7 @@ namespace Brimeto.Brasatec.DriverProxy.Gnss.Wrapper {
                 if ((swigCPtr.Handle != IntPtr.Zero)) {
                     if (swigCMemOwn) {
                         swigCMemOwn = false;
-                        global::App.ElectronicBubble.NativeGnss.hk(swigCPtr);
+                        global::App.ElectronicBubble.NativeGnss.CSharp_delete_XFillRTXStateUpdateProxy(swigCPtr);
                     }
                     swigCPtr = new HandleRef(null, IntPtr.Zero);
                 }
@@ -414,7 +414,7 @@ namespace Brimeto.Brasatec.DriverProxy.Gnss.Wrapper {
         ///  Ein bereits ausgefüllter RTX-Quickstart Status, mit dem dieses Updatable ausgefüllt werden soll.
         ///</summary>
         public XFillRTXStateUpdateProxy(XFillRTXStateProxy state) : 
-                this(global::App.ElectronicBubble.NativeGnss.hi(((int)(state))), true) {
+                this(global::App.ElectronicBubble.NativeGnss.CSharp_new_XFillRTXStateUpdateProxy(((int)(state))), true) {
             // Native errors raised during construction only surface here, after the proxy has
             // already taken ownership of whatever pointer came back.
             if (global::App.ElectronicBubble.NativeGnss.PendingException.HasPendingException) throw global::App.ElectronicBubble.NativeGnss.PendingException.TakePendingException();
@@ -429,7 +429,7 @@ namespace Brimeto.Brasatec.DriverProxy.Gnss.Wrapper {
         public XFillRTXStateProxy getState() {
             // The native integer is cast straight to the enum. A value with no named member passes
             // through unchecked.
-            XFillRTXStateProxy result = ((XFillRTXStateProxy)(global::App.ElectronicBubble.NativeGnss.hj(swigCPtr)));
+            XFillRTXStateProxy result = ((XFillRTXStateProxy)(global::App.ElectronicBubble.NativeGnss.CSharp_XFillRTXStateUpdateProxy_getState(swigCPtr)));
             // The pending check must follow every native call, or the error would stay queued and
             // make the next SetPendingException on this thread fail.
             if (global::App.ElectronicBubble.NativeGnss.PendingException.HasPendingException) throw global::App.ElectronicBubble.NativeGnss.PendingException.TakePendingException();
@@ -481,7 +481,7 @@ namespace Brimeto.Brasatec.DriverProxy.Gnss.Wrapper {
                 if ((swigCPtr.Handle != IntPtr.Zero)) {
                     if (swigCMemOwn) {
                         swigCMemOwn = false;
-                        global::App.ElectronicBubble.NativeGnss.hh(swigCPtr);
+                        global::App.ElectronicBubble.NativeGnss.CSharp_delete_XFillStateUpdateProxy(swigCPtr);
                     }
                     swigCPtr = new HandleRef(null, IntPtr.Zero);
                 }
@@ -508,7 +508,7 @@ namespace Brimeto.Brasatec.DriverProxy.Gnss.Wrapper {
         ///  Ein bereits ausgefüllter Status, mit dem dieses Updatable ausgefüllt werden soll.
         ///</summary>
         public XFillStateUpdateProxy(global::Brimeto.Brasatec.DriverProxy.Gnss.Wrapper.XFillStateProxy state) : 
-                this(global::App.ElectronicBubble.NativeGnss.hf(((int)(state))), true) {
+                this(global::App.ElectronicBubble.NativeGnss.CSharp_new_XFillStateUpdateProxy(((int)(state))), true) {
             // Rethrows any error the native constructor raised. The proxy already owns the
             // returned pointer by this point.
             if (global::App.ElectronicBubble.NativeGnss.PendingException.HasPendingException) throw global::App.ElectronicBubble.NativeGnss.PendingException.TakePendingException();
@@ -523,7 +523,7 @@ namespace Brimeto.Brasatec.DriverProxy.Gnss.Wrapper {
         public global::Brimeto.Brasatec.DriverProxy.Gnss.Wrapper.XFillStateProxy getState() {
             // As in the RTX variant, the returned integer is not checked against the enum's
             // members.
-            global::Brimeto.Brasatec.DriverProxy.Gnss.Wrapper.XFillStateProxy result = ((global::Brimeto.Brasatec.DriverProxy.Gnss.Wrapper.XFillStateProxy)(global::App.ElectronicBubble.NativeGnss.hg(swigCPtr)));
+            global::Brimeto.Brasatec.DriverProxy.Gnss.Wrapper.XFillStateProxy result = ((global::Brimeto.Brasatec.DriverProxy.Gnss.Wrapper.XFillStateProxy)(global::App.ElectronicBubble.NativeGnss.CSharp_XFillStateUpdateProxy_getState(swigCPtr)));
             if (global::App.ElectronicBubble.NativeGnss.PendingException.HasPendingException) throw global::App.ElectronicBubble.NativeGnss.PendingException.TakePendingException();
             return result;
         }

@@ -2003,22 +2003,22 @@ namespace App.ElectronicBubble {
         public static extern double getCorrectionAge(HandleRef jarg1);
 
         [DllImport("Brimeto.Brasatec.CSWrapped.GNSS.dll", EntryPoint="CSharp_hf")]
-        public static extern IntPtr hf(int jarg1);
+        public static extern IntPtr CSharp_new_XFillStateUpdateProxy(int jarg1);
 
         [DllImport("Brimeto.Brasatec.CSWrapped.GNSS.dll", EntryPoint="CSharp_hg")]
-        public static extern int hg(HandleRef jarg1);
+        public static extern int CSharp_XFillStateUpdateProxy_getState(HandleRef jarg1);
 
         [DllImport("Brimeto.Brasatec.CSWrapped.GNSS.dll", EntryPoint="CSharp_hh")]
-        public static extern void hh(HandleRef jarg1);
+        public static extern void CSharp_delete_XFillStateUpdateProxy(HandleRef jarg1);
 
         [DllImport("Brimeto.Brasatec.CSWrapped.GNSS.dll", EntryPoint="CSharp_hi")]
-        public static extern IntPtr hi(int jarg1);
+        public static extern IntPtr CSharp_new_XFillRTXStateUpdateProxy(int jarg1);
 
         [DllImport("Brimeto.Brasatec.CSWrapped.GNSS.dll", EntryPoint="CSharp_hj")]
-        public static extern int hj(HandleRef jarg1);
+        public static extern int CSharp_XFillRTXStateUpdateProxy_getState(HandleRef jarg1);
 
         [DllImport("Brimeto.Brasatec.CSWrapped.GNSS.dll", EntryPoint="CSharp_hk")]
-        public static extern void hk(HandleRef jarg1);
+        public static extern void CSharp_delete_XFillRTXStateUpdateProxy(HandleRef jarg1);
 
         [DllImport("Brimeto.Brasatec.CSWrapped.GNSS.dll", EntryPoint="CSharp_IAntennaInternal_SWIGUpcast")]
         public static extern IntPtr IAntennaInternal_SWIGUpcast(IntPtr jarg1);
