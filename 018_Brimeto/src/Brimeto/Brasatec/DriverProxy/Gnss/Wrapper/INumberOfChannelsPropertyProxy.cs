@@ -12,14 +12,14 @@ using App.ElectronicBubble;
 /// class keeps the derived pointer for its own calls.
 /// </summary>
 public class INumberOfChannelsPropertyProxy : IIntegerSensorProperty {
-  private HandleRef daz;
+  private HandleRef swigCPtr;
 
   internal INumberOfChannelsPropertyProxy(IntPtr cPtr, bool cMemoryOwn) : base(NativeGnss.INumberOfChannelsProperty_SWIGUpcast(cPtr), cMemoryOwn) {
-    daz = new HandleRef(this, cPtr);
+    swigCPtr = new HandleRef(this, cPtr);
   }
 
   internal static HandleRef GetNumberOfChannelsHandle(INumberOfChannelsPropertyProxy obj) {
-    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.daz;
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
   }
 
   ~INumberOfChannelsPropertyProxy() {
@@ -32,12 +32,12 @@ public class INumberOfChannelsPropertyProxy : IIntegerSensorProperty {
   /// </summary>
   public override void Dispose() {
     lock(this) {
-      if(daz.Handle != IntPtr.Zero) {
+      if(swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          NativeGnss.delete_INumberOfChannelsProperty(daz);
+          NativeGnss.delete_INumberOfChannelsProperty(swigCPtr);
         }
-        daz = new HandleRef(null, IntPtr.Zero);
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
       GC.SuppressFinalize(this);
       base.Dispose();
@@ -48,13 +48,13 @@ public class INumberOfChannelsPropertyProxy : IIntegerSensorProperty {
     if (obj as INumberOfChannelsPropertyProxy == null) {
       return false;
     }
-    return ((INumberOfChannelsPropertyProxy)obj).daz.Handle.ToInt64() == this.daz.Handle.ToInt64();
+    return ((INumberOfChannelsPropertyProxy)obj).swigCPtr.Handle.ToInt64() == this.swigCPtr.Handle.ToInt64();
   }
 
   public override int GetHashCode() {
     // Truncates the 64-bit address to int, so distinct handles can share a hash code; Equals still
     // compares full addresses.
-    return (int)daz.Handle.ToInt64();
+    return (int)swigCPtr.Handle.ToInt64();
   }
 
   public static INumberOfChannelsPropertyProxy getNumberOfChannelsProperty(Brimeto.Brasatec.DriverProxy.Common.Wrapper.ISensorPropertyProxy iObj) {

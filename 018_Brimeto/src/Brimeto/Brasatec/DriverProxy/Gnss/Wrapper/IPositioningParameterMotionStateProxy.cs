@@ -13,14 +13,14 @@ using App.ElectronicBubble;
 /// keeps the derived pointer for its own calls.
 /// </summary>
 public class IPositioningParameterMotionStateProxy : IPositioningParameterProxy {
-  private HandleRef dba;
+  private HandleRef swigCPtr;
 
   internal IPositioningParameterMotionStateProxy(IntPtr cPtr, bool cMemoryOwn) : base(NativeGnss.IPositioningParameterMotionState_SWIGUpcast(cPtr), cMemoryOwn) {
-    dba = new HandleRef(this, cPtr);
+    swigCPtr = new HandleRef(this, cPtr);
   }
 
   internal static HandleRef GetMotionStateHandle(IPositioningParameterMotionStateProxy obj) {
-    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.dba;
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
   }
 
   ~IPositioningParameterMotionStateProxy() {
@@ -33,12 +33,12 @@ public class IPositioningParameterMotionStateProxy : IPositioningParameterProxy 
   /// </summary>
   public override void Dispose() {
     lock(this) {
-      if(dba.Handle != IntPtr.Zero) {
+      if(swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          NativeGnss.delete_IPositioningParameterMotionState(dba);
+          NativeGnss.delete_IPositioningParameterMotionState(swigCPtr);
         }
-        dba = new HandleRef(null, IntPtr.Zero);
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
       GC.SuppressFinalize(this);
       base.Dispose();
@@ -49,17 +49,17 @@ public class IPositioningParameterMotionStateProxy : IPositioningParameterProxy 
     if (obj as IPositioningParameterMotionStateProxy == null) {
       return false;
     }
-    return ((IPositioningParameterMotionStateProxy)obj).dba.Handle.ToInt64() == this.dba.Handle.ToInt64();
+    return ((IPositioningParameterMotionStateProxy)obj).swigCPtr.Handle.ToInt64() == this.swigCPtr.Handle.ToInt64();
   }
 
   public override int GetHashCode() {
-    return (int)dba.Handle.ToInt64();
+    return (int)swigCPtr.Handle.ToInt64();
   }
 
   public virtual MotionStateProxy getState() {
     // The native side returns a plain int, which is cast to the enum without range checking, so
     // unknown values pass through unchanged.
-    int ret = NativeGnss.IPositioningParameterMotionState_getState(dba);
+    int ret = NativeGnss.IPositioningParameterMotionState_getState(swigCPtr);
     if (NativeGnss.PendingException.HasPendingException) throw NativeGnss.PendingException.TakePendingException();
     return (MotionStateProxy)ret;
   }
@@ -68,7 +68,7 @@ public class IPositioningParameterMotionStateProxy : IPositioningParameterProxy 
   /// Any native failure is raised after the call returns, through the pending-exception slot.
   /// </summary>
   public virtual void setState(MotionStateProxy state) {
-    NativeGnss.IPositioningParameterMotionState_setState(dba, (int)state);
+    NativeGnss.IPositioningParameterMotionState_setState(swigCPtr, (int)state);
     if (NativeGnss.PendingException.HasPendingException) throw NativeGnss.PendingException.TakePendingException();
   }
 

@@ -13,16 +13,16 @@ using App.ElectronicBubble;
 /// native object.
 /// </summary>
 public class IPositioningParameterProxy : IDisposable {
-  private HandleRef dbb;
+  private HandleRef swigCPtr;
   protected bool swigCMemOwn;
 
   internal IPositioningParameterProxy(IntPtr cPtr, bool cMemoryOwn) {
     swigCMemOwn = cMemoryOwn;
-    dbb = new HandleRef(this, cPtr);
+    swigCPtr = new HandleRef(this, cPtr);
   }
 
   internal static HandleRef GetParameterHandle(IPositioningParameterProxy obj) {
-    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.dbb;
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
   }
 
   ~IPositioningParameterProxy() {
@@ -35,12 +35,12 @@ public class IPositioningParameterProxy : IDisposable {
   /// </summary>
   public virtual void Dispose() {
     lock(this) {
-      if(dbb.Handle != IntPtr.Zero) {
+      if(swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          NativeGnss.delete_IPositioningParameterProxy(dbb);
+          NativeGnss.delete_IPositioningParameterProxy(swigCPtr);
         }
-        dbb = new HandleRef(null, IntPtr.Zero);
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
       GC.SuppressFinalize(this);
     }
@@ -51,15 +51,15 @@ public class IPositioningParameterProxy : IDisposable {
       return false;
     }
     // Identity is the native address, so two wrappers over the same native object compare equal.
-    return ((IPositioningParameterProxy)obj).dbb.Handle.ToInt64() == this.dbb.Handle.ToInt64();
+    return ((IPositioningParameterProxy)obj).swigCPtr.Handle.ToInt64() == this.swigCPtr.Handle.ToInt64();
   }
 
   public override int GetHashCode() {
-    return (int)dbb.Handle.ToInt64();
+    return (int)swigCPtr.Handle.ToInt64();
   }
 
   public virtual PositioningParameterTypeProxy getType() {
-    int ret = NativeGnss.IPositioningParameterProxy_getType(dbb);
+    int ret = NativeGnss.IPositioningParameterProxy_getType(swigCPtr);
     if (NativeGnss.PendingException.HasPendingException) throw NativeGnss.PendingException.TakePendingException();
     return (PositioningParameterTypeProxy)ret;
   }

@@ -13,14 +13,14 @@ using App.ElectronicBubble;
 /// derived pointer for its own calls.
 /// </summary>
 public class IPositioningParameterRateProxy : IPositioningParameterProxy {
-  private HandleRef dbc;
+  private HandleRef swigCPtr;
 
   internal IPositioningParameterRateProxy(IntPtr cPtr, bool cMemoryOwn) : base(NativeGnss.IPositioningParameterRate_SWIGUpcast(cPtr), cMemoryOwn) {
-    dbc = new HandleRef(this, cPtr);
+    swigCPtr = new HandleRef(this, cPtr);
   }
 
   internal static HandleRef GetRateHandle(IPositioningParameterRateProxy obj) {
-    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.dbc;
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
   }
 
   ~IPositioningParameterRateProxy() {
@@ -29,12 +29,12 @@ public class IPositioningParameterRateProxy : IPositioningParameterProxy {
 
   public override void Dispose() {
     lock(this) {
-      if(dbc.Handle != IntPtr.Zero) {
+      if(swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          NativeGnss.delete_IPositioningParameterRate(dbc);
+          NativeGnss.delete_IPositioningParameterRate(swigCPtr);
         }
-        dbc = new HandleRef(null, IntPtr.Zero);
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
       GC.SuppressFinalize(this);
       base.Dispose();
@@ -45,24 +45,24 @@ public class IPositioningParameterRateProxy : IPositioningParameterProxy {
     if (obj as IPositioningParameterRateProxy == null) {
       return false;
     }
-    return ((IPositioningParameterRateProxy)obj).dbc.Handle.ToInt64() == this.dbc.Handle.ToInt64();
+    return ((IPositioningParameterRateProxy)obj).swigCPtr.Handle.ToInt64() == this.swigCPtr.Handle.ToInt64();
   }
 
   public override int GetHashCode() {
-    return (int)dbc.Handle.ToInt64();
+    return (int)swigCPtr.Handle.ToInt64();
   }
 
   /// <summary>
   /// The int from native code is cast to the enum without validation.
   /// </summary>
   public virtual PositionRateProxy getRate() {
-    int ret = NativeGnss.IPositioningParameterRate_getRate(dbc);
+    int ret = NativeGnss.IPositioningParameterRate_getRate(swigCPtr);
     if (NativeGnss.PendingException.HasPendingException) throw NativeGnss.PendingException.TakePendingException();
     return (PositionRateProxy)ret;
   }
 
   public virtual void setRate(PositionRateProxy rate) {
-    NativeGnss.IPositioningParameterRate_setRate(dbc, (int)rate);
+    NativeGnss.IPositioningParameterRate_setRate(swigCPtr, (int)rate);
     if (NativeGnss.PendingException.HasPendingException) throw NativeGnss.PendingException.TakePendingException();
   }
 
@@ -72,7 +72,7 @@ public class IPositioningParameterRateProxy : IPositioningParameterProxy {
   public virtual PositioningRateVector listSupportedPositionRates() {
     // If the pending-exception check throws, the freshly owned vector is left for its finalizer to
     // free.
-    PositioningRateVector ret = new PositioningRateVector(NativeGnss.IPositioningParameterRate_listSupportedPositionRates(dbc), true);
+    PositioningRateVector ret = new PositioningRateVector(NativeGnss.IPositioningParameterRate_listSupportedPositionRates(swigCPtr), true);
     if (NativeGnss.PendingException.HasPendingException) throw NativeGnss.PendingException.TakePendingException();
     return ret;
   }

@@ -15,16 +15,16 @@ using App.ElectronicBubble;
 /// </summary>
 public class IPositioningParameterVector : IEnumerable<IPositioningParameterProxy>
  {
-  private HandleRef dbd;
+  private HandleRef swigCPtr;
   protected bool swigCMemOwn;
 
   internal IPositioningParameterVector(IntPtr cPtr, bool cMemoryOwn) {
     swigCMemOwn = cMemoryOwn;
-    dbd = new HandleRef(this, cPtr);
+    swigCPtr = new HandleRef(this, cPtr);
   }
 
   internal static HandleRef GetVectorHandle(IPositioningParameterVector obj) {
-    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.dbd;
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
   }
 
   ~IPositioningParameterVector() {
@@ -37,12 +37,12 @@ public class IPositioningParameterVector : IEnumerable<IPositioningParameterProx
   /// </summary>
   public virtual void Dispose() {
     lock(this) {
-      if(dbd.Handle != IntPtr.Zero) {
+      if(swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          NativeGnss.delete_IPositioningParameterVector(dbd);
+          NativeGnss.delete_IPositioningParameterVector(swigCPtr);
         }
-        dbd = new HandleRef(null, IntPtr.Zero);
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
       GC.SuppressFinalize(this);
     }
@@ -135,7 +135,7 @@ public class IPositioningParameterVector : IEnumerable<IPositioningParameterProx
   }
 
   public uint size() {
-    uint ret = NativeGnss.IPositioningParameterVector_size(dbd);
+    uint ret = NativeGnss.IPositioningParameterVector_size(swigCPtr);
     if (NativeGnss.PendingException.HasPendingException) throw NativeGnss.PendingException.TakePendingException();
     return ret;
   }
@@ -144,7 +144,7 @@ public class IPositioningParameterVector : IEnumerable<IPositioningParameterProx
   /// A zero pointer maps to null; out-of-range indices are reported through the pending exception.
   /// </summary>
   public IPositioningParameterProxy getitem(int index) {
-    IntPtr cPtr = NativeGnss.IPositioningParameterVector_getitem(dbd, index);
+    IntPtr cPtr = NativeGnss.IPositioningParameterVector_getitem(swigCPtr, index);
     IPositioningParameterProxy ret = (cPtr == IntPtr.Zero) ? null : new IPositioningParameterProxy(cPtr, false);
     if (NativeGnss.PendingException.HasPendingException) throw NativeGnss.PendingException.TakePendingException();
     return ret;
