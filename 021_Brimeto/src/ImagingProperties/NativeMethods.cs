@@ -153,43 +153,43 @@ internal partial class NativeMethods {
   }
 
   [DllImport(LibraryName, EntryPoint="CSharp_au")]
-  public static extern uint au(HandleRef jarg1);
+  public static extern uint IImageCaptureParameterVector_size(HandleRef jarg1);
 
   [DllImport(LibraryName, EntryPoint="CSharp_av")]
-  public static extern IntPtr av(HandleRef jarg1, int jarg2);
+  public static extern IntPtr IImageCaptureParameterVector_getitem(HandleRef jarg1, int jarg2);
 
   [DllImport(LibraryName, EntryPoint="CSharp_aw")]
-  public static extern IntPtr aw();
+  public static extern IntPtr new_IImageCaptureParameterVector();
 
   [DllImport(LibraryName, EntryPoint="CSharp_ax")]
-  public static extern void ax(HandleRef jarg1);
+  public static extern void delete_IImageCaptureParameterVector(HandleRef jarg1);
 
   [DllImport(LibraryName, EntryPoint="CSharp_bs")]
-  public static extern void bs(HandleRef jarg1);
+  public static extern void ICaptureParameterVector_Clear(HandleRef jarg1);
 
   [DllImport(LibraryName, EntryPoint="CSharp_bt")]
-  public static extern void bt(HandleRef jarg1, HandleRef jarg2);
+  public static extern void ICaptureParameterVector_Add(HandleRef jarg1, HandleRef jarg2);
 
   [DllImport(LibraryName, EntryPoint="CSharp_bu")]
-  public static extern uint bu(HandleRef jarg1);
+  public static extern uint ICaptureParameterVector_size(HandleRef jarg1);
 
   [DllImport(LibraryName, EntryPoint="CSharp_bv")]
-  public static extern uint bv(HandleRef jarg1);
+  public static extern uint ICaptureParameterVector_capacity(HandleRef jarg1);
 
   [DllImport(LibraryName, EntryPoint="CSharp_bw")]
-  public static extern void bw(HandleRef jarg1, uint jarg2);
+  public static extern void ICaptureParameterVector_reserve(HandleRef jarg1, uint jarg2);
 
   [DllImport(LibraryName, EntryPoint="CSharp_bx")]
-  public static extern IntPtr bx();
+  public static extern IntPtr new_ICaptureParameterVector__SWIG_0();
 
   [DllImport(LibraryName, EntryPoint="CSharp_by")]
-  public static extern IntPtr by(HandleRef jarg1);
+  public static extern IntPtr new_ICaptureParameterVector__SWIG_1(HandleRef jarg1);
 
   [DllImport(LibraryName, EntryPoint="CSharp_bz")]
-  public static extern IntPtr bz(int jarg1);
+  public static extern IntPtr new_ICaptureParameterVector__SWIG_2(int jarg1);
 
   [DllImport(LibraryName, EntryPoint="CSharp_ca")]
-  public static extern IntPtr ca(HandleRef jarg1, int jarg2);
+  public static extern IntPtr ICaptureParameterVector_getitemcopy(HandleRef jarg1, int jarg2);
 
   [DllImport(LibraryName, EntryPoint="CSharp_CameraInformationVector_getitem")]
   public static extern int CameraInformationVector_getitem(HandleRef jarg1, int jarg2);
@@ -204,55 +204,55 @@ internal partial class NativeMethods {
   public static extern uint CaptureParameterTypeVector_size(HandleRef jarg1);
 
   [DllImport(LibraryName, EntryPoint="CSharp_cb")]
-  public static extern IntPtr cb(HandleRef jarg1, int jarg2);
+  public static extern IntPtr ICaptureParameterVector_getitem(HandleRef jarg1, int jarg2);
 
   [DllImport(LibraryName, EntryPoint="CSharp_cc")]
-  public static extern void cc(HandleRef jarg1, int jarg2, HandleRef jarg3);
+  public static extern void ICaptureParameterVector_setitem(HandleRef jarg1, int jarg2, HandleRef jarg3);
 
   [DllImport(LibraryName, EntryPoint="CSharp_cd")]
-  public static extern void cd(HandleRef jarg1, HandleRef jarg2);
+  public static extern void ICaptureParameterVector_AddRange(HandleRef jarg1, HandleRef jarg2);
 
   [DllImport(LibraryName, EntryPoint="CSharp_ce")]
-  public static extern IntPtr ce(HandleRef jarg1, int jarg2, int jarg3);
+  public static extern IntPtr ICaptureParameterVector_GetRange(HandleRef jarg1, int jarg2, int jarg3);
 
   [DllImport(LibraryName, EntryPoint="CSharp_cf")]
-  public static extern void cf(HandleRef jarg1, int jarg2, HandleRef jarg3);
+  public static extern void ICaptureParameterVector_Insert(HandleRef jarg1, int jarg2, HandleRef jarg3);
 
   [DllImport(LibraryName, EntryPoint="CSharp_cg")]
-  public static extern void cg(HandleRef jarg1, int jarg2, HandleRef jarg3);
+  public static extern void ICaptureParameterVector_InsertRange(HandleRef jarg1, int jarg2, HandleRef jarg3);
 
   [DllImport(LibraryName, EntryPoint="CSharp_ch")]
-  public static extern void ch(HandleRef jarg1, int jarg2);
+  public static extern void ICaptureParameterVector_RemoveAt(HandleRef jarg1, int jarg2);
 
   [DllImport(LibraryName, EntryPoint="CSharp_ci")]
-  public static extern void ci(HandleRef jarg1, int jarg2, int jarg3);
+  public static extern void ICaptureParameterVector_RemoveRange(HandleRef jarg1, int jarg2, int jarg3);
 
   [DllImport(LibraryName, EntryPoint="CSharp_cj")]
-  public static extern IntPtr cj(HandleRef jarg1, int jarg2);
+  public static extern IntPtr ICaptureParameterVector_Repeat(HandleRef jarg1, int jarg2);
 
   [DllImport(LibraryName, EntryPoint="CSharp_ck")]
-  public static extern void ck(HandleRef jarg1);
+  public static extern void ICaptureParameterVector_Reverse__SWIG_0(HandleRef jarg1);
 
   [DllImport(LibraryName, EntryPoint="CSharp_cl")]
-  public static extern void cl(HandleRef jarg1, int jarg2, int jarg3);
+  public static extern void ICaptureParameterVector_Reverse__SWIG_1(HandleRef jarg1, int jarg2, int jarg3);
 
   [DllImport(LibraryName, EntryPoint="CSharp_cm")]
-  public static extern void cm(HandleRef jarg1, int jarg2, HandleRef jarg3);
+  public static extern void ICaptureParameterVector_SetRange(HandleRef jarg1, int jarg2, HandleRef jarg3);
 
   [DllImport(LibraryName, EntryPoint="CSharp_cn")]
-  public static extern bool cn(HandleRef jarg1, HandleRef jarg2);
+  public static extern bool ICaptureParameterVector_Contains(HandleRef jarg1, HandleRef jarg2);
 
   [DllImport(LibraryName, EntryPoint="CSharp_co")]
-  public static extern int co(HandleRef jarg1, HandleRef jarg2);
+  public static extern int ICaptureParameterVector_IndexOf(HandleRef jarg1, HandleRef jarg2);
 
   [DllImport(LibraryName, EntryPoint="CSharp_cp")]
-  public static extern int cp(HandleRef jarg1, HandleRef jarg2);
+  public static extern int ICaptureParameterVector_LastIndexOf(HandleRef jarg1, HandleRef jarg2);
 
   [DllImport(LibraryName, EntryPoint="CSharp_cq")]
-  public static extern bool cq(HandleRef jarg1, HandleRef jarg2);
+  public static extern bool ICaptureParameterVector_Remove(HandleRef jarg1, HandleRef jarg2);
 
   [DllImport(LibraryName, EntryPoint="CSharp_cr")]
-  public static extern void cr(HandleRef jarg1);
+  public static extern void delete_ICaptureParameterVector(HandleRef jarg1);
 
   [DllImport(LibraryName, EntryPoint="CSharp_delete_CameraInformationVector")]
   public static extern void delete_CameraInformationVector(HandleRef jarg1);
@@ -486,40 +486,40 @@ internal partial class NativeMethods {
   public static extern uint FrameTypeVector_size(HandleRef jarg1);
 
   [DllImport(LibraryName, EntryPoint="CSharp_fs")]
-  public static extern void fs(HandleRef jarg1);
+  public static extern void delete_IImageFormatJpegProxy(HandleRef jarg1);
 
   [DllImport(LibraryName, EntryPoint="CSharp_ft")]
-  public static extern double ft(HandleRef jarg1);
+  public static extern double IImageFormatJpegProxy_getQuality(HandleRef jarg1);
 
   [DllImport(LibraryName, EntryPoint="CSharp_fu")]
-  public static extern void fu(HandleRef jarg1, double jarg2);
+  public static extern void IImageFormatJpegProxy_setQuality(HandleRef jarg1, double jarg2);
 
   [DllImport(LibraryName, EntryPoint="CSharp_fv")]
-  public static extern void fv(HandleRef jarg1);
+  public static extern void delete_IImageCaptureProxy(HandleRef jarg1);
 
   [DllImport(LibraryName, EntryPoint="CSharp_fw")]
-  public static extern int fw(HandleRef jarg1);
+  public static extern int IImageCaptureProxy_getStreamLength(HandleRef jarg1);
 
   [DllImport(LibraryName, EntryPoint="CSharp_fy")]
-  public static extern uint fy(HandleRef jarg1);
+  public static extern uint IImageCaptureProxy_getWidth(HandleRef jarg1);
 
   [DllImport(LibraryName, EntryPoint="CSharp_fz")]
-  public static extern uint fz(HandleRef jarg1);
+  public static extern uint IImageCaptureProxy_getHeight(HandleRef jarg1);
 
   [DllImport(LibraryName, EntryPoint="CSharp_ga")]
-  public static extern int ga(HandleRef jarg1);
+  public static extern int IImageCaptureProxy_getFormat(HandleRef jarg1);
 
   [DllImport(LibraryName, EntryPoint="CSharp_gb")]
-  public static extern long gb(HandleRef jarg1);
+  public static extern long IImageCaptureProxy_getTimeStamp(HandleRef jarg1);
 
   [DllImport(LibraryName, EntryPoint="CSharp_gc")]
-  public static extern bool gc(HandleRef jarg1, int jarg2);
+  public static extern bool IImageCaptureProxy_hasProperty(HandleRef jarg1, int jarg2);
 
   [DllImport(LibraryName, EntryPoint="CSharp_gd")]
-  public static extern IntPtr gd(HandleRef jarg1, int jarg2);
+  public static extern IntPtr IImageCaptureProxy_getProperty(HandleRef jarg1, int jarg2);
 
   [DllImport(LibraryName, EntryPoint="CSharp_ge")]
-  public static extern IntPtr ge(HandleRef jarg1);
+  public static extern IntPtr getIImageCapture(HandleRef jarg1);
 
   [DllImport(LibraryName, EntryPoint="CSharp_getICaptureParameterBrightness")]
   public static extern IntPtr getICaptureParameterBrightness(HandleRef jarg1);
@@ -1209,37 +1209,37 @@ internal partial class NativeMethods {
   public static extern void IVideoStreamingUpdateListenerProxy_videoStreamigUpdateSwigExplicitIVideoStreamingUpdateListenerProxy(HandleRef jarg1, HandleRef jarg2);
 
   [DllImport(LibraryName, EntryPoint="CSharp_jm")]
-  public static extern void jm(HandleRef jarg1);
+  public static extern void delete_ICaptureParameterVideoDigitalZoomProxy(HandleRef jarg1);
 
   [DllImport(LibraryName, EntryPoint="CSharp_jn")]
-  public static extern int jn(HandleRef jarg1);
+  public static extern int ICaptureParameterVideoDigitalZoomProxy_getNumberOfSteps(HandleRef jarg1);
 
   [DllImport(LibraryName, EntryPoint="CSharp_jo")]
-  public static extern int jo(HandleRef jarg1);
+  public static extern int ICaptureParameterVideoDigitalZoomProxy_getZoomStep(HandleRef jarg1);
 
   [DllImport(LibraryName, EntryPoint="CSharp_jp")]
-  public static extern void jp(HandleRef jarg1, int jarg2);
+  public static extern void ICaptureParameterVideoDigitalZoomProxy_setZoomStep(HandleRef jarg1, int jarg2);
 
   [DllImport(LibraryName, EntryPoint="CSharp_jq")]
-  public static extern double jq(HandleRef jarg1, int jarg2);
+  public static extern double ICaptureParameterVideoDigitalZoomProxy_getMagnification(HandleRef jarg1, int jarg2);
 
   [DllImport(LibraryName, EntryPoint="CSharp_lx")]
-  public static extern void lx(HandleRef jarg1);
+  public static extern void delete_IFrameDecoderProxy(HandleRef jarg1);
 
   [DllImport(LibraryName, EntryPoint="CSharp_ly")]
-  public static extern int ly(HandleRef jarg1);
+  public static extern int IFrameDecoderProxy_Type(HandleRef jarg1);
 
   [DllImport(LibraryName, EntryPoint="CSharp_lz")]
-  public static extern void lz(HandleRef jarg1, int jarg2, int jarg3);
+  public static extern void IFrameDecoderProxy_InitDecoder(HandleRef jarg1, int jarg2, int jarg3);
 
   [DllImport(LibraryName, EntryPoint="CSharp_ma")]
-  public static extern void ma(HandleRef jarg1);
+  public static extern void IFrameDecoderProxy_CloseDecoder(HandleRef jarg1);
 
   [DllImport(LibraryName, EntryPoint="CSharp_mj")]
-  public static extern IntPtr mj(IntPtr jarg1);
+  public static extern IntPtr IImageCaptureParameterProxy_SWIGUpcast(IntPtr jarg1);
 
   [DllImport(LibraryName, EntryPoint="CSharp_nd")]
-  public static extern IntPtr nd(IntPtr jarg1);
+  public static extern IntPtr IImageFormatJpegProxy_SWIGUpcast(IntPtr jarg1);
 
   [DllImport(LibraryName, EntryPoint="CSharp_new_IFocusStateChangedListenerProxy")]
   public static extern IntPtr new_IFocusStateChangedListenerProxy();
@@ -1293,10 +1293,10 @@ internal partial class NativeMethods {
   public static extern IntPtr new_WhiteBalanceTypeVector();
 
   [DllImport(LibraryName, EntryPoint="CSharp_nf")]
-  public static extern IntPtr nf(IntPtr jarg1);
+  public static extern IntPtr IImageCaptureProxy_SWIGUpcast(IntPtr jarg1);
 
   [DllImport(LibraryName, EntryPoint="CSharp_nn")]
-  public static extern IntPtr nn(IntPtr jarg1);
+  public static extern IntPtr ICaptureParameterVideoDigitalZoomProxy_SWIGUpcast(IntPtr jarg1);
 
   [DllImport(LibraryName, EntryPoint="CSharp_PanoramaStateUpdateEvent_getState")]
   public static extern int PanoramaStateUpdateEvent_getState(HandleRef jarg1);
@@ -1311,7 +1311,7 @@ internal partial class NativeMethods {
   public static extern int PanoramaUpdateEvent_getImageIndex(HandleRef jarg1);
 
   [DllImport(LibraryName, EntryPoint="CSharp_q")]
-  public static extern void q(HandleRef jarg1);
+  public static extern void delete_IImageCaptureParameterProxy(HandleRef jarg1);
 
   [DllImport(LibraryName, EntryPoint="CSharp_ResolutionVector_getitem")]
   public static extern int ResolutionVector_getitem(HandleRef jarg1, int jarg2);

@@ -37,7 +37,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Wrapper {
               swigCMemOwn = false;
               // The flag is cleared before the native release so that a second Dispose, or the
               // finalizer running after an explicit Dispose, never frees the native list twice.
-              global::ImagingProperties.NativeMethods.cr(swigCPtr);
+              global::ImagingProperties.NativeMethods.delete_ICaptureParameterVector(swigCPtr);
             }
             // The handle is zeroed even when this wrapper does not own the memory, so later calls
             // see a null handle instead of a pointer that may have been freed elsewhere.
@@ -232,7 +232,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Wrapper {
       }
 
       public void Clear() {
-        global::ImagingProperties.NativeMethods.bs(swigCPtr);
+        global::ImagingProperties.NativeMethods.ICaptureParameterVector_Clear(swigCPtr);
         // This check follows every native call: the native side records a failure in ErrorState
         // instead of throwing across the boundary, and b() builds the exception to raise.
         if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
@@ -241,14 +241,14 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Wrapper {
       }
 
       public void Add(ICaptureParameterProxy x) {
-        global::ImagingProperties.NativeMethods.bt(swigCPtr, ICaptureParameterProxy.GetCPtr(x));
+        global::ImagingProperties.NativeMethods.ICaptureParameterVector_Add(swigCPtr, ICaptureParameterProxy.GetCPtr(x));
         if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
           throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
       }
 
       private uint size() {
-        uint ret = global::ImagingProperties.NativeMethods.bu(swigCPtr);
+        uint ret = global::ImagingProperties.NativeMethods.ICaptureParameterVector_size(swigCPtr);
         if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
           throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
@@ -256,7 +256,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Wrapper {
       }
 
       private uint capacity() {
-        uint ret = global::ImagingProperties.NativeMethods.bv(swigCPtr);
+        uint ret = global::ImagingProperties.NativeMethods.ICaptureParameterVector_capacity(swigCPtr);
         if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
           throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
@@ -264,32 +264,32 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Wrapper {
       }
 
       private void reserve(uint n) {
-        global::ImagingProperties.NativeMethods.bw(swigCPtr, n);
+        global::ImagingProperties.NativeMethods.ICaptureParameterVector_reserve(swigCPtr, n);
         if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
           throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
       }
 
-      public ICaptureParameterVector() : this(global::ImagingProperties.NativeMethods.bx(), true) {
+      public ICaptureParameterVector() : this(global::ImagingProperties.NativeMethods.new_ICaptureParameterVector__SWIG_0(), true) {
         if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
           throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
       }
 
-      public ICaptureParameterVector(ICaptureParameterVector other) : this(global::ImagingProperties.NativeMethods.by(ICaptureParameterVector.GetCPtr(other)), true) {
+      public ICaptureParameterVector(ICaptureParameterVector other) : this(global::ImagingProperties.NativeMethods.new_ICaptureParameterVector__SWIG_1(ICaptureParameterVector.GetCPtr(other)), true) {
         if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
           throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
       }
 
-      public ICaptureParameterVector(int capacity) : this(global::ImagingProperties.NativeMethods.bz(capacity), true) {
+      public ICaptureParameterVector(int capacity) : this(global::ImagingProperties.NativeMethods.new_ICaptureParameterVector__SWIG_2(capacity), true) {
         if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
           throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
       }
 
       private ICaptureParameterProxy getitemcopy(int x) {
-        System.IntPtr cPtr = global::ImagingProperties.NativeMethods.ca(swigCPtr, x);
+        System.IntPtr cPtr = global::ImagingProperties.NativeMethods.ICaptureParameterVector_getitemcopy(swigCPtr, x);
         // The returned proxy does not own the element, so its lifetime is tied to this vector. A
         // zero pointer comes back as null.
         ICaptureParameterProxy ret = (cPtr == System.IntPtr.Zero) ? null : new ICaptureParameterProxy(cPtr, false);
@@ -300,7 +300,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Wrapper {
       }
 
       private ICaptureParameterProxy getitem(int y) {
-        System.IntPtr cPtr = global::ImagingProperties.NativeMethods.cb(swigCPtr, y);
+        System.IntPtr cPtr = global::ImagingProperties.NativeMethods.ICaptureParameterVector_getitem(swigCPtr, y);
         ICaptureParameterProxy ret = (cPtr == System.IntPtr.Zero) ? null : new ICaptureParameterProxy(cPtr, false);
         if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
           throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
@@ -309,21 +309,21 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Wrapper {
       }
 
       private void setitem(int index, ICaptureParameterProxy val) {
-        global::ImagingProperties.NativeMethods.cc(swigCPtr, index, ICaptureParameterProxy.GetCPtr(val));
+        global::ImagingProperties.NativeMethods.ICaptureParameterVector_setitem(swigCPtr, index, ICaptureParameterProxy.GetCPtr(val));
         if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
           throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
       }
 
       public void AddRange(ICaptureParameterVector values) {
-        global::ImagingProperties.NativeMethods.cd(swigCPtr, ICaptureParameterVector.GetCPtr(values));
+        global::ImagingProperties.NativeMethods.ICaptureParameterVector_AddRange(swigCPtr, ICaptureParameterVector.GetCPtr(values));
         if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
           throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
       }
 
       public ICaptureParameterVector GetRange(int index, int count) {
-        System.IntPtr cPtr = global::ImagingProperties.NativeMethods.ce(swigCPtr, index, count);
+        System.IntPtr cPtr = global::ImagingProperties.NativeMethods.ICaptureParameterVector_GetRange(swigCPtr, index, count);
         // The slice is a new native list that this wrapper owns and frees on Dispose. It is not a
         // view into the source list.
         ICaptureParameterVector ret = (cPtr == System.IntPtr.Zero) ? null : new ICaptureParameterVector(cPtr, true);
@@ -334,35 +334,35 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Wrapper {
       }
 
       public void Insert(int index, ICaptureParameterProxy x) {
-        global::ImagingProperties.NativeMethods.cf(swigCPtr, index, ICaptureParameterProxy.GetCPtr(x));
+        global::ImagingProperties.NativeMethods.ICaptureParameterVector_Insert(swigCPtr, index, ICaptureParameterProxy.GetCPtr(x));
         if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
           throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
       }
 
       public void InsertRange(int index, ICaptureParameterVector values) {
-        global::ImagingProperties.NativeMethods.cg(swigCPtr, index, ICaptureParameterVector.GetCPtr(values));
+        global::ImagingProperties.NativeMethods.ICaptureParameterVector_InsertRange(swigCPtr, index, ICaptureParameterVector.GetCPtr(values));
         if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
           throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
       }
 
       public void RemoveAt(int index) {
-        global::ImagingProperties.NativeMethods.ch(swigCPtr, index);
+        global::ImagingProperties.NativeMethods.ICaptureParameterVector_RemoveAt(swigCPtr, index);
         if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
           throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
       }
 
       public void RemoveRange(int index, int count) {
-        global::ImagingProperties.NativeMethods.ci(swigCPtr, index, count);
+        global::ImagingProperties.NativeMethods.ICaptureParameterVector_RemoveRange(swigCPtr, index, count);
         if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
           throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
       }
 
       public static ICaptureParameterVector Repeat(ICaptureParameterProxy value, int count) {
-        System.IntPtr cPtr = global::ImagingProperties.NativeMethods.cj(ICaptureParameterProxy.GetCPtr(value), count);
+        System.IntPtr cPtr = global::ImagingProperties.NativeMethods.ICaptureParameterVector_Repeat(ICaptureParameterProxy.GetCPtr(value), count);
         // The vector returned owns its native list, so the caller is expected to dispose it.
         ICaptureParameterVector ret = (cPtr == System.IntPtr.Zero) ? null : new ICaptureParameterVector(cPtr, true);
         if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
@@ -372,28 +372,28 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Wrapper {
       }
 
       public void Reverse() {
-        global::ImagingProperties.NativeMethods.ck(swigCPtr);
+        global::ImagingProperties.NativeMethods.ICaptureParameterVector_Reverse__SWIG_0(swigCPtr);
         if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
           throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
       }
 
       public void Reverse(int index, int count) {
-        global::ImagingProperties.NativeMethods.cl(swigCPtr, index, count);
+        global::ImagingProperties.NativeMethods.ICaptureParameterVector_Reverse__SWIG_1(swigCPtr, index, count);
         if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
           throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
       }
 
       public void SetRange(int index, ICaptureParameterVector values) {
-        global::ImagingProperties.NativeMethods.cm(swigCPtr, index, ICaptureParameterVector.GetCPtr(values));
+        global::ImagingProperties.NativeMethods.ICaptureParameterVector_SetRange(swigCPtr, index, ICaptureParameterVector.GetCPtr(values));
         if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
           throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
       }
 
       public bool Contains(ICaptureParameterProxy value) {
-        bool ret = global::ImagingProperties.NativeMethods.cn(swigCPtr, ICaptureParameterProxy.GetCPtr(value));
+        bool ret = global::ImagingProperties.NativeMethods.ICaptureParameterVector_Contains(swigCPtr, ICaptureParameterProxy.GetCPtr(value));
         if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
           throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
@@ -401,7 +401,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Wrapper {
       }
 
       public int IndexOf(ICaptureParameterProxy value) {
-        int ret = global::ImagingProperties.NativeMethods.co(swigCPtr, ICaptureParameterProxy.GetCPtr(value));
+        int ret = global::ImagingProperties.NativeMethods.ICaptureParameterVector_IndexOf(swigCPtr, ICaptureParameterProxy.GetCPtr(value));
         if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
           throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
@@ -409,7 +409,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Wrapper {
       }
 
       public int LastIndexOf(ICaptureParameterProxy value) {
-        int ret = global::ImagingProperties.NativeMethods.cp(swigCPtr, ICaptureParameterProxy.GetCPtr(value));
+        int ret = global::ImagingProperties.NativeMethods.ICaptureParameterVector_LastIndexOf(swigCPtr, ICaptureParameterProxy.GetCPtr(value));
         if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
           throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
@@ -417,7 +417,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Wrapper {
       }
 
       public bool Remove(ICaptureParameterProxy value) {
-        bool ret = global::ImagingProperties.NativeMethods.cq(swigCPtr, ICaptureParameterProxy.GetCPtr(value));
+        bool ret = global::ImagingProperties.NativeMethods.ICaptureParameterVector_Remove(swigCPtr, ICaptureParameterProxy.GetCPtr(value));
         if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
           throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }

@@ -6,11 +6,11 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Wrapper {
       private System.Runtime.InteropServices.HandleRef swigCPtr;
 
       /// <summary>
-      /// The base class is given the pointer converted by nn, while this class keeps the original
+      /// The base class is given the pointer converted by the upcast, while this class keeps the original
       /// pointer for its own native calls. The two handles may differ, so each level releases and
       /// uses only its own.
       /// </summary>
-      public ICaptureParameterVideoDigitalZoomProxy(System.IntPtr cPtr, bool cMemoryOwn) : base(global::ImagingProperties.NativeMethods.nn(cPtr), cMemoryOwn) {
+      public ICaptureParameterVideoDigitalZoomProxy(System.IntPtr cPtr, bool cMemoryOwn) : base(global::ImagingProperties.NativeMethods.ICaptureParameterVideoDigitalZoomProxy_SWIGUpcast(cPtr), cMemoryOwn) {
         swigCPtr = new System.Runtime.InteropServices.HandleRef(this, cPtr);
       }
 
@@ -29,7 +29,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Wrapper {
             // by this class's native delete.
             if (swigCMemOwn) {
               swigCMemOwn = false;
-              global::ImagingProperties.NativeMethods.jm(swigCPtr);
+              global::ImagingProperties.NativeMethods.delete_ICaptureParameterVideoDigitalZoomProxy(swigCPtr);
             }
             swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
           }
@@ -61,7 +61,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Wrapper {
       }
 
       public virtual int getNumberOfSteps() {
-        int ret = global::ImagingProperties.NativeMethods.jn(swigCPtr);
+        int ret = global::ImagingProperties.NativeMethods.ICaptureParameterVideoDigitalZoomProxy_getNumberOfSteps(swigCPtr);
         if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
           throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
@@ -69,7 +69,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Wrapper {
       }
 
       public virtual int getZoomStep() {
-        int ret = global::ImagingProperties.NativeMethods.jo(swigCPtr);
+        int ret = global::ImagingProperties.NativeMethods.ICaptureParameterVideoDigitalZoomProxy_getZoomStep(swigCPtr);
         if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
           throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
@@ -77,7 +77,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Wrapper {
       }
 
       public virtual void setZoomStep(int step) {
-        global::ImagingProperties.NativeMethods.jp(swigCPtr, step);
+        global::ImagingProperties.NativeMethods.ICaptureParameterVideoDigitalZoomProxy_setZoomStep(swigCPtr, step);
         if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
           throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }
@@ -88,7 +88,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Wrapper {
       /// step. Out-of-range steps are reported through the native error state.
       /// </summary>
       public virtual double getMagnification(int zoomStep) {
-        double ret = global::ImagingProperties.NativeMethods.jq(swigCPtr, zoomStep);
+        double ret = global::ImagingProperties.NativeMethods.ICaptureParameterVideoDigitalZoomProxy_getMagnification(swigCPtr, zoomStep);
         if (global::ImagingProperties.NativeMethods.ErrorState.Pending) {
           throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
         }

@@ -34,7 +34,7 @@ public class IFrameDecoderProxy :  IDisposable {
       if (swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          ImagingProperties.NativeMethods.lx(swigCPtr);
+          ImagingProperties.NativeMethods.delete_IFrameDecoderProxy(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
@@ -55,7 +55,7 @@ public class IFrameDecoderProxy :  IDisposable {
   }
 
   public   virtual FrameDecoderTypeProxy Type() {
-    int result = ImagingProperties.NativeMethods.ly(swigCPtr);
+    int result = ImagingProperties.NativeMethods.IFrameDecoderProxy_Type(swigCPtr);
     // Native calls report failure through a flag rather than a return value; it must be checked
     // right after each call, before the result is trusted.
     if (global::ImagingProperties.NativeMethods.ErrorState.Pending)
@@ -64,7 +64,7 @@ public class IFrameDecoderProxy :  IDisposable {
   }
 
   public   virtual void InitDecoder(int width, int height) {
-      global::ImagingProperties.NativeMethods.lz(swigCPtr, width, height);
+      global::ImagingProperties.NativeMethods.IFrameDecoderProxy_InitDecoder(swigCPtr, width, height);
       if (global::ImagingProperties.NativeMethods.ErrorState.Pending)
         throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
   }
@@ -81,7 +81,7 @@ public class IFrameDecoderProxy :  IDisposable {
   }
 
   public   virtual void CloseDecoder() {
-      global::ImagingProperties.NativeMethods.ma(swigCPtr);
+      global::ImagingProperties.NativeMethods.IFrameDecoderProxy_CloseDecoder(swigCPtr);
       if (global::ImagingProperties.NativeMethods.ErrorState.Pending)
         throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
   }

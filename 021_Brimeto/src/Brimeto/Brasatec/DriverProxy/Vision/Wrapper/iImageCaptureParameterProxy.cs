@@ -7,10 +7,10 @@ public class IImageCaptureParameterProxy : ICaptureParameterProxy {
     private HandleRef swigCPtr;
 
   /// <summary>
-  /// The base class receives the pointer converted by mj, so base and derived wrappers may hold
+  /// The base class receives the pointer converted by the upcast, so base and derived wrappers may hold
   /// different native addresses.
   /// </summary>
-  internal IImageCaptureParameterProxy(IntPtr cPtr, bool cMemoryOwn) : base(global::ImagingProperties.NativeMethods.mj(cPtr), cMemoryOwn) {
+  internal IImageCaptureParameterProxy(IntPtr cPtr, bool cMemoryOwn) : base(global::ImagingProperties.NativeMethods.IImageCaptureParameterProxy_SWIGUpcast(cPtr), cMemoryOwn) {
     swigCPtr = new HandleRef(this, cPtr);
   }
 
@@ -33,7 +33,7 @@ public class IImageCaptureParameterProxy : ICaptureParameterProxy {
           swigCMemOwn = false;
           // Reached only when this wrapper owns the memory, and the flag is cleared first so no
           // later path frees it again.
-          global::ImagingProperties.NativeMethods.q(swigCPtr);
+          global::ImagingProperties.NativeMethods.delete_IImageCaptureParameterProxy(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }

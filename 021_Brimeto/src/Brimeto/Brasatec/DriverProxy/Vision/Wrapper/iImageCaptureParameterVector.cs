@@ -20,7 +20,7 @@ public class IImageCaptureParameterVector : IEnumerable<IImageCaptureParameterPr
   /// <summary>
   /// The public constructor creates a new native vector and always takes ownership of it.
   /// </summary>
-  public IImageCaptureParameterVector() : this(global::ImagingProperties.NativeMethods.aw(), true) {
+  public IImageCaptureParameterVector() : this(global::ImagingProperties.NativeMethods.new_IImageCaptureParameterVector(), true) {
     if (global::ImagingProperties.NativeMethods.ErrorState.Pending)
       throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
   }
@@ -38,7 +38,7 @@ public class IImageCaptureParameterVector : IEnumerable<IImageCaptureParameterPr
       if (swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          global::ImagingProperties.NativeMethods.ax(swigCPtr);
+          global::ImagingProperties.NativeMethods.delete_IImageCaptureParameterVector(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
@@ -47,7 +47,7 @@ public class IImageCaptureParameterVector : IEnumerable<IImageCaptureParameterPr
   }
 
   public uint size() {
-    uint result = global::ImagingProperties.NativeMethods.au(swigCPtr);
+    uint result = global::ImagingProperties.NativeMethods.IImageCaptureParameterVector_size(swigCPtr);
     if (global::ImagingProperties.NativeMethods.ErrorState.Pending)
       throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
     return result;
@@ -58,7 +58,7 @@ public class IImageCaptureParameterVector : IEnumerable<IImageCaptureParameterPr
   /// pointer yields null.
   /// </summary>
   public IImageCaptureParameterProxy getitem(int index) {
-    IntPtr cPtr = global::ImagingProperties.NativeMethods.av(swigCPtr, index);
+    IntPtr cPtr = global::ImagingProperties.NativeMethods.IImageCaptureParameterVector_getitem(swigCPtr, index);
     // The error flag is checked after wrapping, so a failed lookup throws even if a wrapper was
     // built.
     IImageCaptureParameterProxy ret = (cPtr == IntPtr.Zero) ? null : new IImageCaptureParameterProxy(cPtr, false);

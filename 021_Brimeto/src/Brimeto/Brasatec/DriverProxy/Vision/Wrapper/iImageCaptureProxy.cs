@@ -7,10 +7,10 @@ public class IImageCaptureProxy : ICaptureProxy {
     private HandleRef swigCPtr;
 
   /// <summary>
-  /// The base receives the pointer converted by nf; this class keeps the original pointer for its
+  /// The base receives the pointer converted by the upcast; this class keeps the original pointer for its
   /// own calls.
   /// </summary>
-  public IImageCaptureProxy(IntPtr cPtr, bool cMemoryOwn) : base(global::ImagingProperties.NativeMethods.nf(cPtr), cMemoryOwn) {
+  public IImageCaptureProxy(IntPtr cPtr, bool cMemoryOwn) : base(global::ImagingProperties.NativeMethods.IImageCaptureProxy_SWIGUpcast(cPtr), cMemoryOwn) {
     swigCPtr = new HandleRef(this, cPtr);
   }
 
@@ -27,7 +27,7 @@ public class IImageCaptureProxy : ICaptureProxy {
       if (swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          global::ImagingProperties.NativeMethods.fv(swigCPtr);
+          global::ImagingProperties.NativeMethods.delete_IImageCaptureProxy(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
@@ -52,7 +52,7 @@ public class IImageCaptureProxy : ICaptureProxy {
   /// afterwards.
   /// </summary>
   public   virtual int getStreamLength() {
-    int result = global::ImagingProperties.NativeMethods.fw(swigCPtr);
+    int result = global::ImagingProperties.NativeMethods.IImageCaptureProxy_getStreamLength(swigCPtr);
     if (global::ImagingProperties.NativeMethods.ErrorState.Pending)
       throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
     return result;
@@ -70,28 +70,28 @@ public class IImageCaptureProxy : ICaptureProxy {
   }
 
   public   virtual uint getWidth() {
-    uint result = global::ImagingProperties.NativeMethods.fy(swigCPtr);
+    uint result = global::ImagingProperties.NativeMethods.IImageCaptureProxy_getWidth(swigCPtr);
     if (global::ImagingProperties.NativeMethods.ErrorState.Pending)
       throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
     return result;
   }
 
   public   virtual uint getHeight() {
-    uint result = global::ImagingProperties.NativeMethods.fz(swigCPtr);
+    uint result = global::ImagingProperties.NativeMethods.IImageCaptureProxy_getHeight(swigCPtr);
     if (global::ImagingProperties.NativeMethods.ErrorState.Pending)
       throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
     return result;
   }
 
   public   virtual ImageFormatTypeProxy getFormat() {
-    int result = global::ImagingProperties.NativeMethods.ga(swigCPtr);
+    int result = global::ImagingProperties.NativeMethods.IImageCaptureProxy_getFormat(swigCPtr);
     if (global::ImagingProperties.NativeMethods.ErrorState.Pending)
       throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
     return (ImageFormatTypeProxy)result;
   }
 
   public   virtual long getTimeStamp() {
-    long result = global::ImagingProperties.NativeMethods.gb(swigCPtr);
+    long result = global::ImagingProperties.NativeMethods.IImageCaptureProxy_getTimeStamp(swigCPtr);
     if (global::ImagingProperties.NativeMethods.ErrorState.Pending)
       throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
     return result;
@@ -102,14 +102,14 @@ public class IImageCaptureProxy : ICaptureProxy {
   /// pointer.
   /// </summary>
   public   virtual bool hasProperty(ImagingPropertyTypeProxy type) {
-    bool result = global::ImagingProperties.NativeMethods.gc(swigCPtr, (int)type);
+    bool result = global::ImagingProperties.NativeMethods.IImageCaptureProxy_hasProperty(swigCPtr, (int)type);
     if (global::ImagingProperties.NativeMethods.ErrorState.Pending)
       throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
     return result;
   }
 
   public   virtual IImagingPropertyProxy getProperty(ImagingPropertyTypeProxy type) {
-    IntPtr cPtr = global::ImagingProperties.NativeMethods.gd(swigCPtr, (int)type);
+    IntPtr cPtr = global::ImagingProperties.NativeMethods.IImageCaptureProxy_getProperty(swigCPtr, (int)type);
     // The property wrapper does not own its memory and depends on this capture staying alive.
     IImagingPropertyProxy ret = (cPtr == IntPtr.Zero) ? null : new IImagingPropertyProxy(cPtr, false);
     if (global::ImagingProperties.NativeMethods.ErrorState.Pending)
@@ -122,7 +122,7 @@ public class IImageCaptureProxy : ICaptureProxy {
   /// object is not an image capture, with no exception raised.
   /// </summary>
   public static IImageCaptureProxy getIImageCapture(ICaptureProxy iObj) {
-    IntPtr cPtr = global::ImagingProperties.NativeMethods.ge(ICaptureProxy.getCPtr(iObj));
+    IntPtr cPtr = global::ImagingProperties.NativeMethods.getIImageCapture(ICaptureProxy.getCPtr(iObj));
     // The returned wrapper is non-owning, so disposing it leaves the original capture's memory
     // intact.
     IImageCaptureProxy ret = (cPtr == IntPtr.Zero) ? null : new IImageCaptureProxy(cPtr, false);

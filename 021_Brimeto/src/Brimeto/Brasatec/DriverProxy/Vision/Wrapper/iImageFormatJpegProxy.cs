@@ -7,10 +7,10 @@ public class IImageFormatJpegProxy : IImageFormatProxy {
     private HandleRef swigCPtr;
 
   /// <summary>
-  /// The base gets the pointer converted by nd, so the format base and this JPEG wrapper address
+  /// The base gets the pointer converted by the upcast, so the format base and this JPEG wrapper address
   /// the same object through different pointers.
   /// </summary>
-  public IImageFormatJpegProxy(IntPtr cPtr, bool cMemoryOwn) : base(global::ImagingProperties.NativeMethods.nd(cPtr), cMemoryOwn) {
+  public IImageFormatJpegProxy(IntPtr cPtr, bool cMemoryOwn) : base(global::ImagingProperties.NativeMethods.IImageFormatJpegProxy_SWIGUpcast(cPtr), cMemoryOwn) {
     swigCPtr = new HandleRef(this, cPtr);
   }
 
@@ -31,7 +31,7 @@ public class IImageFormatJpegProxy : IImageFormatProxy {
       if (swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          global::ImagingProperties.NativeMethods.fs(swigCPtr);
+          global::ImagingProperties.NativeMethods.delete_IImageFormatJpegProxy(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
@@ -52,7 +52,7 @@ public class IImageFormatJpegProxy : IImageFormatProxy {
   }
 
   public   virtual double getQuality() {
-    double result = global::ImagingProperties.NativeMethods.ft(swigCPtr);
+    double result = global::ImagingProperties.NativeMethods.IImageFormatJpegProxy_getQuality(swigCPtr);
     if (global::ImagingProperties.NativeMethods.ErrorState.Pending)
       throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
     return result;
@@ -63,7 +63,7 @@ public class IImageFormatJpegProxy : IImageFormatProxy {
   /// exception raised from the error flag.
   /// </summary>
   public   virtual void setQuality(double quality) {
-      global::ImagingProperties.NativeMethods.fu(swigCPtr, quality);
+      global::ImagingProperties.NativeMethods.IImageFormatJpegProxy_setQuality(swigCPtr, quality);
       if (global::ImagingProperties.NativeMethods.ErrorState.Pending)
         throw global::ImagingProperties.NativeMethods.ErrorState.Retrieve();
   }
