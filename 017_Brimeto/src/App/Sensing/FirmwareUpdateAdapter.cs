@@ -12,12 +12,12 @@ namespace App.Sensing
     class FirmwareUpdateAdapter : BrasatecFirmwareUpdateBaseBeta
     {
         private readonly ProxySensor _proxySensor;
-        private readonly IBrasatecFirmwareUpdateProxy fm;
+        private readonly IBrasatecFirmwareUpdateProxy _firmwareUpdate;
 
         public FirmwareUpdateAdapter(ProxySensor proxySensor, IBrasatecInterfaceProxy brasatecInterfaceProxy)
         {
             _proxySensor = proxySensor;
-            fm = IBrasatecFirmwareUpdateProxy.getBrasatecFirmwareUpdate(brasatecInterfaceProxy);
+            _firmwareUpdate = IBrasatecFirmwareUpdateProxy.getBrasatecFirmwareUpdate(brasatecInterfaceProxy);
         }
 
         /// <summary>
@@ -27,7 +27,7 @@ namespace App.Sensing
         {
             if (_proxySensor.ConnectionState == Connection.ConnectionState.Disconnected)
                 throw new NotConnectedException();
-            fm.initialize(firmwareFile);
+            _firmwareUpdate.initialize(firmwareFile);
             
         }
 
@@ -35,7 +35,7 @@ namespace App.Sensing
         {
             if (_proxySensor.ConnectionState == Connection.ConnectionState.Disconnected)
                 throw new NotConnectedException();
-            fm.firmwareUpdate();
+            _firmwareUpdate.firmwareUpdate();
         }
     }
 }
