@@ -21,7 +21,7 @@ namespace Brimeto.Brasatec.DriverProxy.Common.Bridge.Features.Subscriptions
     /// This table converts between shared SubscriptionType keys and driver SubscriptionTypeProxy
     /// values in both directions.
     /// </summary>
-    private readonly BrasatecSubscriptions.SubscriptionTypeMap sv;
+    private readonly BrasatecSubscriptions.SubscriptionTypeMap subscriptionTypeMap;
 
     public BrasatecSubscriptions(ProxySensor proxySensor, IBrasatecInterfaceProxy interfaceProxy, BrasatecSubscriptions.SubscriptionTypeMap map)
     {
@@ -29,7 +29,7 @@ namespace Brimeto.Brasatec.DriverProxy.Common.Bridge.Features.Subscriptions
       if (this._sensor.ConnectionState != ConnectionState.Connected)
         throw new NotConnectedException();
       this._interface = IBrasatecSubscriptionsProxy.getBrasatecSubscriptions(interfaceProxy);
-      this.sv = map;
+      this.subscriptionTypeMap = map;
     }
 
     public BrasatecSubscriptions(ProxySensor proxySensor, IBrasatecInterfaceProxy brasatecInterfaceProxy)
@@ -38,7 +38,7 @@ namespace Brimeto.Brasatec.DriverProxy.Common.Bridge.Features.Subscriptions
       if (this._sensor.ConnectionState != ConnectionState.Connected)
         throw new NotConnectedException();
       this._interface = IBrasatecSubscriptionsProxy.getBrasatecSubscriptions(brasatecInterfaceProxy);
-      this.sv = BrasatecSubscriptions.SubscriptionTypeMap.Map;
+      this.subscriptionTypeMap = BrasatecSubscriptions.SubscriptionTypeMap.Map;
     }
 
     /// <summary>
@@ -52,8 +52,8 @@ namespace Brimeto.Brasatec.DriverProxy.Common.Bridge.Features.Subscriptions
       foreach (SubscriptionTypeProxy proxy in this._interface.listSupportedSubscriptionTypes())
       {
         // Driver types with no mapped key are skipped rather than failing the enumeration.
-        if (this.sv.HasKeyForValue(proxy))
-          yield return this.sv.MapValueToKey(proxy);
+        if (this.subscriptionTypeMap.HasKeyForValue(proxy))
+          yield return this.subscriptionTypeMap.MapValueToKey(proxy);
       }
     }
 
@@ -61,15 +61,15 @@ namespace Brimeto.Brasatec.DriverProxy.Common.Bridge.Features.Subscriptions
     {
       if (this._sensor.ConnectionState != ConnectionState.Connected)
         throw new NotConnectedException();
-      return this._interface.hasSubscription(this.sv.MapKeyToValue(subscriptionType));
+      return this._interface.hasSubscription(this.subscriptionTypeMap.MapKeyToValue(subscriptionType));
     }
 
     public override ISubscription GetSubscription(SubscriptionType subscriptionType)
     {
       if (this._sensor.ConnectionState != ConnectionState.Connected)
         throw new NotConnectedException();
-      ISubscriptionProxy subscription1 = this._interface.getSubscription(this.sv.MapKeyToValue(subscriptionType));
-      SubscriptionType subscriptionType1 = this.sv.MapValueToKey(subscription1.getSubscriptionType());
+      ISubscriptionProxy subscription1 = this._interface.getSubscription(this.subscriptionTypeMap.MapKeyToValue(subscriptionType));
+      SubscriptionType subscriptionType1 = this.subscriptionTypeMap.MapValueToKey(subscription1.getSubscriptionType());
       // Start and end are seconds since 1970-01-01 with an unspecified DateTimeKind. For example,
       // 86400 becomes 1970-01-02 00:00:00.
       DateTime dateTime1 = new DateTime(1970, 1, 1, 0, 0, 0).AddSeconds((double) subscription1.getStart());
