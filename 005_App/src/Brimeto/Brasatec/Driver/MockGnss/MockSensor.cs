@@ -14,7 +14,7 @@ namespace Brimeto.Brasatec.Driver.MockGnss {
     ///A mock sensor.
     ///</summary>
     public class MockSensor : MockSensorBase {
-		MockSimulator noold;
+		MockSimulator simulator;
         #region Constructor(s)
         internal MockSensor(MockDriverBase driver, MockSimulator simulator)
             : base(driver, simulator) {
@@ -58,8 +58,8 @@ namespace Brimeto.Brasatec.Driver.MockGnss {
         #region Property/-ies
 
         public MockSimulator Simulator {
-            get { return this.noold; }
-            private set { this.noold = value; }
+            get { return this.simulator; }
+            private set { this.simulator = value; }
         }
 
         #endregion
