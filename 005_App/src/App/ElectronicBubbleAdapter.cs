@@ -114,14 +114,14 @@ namespace App
 		/// </summary>
 		public override void SetCalibrationAgeLimit(int calibrationAgeLimit)
 		{
-			m_MockSensor.Simulator.SetCalibrationState(calibrationAgeLimit);
+			m_MockSensor.Simulator.SetCalibrationAgeLimit(calibrationAgeLimit);
 		}
 
 		public override CalibrationAgeInformation GetCalibrationAgeInformation()
 		{
 			m_MockSensor.ThrowSensorErrors();
 
-			return new CalibrationAgeInformation(m_MockSensor.Simulator.GetCurrentTime(), m_MockSensor.Simulator.GetCalibrationState());
+			return new CalibrationAgeInformation(m_MockSensor.Simulator.GetCurrentTime(), m_MockSensor.Simulator.GetCalibrationAgeLimit());
 		}
 
 		#endregion

@@ -37,7 +37,7 @@ namespace Brimeto.Brasatec.Driver.MockGnss
         private int _antennaTypeLastSet;
         private string _antennaSnLastSet;
         private bool _cancelInitOffset;
-        private int _calibrationState;
+        private int _calibrationAgeLimit;
 
         private string _referenceStationName;
         private int _coordinateSign = -1;
@@ -253,14 +253,14 @@ namespace Brimeto.Brasatec.Driver.MockGnss
         }
 
 
-        internal  void SetCalibrationState(int state)
+        internal  void SetCalibrationAgeLimit(int calibrationAgeLimit)
         {
-            _calibrationState = state;
+            _calibrationAgeLimit = calibrationAgeLimit;
         }
 
-        internal int GetCalibrationState()
+        internal int GetCalibrationAgeLimit()
         {
-            return _calibrationState;
+            return _calibrationAgeLimit;
         }
 
         internal DateTime GetCurrentTime()
