@@ -37,8 +37,7 @@ namespace Brimeto.Brasatec.Driver.MockBase.Features
         {
             // The cancel flag is cleared on entry, so a CancelTurnTo issued before this call has
             // no effect on it.
-            bool cancelTurnTo = false;
-            this.cancelTurnTo = cancelTurnTo;
+            this.cancelTurnTo = false;
             if (turnToSettings == null)
             {
                 throw new ArgumentNullException("Turn to settings.");

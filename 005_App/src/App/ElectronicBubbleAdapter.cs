@@ -88,8 +88,7 @@ namespace App
 
 			StreamingState = StreamingState.Starting;
 
-			MockSimulator mockSimulator = m_MockSensor.Simulator;
-			mockSimulator.StartTiltCalibration();
+			m_MockSensor.Simulator.StartTiltCalibration();
 
 			StreamingState = StreamingState.Streaming;
 		}

@@ -64,11 +64,9 @@ namespace Adapters
             if (parameter == null)
                 throw new ArgumentNullException("parameter");
 
-            var ms = _sensor.Simulator;
-
             // Clear any earlier search result before checking sensor errors, so a failing sensor
             // leaves no stale search state behind.
-            ms.ResetSearch();
+            _sensor.Simulator.ResetSearch();
             _sensor.ThrowSensorErrors();
 
             // A parameter type other than these two returns without touching SearchState or the
