@@ -90,7 +90,7 @@ namespace Adapters
             var targetToSet = target as DefaultPrismAdvancedTarget;
             if (targetToSet != null)
             {
-                (target as DefaultPrismAdvancedTarget).SetState(TargetState.Busy);
+                targetToSet.SetState(TargetState.Busy);
             }
 
             // Runs after the busy state is set, so a simulated sensor error leaves the target busy

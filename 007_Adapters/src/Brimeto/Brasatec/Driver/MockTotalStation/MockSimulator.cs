@@ -214,7 +214,7 @@ namespace Brimeto.Brasatec.Driver.MockTotalStation
             {
                 // Tracking distances fall between 100 and 110.
                 var distance = new DistanceObservation(100 + Rnd.NextDouble() * 10);
-                TrackingObservations(this, new TrackingObservationsEventArgs(new ObservationContainer(new IObservation[]{idleAngle, distance}), (InvalidTrackingObservationsException)null));
+                TrackingObservations(this, new TrackingObservationsEventArgs(new ObservationContainer(new IObservation[]{idleAngle, distance}), null));
             }
 
             if (TimerTicks != null)
