@@ -26,7 +26,7 @@ namespace Brimeto.Brasatec.Driver.MockBase.Features
 
             // Every simulator timer tick advances the power simulation by one step; the handler is
             // never detached, so it lives as long as the simulator.
-            _sensor.Simulator.InstrumentTimerTicks += SayActivateCharge;
+            _sensor.Simulator.InstrumentTimerTicks += SimulatorInstrumentTimerTicks;
             // Simulation always starts on battery A, both batteries full at level 100.
             CurrentPowerSource = _batteryA;
         }
@@ -60,7 +60,7 @@ namespace Brimeto.Brasatec.Driver.MockBase.Features
         /// and B at 0 switches to the charger. A full cycle is 100 ticks on A, 100 on B, then 100
         /// charging.
         /// </summary>
-        private void SayActivateCharge(object sender, EventArgs e)
+        private void SimulatorInstrumentTimerTicks(object sender, EventArgs e)
         {
             if (CurrentPowerSource is ExternalPower)
             {
