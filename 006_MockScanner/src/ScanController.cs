@@ -75,7 +75,7 @@ namespace MockScanner
         /// <summary>
         ///     The event signalled when the scanning has been suspended.
         /// </summary>
-        private readonly AutoResetEvent _resumeScan = new AutoResetEvent(false);
+        private readonly AutoResetEvent _scanSuspended = new AutoResetEvent(false);
 
         /// <summary>
         ///     The elapsed time of the scanning. 
@@ -457,9 +457,9 @@ namespace MockScanner
             // The event is cleared before waiting so that a signal left over from an earlier
             // suspend cannot end this wait early. The scan loop sets the event once it has posted
             // its batch and stopped, and the wait gives up after 10 s.
-            _resumeScan.Reset();
+            _scanSuspended.Reset();
 
-            if (!_resumeScan.WaitOne(10000))
+            if (!_scanSuspended.WaitOne(10000))
             {
                 throw new BrasatecException("Failed to suspend the scan.", 0);
             }
@@ -751,7 +751,7 @@ namespace MockScanner
 
                     _calculatingTimer.Stop();
 
-                    _resumeScan.Set();
+                    _scanSuspended.Set();
 
                     ScanningState = ScanState.ScanningSuspendRequired;
 
@@ -776,7 +776,7 @@ namespace MockScanner
             if (_suspendRequired)
             {
                 _calculatingTimer.Stop();
-                _resumeScan.Set();
+                _scanSuspended.Set();
                 ScanningState = ScanState.ScanningSuspendRequired;
                 ScanningState = ScanState.ScanningSuspended;
                 return;
