@@ -113,9 +113,9 @@ namespace MockScanner
         private bool _suspendRequired;
 
         /// <summary>
-        ///     The elapsed time of the scan execution parameters' calculation.
+        ///     Measures the elapsed time of the scanning.
         /// </summary>
-        private readonly Stopwatch _calculatingTimer;
+        private readonly Stopwatch _scanningTimer;
 
         /// <summary>
         ///     Initializes a new instance of the ScanController class.
@@ -127,7 +127,7 @@ namespace MockScanner
             : base(device)
         {
             _mockScanner = device;
-            _calculatingTimer = new Stopwatch();
+            _scanningTimer = new Stopwatch();
         }
 
         /// <summary>
@@ -658,13 +658,13 @@ namespace MockScanner
             if (recalculateDistance)
             {
                 _scannedPoints = 0;
-                _calculatingTimer.Reset();
+                _scanningTimer.Reset();
                 RecalculateDistance();
             }
 
             // Stopwatch.Start continues from the elapsed time already accumulated, so after a
             // resume the scanning time includes the time before the suspend.
-            _calculatingTimer.Start();
+            _scanningTimer.Start();
 
             Cartesian3DPoint[] points =
                 _pointFormatType == PointFormatType.Original
@@ -709,7 +709,7 @@ namespace MockScanner
                         continue;
                     }
 
-                    _scanningTime = _calculatingTimer.Elapsed;
+                    _scanningTime = _scanningTimer.Elapsed;
 
                     // Update array to its actual size if it was the last loop.
                     if (currentMemberIndex < c_MaxPointsPerArray)
@@ -735,7 +735,7 @@ namespace MockScanner
 
                     if (stopRequired)
                     {
-                        _calculatingTimer.Stop();
+                        _scanningTimer.Stop();
                         FireScanComplete();
                         return;
                     }
@@ -749,7 +749,7 @@ namespace MockScanner
                     // where the suspend was seen and sweeps that column again from _verticalStart.
                     _horizontalStart = i;
 
-                    _calculatingTimer.Stop();
+                    _scanningTimer.Stop();
 
                     _scanSuspended.Set();
 
@@ -767,7 +767,7 @@ namespace MockScanner
 
             if (_stopRequired)
             {
-                _calculatingTimer.Stop();
+                _scanningTimer.Stop();
                 ScanningState = ScanState.ScanningStopping;
                 FireScanComplete();
                 return;
@@ -775,16 +775,16 @@ namespace MockScanner
 
             if (_suspendRequired)
             {
-                _calculatingTimer.Stop();
+                _scanningTimer.Stop();
                 _scanSuspended.Set();
                 ScanningState = ScanState.ScanningSuspendRequired;
                 ScanningState = ScanState.ScanningSuspended;
                 return;
             }
 
-            _calculatingTimer.Stop();
+            _scanningTimer.Stop();
 
-            _scanningTime = _calculatingTimer.Elapsed;
+            _scanningTime = _scanningTimer.Elapsed;
 
             // The remaining partial batch is posted, if there is one, before completion is
             // signalled.
