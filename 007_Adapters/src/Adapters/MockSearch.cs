@@ -82,7 +82,7 @@ namespace Adapters
                     if (!(parameter is SearchParameterRelativeAngles))
                         throw new ArgumentException("Unsupported search parameter found.", "parameter");
 
-                    var textTask = (SearchParameterRelativeAngles)parameter;
+                    var searchParameter = (SearchParameterRelativeAngles)parameter;
                     var targets = (MockTargetController)_sensor.GetInterface<IBrasatecTargets>(InterfaceTypeTotalStation.Target);
                     var target = targets.GetTarget();
                     if (target == null)
@@ -98,7 +98,7 @@ namespace Adapters
 
                     MockSimulatorBase.WaitTimeOut(1500);
 
-                    var result = _sensor.Simulator.Search(textTask);
+                    var result = _sensor.Simulator.Search(searchParameter);
                     // Prism state is cleared before the result is read, so it is cleared on cancel
                     // and not-found as well as on success.
                     if (target is DefaultPrismAdvancedTarget)
@@ -128,7 +128,7 @@ namespace Adapters
                     if (!(parameter is SearchParameterHorizontalAngle))
                         throw new ArgumentException("Unsupported search parameter found.", "parameter");
 
-                    var textTask = (SearchParameterHorizontalAngle)parameter;
+                    var searchParameter = (SearchParameterHorizontalAngle)parameter;
                     var targets = (MockTargetController)_sensor.GetInterface<IBrasatecTargets>(InterfaceTypeTotalStation.Target);
                     var target = targets.GetTarget();
                     if (target == null)
@@ -143,7 +143,7 @@ namespace Adapters
                     // Same fixed delay and target checks as the combined-angle branch.
                     MockSimulatorBase.WaitTimeOut(1500);
 
-                    var result = _sensor.Simulator.SearchHorizontal(textTask);
+                    var result = _sensor.Simulator.SearchHorizontal(searchParameter);
                     if (target is DefaultPrismAdvancedTarget)
                         targets.ClearPrismState(target);
 
