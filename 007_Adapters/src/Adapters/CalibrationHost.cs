@@ -12,14 +12,14 @@ namespace Adapters
     internal class CalibrationHost : BrasatecCalibrationBase
     {
         private readonly MockSensor _sensor;
-        private AutolockCalibration _collimationXError;
+        private AutolockCalibration _autolockCalibration;
 
         public CalibrationHost(MockSensor sensor)
         {
             _sensor = sensor;
             // Passes itself so the calibration can set and clear this host's active calibration
             // type.
-            _collimationXError = new AutolockCalibration(sensor, this);
+            _autolockCalibration = new AutolockCalibration(sensor, this);
         }
 
         /// <summary>
@@ -29,7 +29,7 @@ namespace Adapters
         {
             get
             {
-                yield return _collimationXError;
+                yield return _autolockCalibration;
             }
         }
     }
