@@ -45,13 +45,13 @@ namespace Brimeto.Brasatec.Driver.MockGnss
 
         public MockSimulator()
         {
-            var randomDouble = GetRandomDouble(Rnd, 0, Math.PI);
-            var randomFloatLongitude = GetRandomDouble(Rnd, 0, 2 * Math.PI);
+            var randomLatitude = GetRandomDouble(Rnd, 0, Math.PI);
+            var randomLongitude = GetRandomDouble(Rnd, 0, 2 * Math.PI);
             
             // Latitude is drawn in [0, π] and values above π/2 become π/2 - r, so the result falls
             // in (-π/2, π/2]; for example r = 2.0 gives -0.43. Longitude is drawn in [0, 2π) and
             // values above π become π - r, giving (-π, π]. Height always starts at 91.
-            _referenceStationCoordinates = new Coordinates(randomFloatLongitude > Math.PI ? Math.PI - randomFloatLongitude : randomFloatLongitude, randomDouble > Math.PI / 2 ? (Math.PI / 2) - randomDouble : randomDouble, 91);
+            _referenceStationCoordinates = new Coordinates(randomLongitude > Math.PI ? Math.PI - randomLongitude : randomLongitude, randomLatitude > Math.PI / 2 ? (Math.PI / 2) - randomLatitude : randomLatitude, 91);
             InitializeSatellites();
             _disabledSatellites = new List<ISatellite>();
             _maskingAngle = 10d;
