@@ -374,7 +374,7 @@ namespace Melvovex.Database
                                 {
                                     // Point columns default to 1e-37 in all three parts, the same
                                     // fallback ToPoint3D uses for a part it cannot parse.
-                                    cmd += "'" + 1e-37.ToString() + "," + 1e-37.ToString() + "," + 1e-37.ToString() + "'";
+                                    cmd += "'" + Constant.Empty.ToString() + "," + Constant.Empty.ToString() + "," + Constant.Empty.ToString() + "'";
                                 }
                                 else if (list == true)
                                 {
@@ -565,11 +565,11 @@ namespace Melvovex.Database
         {
             var val = Convert.ToString(column).Split(',');
             double x;
-            x = double.TryParse(val[0], out x) ? x : 1e-37;
+            x = double.TryParse(val[0], out x) ? x : Constant.Empty;
             double y;
-            y = double.TryParse(val[1], out y) ? y : 1e-37;
+            y = double.TryParse(val[1], out y) ? y : Constant.Empty;
             double z;
-            z = double.TryParse(val[2], out z) ? z : 1e-37;
+            z = double.TryParse(val[2], out z) ? z : Constant.Empty;
             return new Xyz(x, y, z);
         }
 

@@ -25,7 +25,7 @@ namespace Melvovex.TotalStation.Calc.Centering
         /// <summary>
         /// 偏心距離への観測値を作成(全てを省略)
         /// </summary>
-        public CenteringFace() : this(1e-37, 1e-37, 1e-37)
+        public CenteringFace() : this(Constant.Empty, Constant.Empty, Constant.Empty)
         {
         }
 
@@ -34,7 +34,7 @@ namespace Melvovex.TotalStation.Calc.Centering
         /// </summary>
         /// <param name="ha">水平角(rad)</param>
         /// <param name="va">鉛直角(rad)±(π/2)</param>
-        public CenteringFace(double ha, double va) : this(ha, va, 1e-37)
+        public CenteringFace(double ha, double va) : this(ha, va, Constant.Empty)
         {
         }
 

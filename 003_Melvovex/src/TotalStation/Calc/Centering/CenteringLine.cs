@@ -25,7 +25,7 @@ namespace Melvovex.TotalStation.Calc.Centering
         /// <summary>
         /// 偏心距離への観測値を作成（省略）
         /// </summary>
-        public CenteringLine() : this(1e-37, 1e-37, CenteringLineDirection.None)
+        public CenteringLine() : this(Constant.Empty, Constant.Empty, CenteringLineDirection.None)
         {
         }
 

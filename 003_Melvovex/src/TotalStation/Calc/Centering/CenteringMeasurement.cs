@@ -20,7 +20,7 @@ namespace Melvovex.TotalStation.Calc.Centering
         /// <summary>
         /// 偏心距離への観測値を作成(全てを省略)
         /// </summary>
-        public CenteringMeasurement() : this(1e-37, 1e-37)
+        public CenteringMeasurement() : this(Constant.Empty, Constant.Empty)
         {
         }
 

@@ -39,7 +39,7 @@ namespace Melvovex.TotalStation.Calc.Centering
         /// </summary>
         /// <param name="ha">水平角</param>
         /// <param name="va">鉛直角</param>
-        public CenteringResult(double ha, double va) : this(ha, va, 1e-37)
+        public CenteringResult(double ha, double va) : this(ha, va, Constant.Empty)
         {
         }
 
@@ -49,7 +49,7 @@ namespace Melvovex.TotalStation.Calc.Centering
         /// <param name="ha">水平角</param>
         /// <param name="va">垂直角</param>
         /// <param name="sd">斜距</param>
-        public CenteringResult(double ha, double va, double sd) : this(ha, va, sd, 1e-37, 1e-37)
+        public CenteringResult(double ha, double va, double sd) : this(ha, va, sd, Constant.Empty, Constant.Empty)
         {
         }
 
@@ -61,7 +61,7 @@ namespace Melvovex.TotalStation.Calc.Centering
         /// <param name="sd">斜距</param>
         /// <param name="hd">水平距離</param>
         /// <param name="vd">高低差</param>
-        public CenteringResult(double ha, double va, double sd, double hd, double vd) : this(ha, va, sd, hd, vd, 1e-37)
+        public CenteringResult(double ha, double va, double sd, double hd, double vd) : this(ha, va, sd, hd, vd, Constant.Empty)
         {
         }
 
@@ -74,7 +74,7 @@ namespace Melvovex.TotalStation.Calc.Centering
         /// <param name="hd">水平距離</param>
         /// <param name="vd">高低差</param>
         /// <param name="vp">勾配</param>
-        public CenteringResult(double ha, double va, double sd, double hd, double vd, double vp) : this(ha, va, sd, hd, vd, vp,1e-37)
+        public CenteringResult(double ha, double va, double sd, double hd, double vd, double vp) : this(ha, va, sd, hd, vd, vp,Constant.Empty)
         {
         }
         /// <summary>

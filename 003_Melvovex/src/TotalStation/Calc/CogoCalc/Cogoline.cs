@@ -99,7 +99,7 @@ namespace Melvovex.TotalStation.Calc.CogoCalc
 
             if (len == 0.0 && z == 0.0)
             {
-                return 1e-37;
+                return Constant.Empty;
             }
 
             // 高度角を天頂からの角度に変換
@@ -126,7 +126,7 @@ namespace Melvovex.TotalStation.Calc.CogoCalc
 
             // Coincident points give 1e-37. Atan2 counts counterclockwise from +X, and the result
             // is not normalised here.
-            return (x == 0.0 && y == 0.0) ? 1e-37 : Math.Atan2(y, x);
+            return (x == 0.0 && y == 0.0) ? Constant.Empty : Math.Atan2(y, x);
         }
     }
 }

@@ -15,11 +15,11 @@ namespace Melvovex.TotalStation.Calc.Cornering
         /// Values left out are set to 1e-37, the marker this code base uses for "not given".
         /// ToCogoAngDist passes that marker on unchanged.
         /// </summary>
-        public CorneringBase() : this(1e-37, 1e-37, 1e-37)
+        public CorneringBase() : this(Constant.Empty, Constant.Empty, Constant.Empty)
         {
         }
 
-        public CorneringBase(double ha, double va) : this(ha, va, 1e-37)
+        public CorneringBase(double ha, double va) : this(ha, va, Constant.Empty)
         {
         }
 

@@ -86,8 +86,8 @@ namespace Melvovex.TotalStation.Calc.Cornering
                 }
 
                 // 勾配（％）
-                double hp = 1e-37;
-                if (cad.Hd != 1e-37)
+                double hp = Constant.Empty;
+                if (cad.Hd != Constant.Empty)
                 {
                     // Grade in percent: Vd 1.5 over Hd 30 gives 5.
                     hp = (cad.Vd / cad.Hd) * 100.0;
@@ -146,8 +146,8 @@ namespace Melvovex.TotalStation.Calc.Cornering
                 cad.Vd = BasicCalc.VerticalDistance(cad.Sd, cad.Va);
 
                 // 勾配（％）
-                double hp = 1e-37;
-                if (cad.Hd != 1e-37)
+                double hp = Constant.Empty;
+                if (cad.Hd != Constant.Empty)
                 {
                     hp = (cad.Vd / cad.Hd) * 100.0;
                     hp = Round.Numeric(hp);

@@ -21,7 +21,7 @@ namespace Melvovex.TotalStation.Calc.Cornering
         /// <summary>
         /// 偏心算出の入力観測値を作成
         /// </summary>
-        public CorneringMeasurement() : this(1e-37, 1e-37)
+        public CorneringMeasurement() : this(Constant.Empty, Constant.Empty)
         {
         }
 

@@ -35,7 +35,7 @@ namespace Melvovex.TotalStation.Calc.Cornering
         /// </summary>
         /// <param name="ha">水平角</param>
         /// <param name="va">鉛直角</param>
-        public CorneringResult(double ha, double va) : this(ha, va, 1e-37, 1e-37, 1e-37, 1e-37)
+        public CorneringResult(double ha, double va) : this(ha, va, Constant.Empty, Constant.Empty, Constant.Empty, Constant.Empty)
         {
         }
 
@@ -45,7 +45,7 @@ namespace Melvovex.TotalStation.Calc.Cornering
         /// <param name="ha">水平角</param>
         /// <param name="va">鉛直角</param>
         /// <param name="sd">斜距</param>
-        public CorneringResult(double ha, double va, double sd) : this(ha, va, sd, 1e-37, 1e-37, 1e-37)
+        public CorneringResult(double ha, double va, double sd) : this(ha, va, sd, Constant.Empty, Constant.Empty, Constant.Empty)
         {
         }
 
@@ -57,7 +57,7 @@ namespace Melvovex.TotalStation.Calc.Cornering
         /// <param name="sd">斜距</param>
         /// <param name="hd">水平距離</param>
         /// <param name="vd">高低差</param>
-        public CorneringResult(double ha, double va, double sd, double hd, double vd) : this(ha, va, sd, hd, vd, 1e-37)
+        public CorneringResult(double ha, double va, double sd, double hd, double vd) : this(ha, va, sd, hd, vd, Constant.Empty)
         {
         }
 

@@ -17,7 +17,7 @@ namespace Melvovex.TotalStation.Calc.Pairwise
         /// <param name="kousi_a">後視点観測値</param>
         /// <param name="b_hoko">観測データ1</param>
         /// <returns>観測データ角</returns>
-        public static double DirectionAngle(double sijun_a, double kousi_a, double b_hoko = 1e-37)
+        public static double DirectionAngle(double sijun_a, double kousi_a, double b_hoko = Melvovex.Constant.Empty)
         {
             // The result is the sighting reading minus the backsight reading, and it is not
             // normalised. When a reference b_hoko is given (neither NaN nor the 1e-37 "not given"
@@ -27,7 +27,7 @@ namespace Melvovex.TotalStation.Calc.Pairwise
             // 0.283.
             var angleValue = sijun_a - kousi_a;
 
-            if (double.IsNaN(b_hoko) == false && b_hoko != 1e-37)
+            if (double.IsNaN(b_hoko) == false && b_hoko != Melvovex.Constant.Empty)
             {
                 var firstAngleDefference = b_hoko - angleValue;
                 if (b_hoko - angleValue > System.Math.PI)

@@ -20,7 +20,7 @@ namespace Melvovex.TotalStation.Calc.Resection
         /// Without a slope distance, Sd is set to 1e-37, the value this code base uses to mean "not
         /// given". DirectionAngle checks for the same number.
         /// </summary>
-        public ResectionData(Xyz coordinate, double ha, double va, double th) : this(coordinate, ha, va, th, 1e-37)
+        public ResectionData(Xyz coordinate, double ha, double va, double th) : this(coordinate, ha, va, th, Constant.Empty)
         {
         }
 
