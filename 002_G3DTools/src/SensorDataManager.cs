@@ -655,7 +655,7 @@ namespace G3DTools
             y += MessageDispatcher.PadLeftByte(temp[0], 7, '0') + temp[1];
             // When Z equals 1E-37, this fixed 12-character string is sent instead.
             var z = "-00000000000";
-            if (coord.Z != 1E-37)
+            if (coord.Z != Constant.Empty)
             {
                 z = coord.Z < 0 ? "-" : "0";
                 temp = Math.Abs(coord.Z).ToString("F4").Split('.');

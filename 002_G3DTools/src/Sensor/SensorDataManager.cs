@@ -777,7 +777,7 @@ namespace G3DTools.Sensor
             y += ys[0].PadLeft(7, '0') + ys[1];
 
             var z = "-00000000000"; // 不要データ
-            if (coord.Z != 1e-37)
+            if (coord.Z != Constant.Empty)
             {
                 z = coord.Z < 0 ? "-" : "0";
                 var zs = Math.Abs(coord.Z).ToString("F4").Split('.');
