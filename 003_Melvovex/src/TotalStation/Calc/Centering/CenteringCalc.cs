@@ -214,8 +214,8 @@ namespace Melvovex.TotalStation.Calc.Centering
             }
 
             // 基本２方向が左回りになるように交換
-            double radB = lngHa2 * 3.141592653589793 / 1.0368E+07;
-            double radP = lngHa3 * 3.141592653589793 / 1.0368E+07;
+            double radB = lngHa2 * Math.PI / Cogo.ANG_DEG180L;
+            double radP = lngHa3 * Math.PI / Cogo.ANG_DEG180L;
             if (Math.Sin(radP - radB) < 0.0)
             {
                 long wk = lngHa2;
@@ -228,7 +228,7 @@ namespace Melvovex.TotalStation.Calc.Centering
 
             // 方向角設定
             double dbl_dblBasicSurvey = BasicCalc.HorizontalDistance(cad.Sd, cad.Va);
-            double dbl_dcBasicAngle = lngHa1 * 3.141592653589793 / 1.0368E+07;
+            double dbl_dcBasicAngle = lngHa1 * Math.PI / Cogo.ANG_DEG180L;
             double dSin_VAngle0 = Math.Sin(dbl_dcBasicAngle - radB);
             double dSin_VAngle1 = Math.Sin(radP - dbl_dcBasicAngle);
             double dSin_VAngle2 = Math.Sin(radP - radB);

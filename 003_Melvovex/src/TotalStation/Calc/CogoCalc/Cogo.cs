@@ -84,8 +84,7 @@ namespace Melvovex.TotalStation.Calc.CogoCalc
             // 正規化して数値を整える
             lngDeg = (lngDeg + ANG_DEG360L) % ANG_DEG360L;
 
-            // 1.0368E+07 is ANG_DEG180L, so 5184000 gives π/2.
-            return lngDeg * Math.PI / 1.0368E+07;
+            return lngDeg * Math.PI / ANG_DEG180L;
         }
     }
 }
