@@ -40,7 +40,7 @@ namespace G3DTools
                 // Casting an int to an enum never throws, so unknown numbers are caught by the key
                 // check.
                 var type = (SoundType) sound;
-                if (_players.ContainsKey((SoundType) sound))
+                if (_players.ContainsKey(type))
                 {
                     _players[type].Play();
                 }
