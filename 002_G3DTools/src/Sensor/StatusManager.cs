@@ -13,7 +13,7 @@ namespace G3DTools.Sensor
         /// Ensures the message for the battery state below is sent at most once until
         /// StopLoggingSensorPowerSource resets it.
         /// </summary>
-        private static bool _called; //センサのライブリバッテリ残量(0%)を検知したか
+        private static bool _isBatteryLiveDetected; //センサのライブリバッテリ残量(0%)を検知したか
         /// <summary>
         /// 現在のセンサーのバッテリー情報の取得を開始します。
         /// </summary>
@@ -29,8 +29,8 @@ namespace G3DTools.Sensor
                 IBrasatecPower brasatecPower = SensorManager.GetInterface<IBrasatecPower>();
                 if (brasatecPower != null)
                 {
-                    // Every call adds another subscription; _called still keeps the message to one
-                    // per session.
+                    // Every call adds another subscription; _isBatteryLiveDetected still keeps the
+                    // message to one per session.
                     brasatecPower.CurrentPowerSourceChanged += OnCurrentPowerSourceChanged;
                     return true;
                 }
@@ -63,7 +63,7 @@ namespace G3DTools.Sensor
                     brasatecPower.CurrentPowerSourceChanged -= OnCurrentPowerSourceChanged;
                     // Clearing the flag lets the battery message be sent again after logging
                     // restarts.
-                    _called = false;
+                    _isBatteryLiveDetected = false;
                 }
             }
             catch (System.Exception ex) { SensorManager.ErrorExt(ex); }
@@ -149,10 +149,10 @@ namespace G3DTools.Sensor
         private static void OnCurrentPowerSourceChanged(object sender, PowerSourceEventArgs e) 
         {
             // Only an IBattery source in the Live state triggers the message, and only the first
-            // time while _called is false.
-            if (e.PowerSource is IBattery battery && battery.State == BatteryState.Live && !_called)
+            // time while _isBatteryLiveDetected is false.
+            if (e.PowerSource is IBattery battery && battery.State == BatteryState.Live && !_isBatteryLiveDetected)
             {
-                _called = true;
+                _isBatteryLiveDetected = true;
                 App.SendMessage("@_STS009");
             }
         }
