@@ -10,12 +10,12 @@ namespace G3DTools.Sensor
         public int Sharpness { get; private set; }
         public int Brightness { get; private set; }
         public int WhiteBalance { get; private set; }
-        public VideoStatus(int z, int s, int b, int w)
+        public VideoStatus(int zoomLevel, int sharpness, int brightness, int whiteBalance)
         {
-            ZoomLevel = z;
-            Sharpness = s;
-            Brightness = b;
-            WhiteBalance = w;
+            ZoomLevel = zoomLevel;
+            Sharpness = sharpness;
+            Brightness = brightness;
+            WhiteBalance = whiteBalance;
         }
     }
 }
