@@ -28,8 +28,7 @@ namespace G3DTools
         public bool CanExecute(object parameter)
         {
             // With no predicate, the command is always enabled.
-            var ret = _canExecute != null ? _canExecute() : true;
-            return ret;
+            return _canExecute != null ? _canExecute() : true;
         }
 
         public void Execute(object parameter)
@@ -75,8 +74,7 @@ namespace G3DTools
             }
             
             // A non-null parameter of the wrong type throws InvalidCastException.
-            var ret = _canExecute != null ? _canExecute((T)parameter) : true;
-            return ret;
+            return _canExecute != null ? _canExecute((T)parameter) : true;
         }
 
         public void Execute(object parameter)
