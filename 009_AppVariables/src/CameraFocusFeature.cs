@@ -33,7 +33,7 @@ namespace App.Variables
 
             int minPos;
             int maxPos;
-            sallnicus.Instrument.GetPosition(out minPos, out maxPos);
+            sallnicus.Instrument.GetMotorPositionLimits(out minPos, out maxPos);
 
             MinimalStepperPosition = minPos;
             MaximalStepperPosition = maxPos;
@@ -75,7 +75,7 @@ namespace App.Variables
                             string.Format("Value ({0}) must not be smaller than minimum ({1}).", stepperPosition, MinimalStepperPosition));
                     }
 
-                    sallnicus.Instrument.ExecuteCommand(stepperPosition);
+                    sallnicus.Instrument.MoveMotorToPosition(stepperPosition);
                 }
                 finally
                 {
@@ -92,7 +92,7 @@ namespace App.Variables
                 sallnicus.CheckConnected();
 
                 int stepperPosition;
-                sallnicus.Instrument.GetMode(out stepperPosition);
+                sallnicus.Instrument.GetMotorPosition(out stepperPosition);
 
                 return stepperPosition;
             } while (false);
@@ -143,7 +143,7 @@ namespace App.Variables
                 sallnicus.CheckConnected();
                 
                 double result;
-                sallnicus.Instrument.GetPressure(out result);
+                sallnicus.Instrument.GetFocusDistance(out result);
 
                 return result;
             } while (false);

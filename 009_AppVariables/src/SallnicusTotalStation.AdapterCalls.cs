@@ -260,8 +260,8 @@ namespace App.Variables
         {
             int minimum;
             int maximum;
-            GetPosition(out minimum, out maximum);
-            ExecuteCommand((minimum + maximum) / 2);
+            GetMotorPositionLimits(out minimum, out maximum);
+            MoveMotorToPosition((minimum + maximum) / 2);
         }
 
         internal void SetFocusMotorData(double removableMotorFocus, double motorFocus)

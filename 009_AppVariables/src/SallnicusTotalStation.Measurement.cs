@@ -87,18 +87,18 @@ namespace App.Variables
             this.SendRequestAndWait<TurnToCompleteEvent2>(request, 5000, out completed);
         }
 
-        public void ExecuteCommand(int command)
+        public void MoveMotorToPosition(int position)
         {
             // The int is narrowed to 16 bits. Outside the range 0 to 65535 it wraps in an
             // unchecked context, so 70000 becomes 4464.
-            IRequestInfo info = PollTimer.StepperMoveToPos((TU16)(ushort)command);
+            IRequestInfo info = PollTimer.StepperMoveToPos((TU16)(ushort)position);
             if (!info.IsOk)
             {
                 throw host.MapToException(info.Status, info.ErrorInfo, Connection.RootCauses);
             }
         }
 
-        public void GetPosition(out int minimum, out int maximum)
+        public void GetMotorPositionLimits(out int minimum, out int maximum)
         {
             IRequestInfo info = PollTimer.GetMotorPositionLimits(out minimum, out maximum);
             if (!info.IsOk)
@@ -107,7 +107,7 @@ namespace App.Variables
             }
         }
 
-        public void GetMode(out int position)
+        public void GetMotorPosition(out int position)
         {
             IRequestInfo info = PollTimer.GetMotorPosition(out position);
             if (!info.IsOk)
@@ -116,7 +116,7 @@ namespace App.Variables
             }
         }
 
-        public void GetPressure(out double value)
+        public void GetFocusDistance(out double value)
         {
             IRequestInfo info = PollTimer.GetFocusDistance(out value);
             if (!info.IsOk)

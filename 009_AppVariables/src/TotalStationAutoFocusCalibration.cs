@@ -91,7 +91,7 @@ namespace App.Variables
     /// <param name="value">The current focus.</param>
     private void GetMotorFocusValue(out double value)
     {
-      _xnpInstrument.Instrument.GetPressure(out value);
+      _xnpInstrument.Instrument.GetFocusDistance(out value);
     }
 
     /// <summary>
