@@ -17,7 +17,7 @@ namespace App.Variables
         public override double GetPressure()
         {
             this.sensor.CheckConnected();
-            return this.sensor.Instrument.GetCrossTilt();
+            return this.sensor.Instrument.GetPressure();
         }
     }
 }

@@ -29,8 +29,8 @@ namespace App.Variables
 
             if (fullSync)
             {
-                // When FlagD is clear, the status stream is started first so that tilt values are
-                // fresh before the other parts are aligned.
+                // When FlagD is clear, the status stream is started first so that pressure and
+                // temperature are fresh before the other parts are aligned.
                 if (!status.FlagD)
                 {
                     ConfirmLinkReady();
@@ -198,11 +198,11 @@ namespace App.Variables
             StartInstrumentStatusResponse2 response;
             InstrumentStatusEvent2 statusEvent;
             // This waits up to 5 s for both the response and the status event. The event feeds the
-            // stored tilt values below.
+            // stored pressure and temperature below.
             var result = deviceHandle.SendRequestAndWaitForFiEvent<StartInstrumentStatusResponse2, InstrumentStatusEvent2>(request, 5000, out response, out statusEvent);
 
             // A busy instrument is not treated as a failure here; it sends no status event, so the
-            // stored tilt values are kept.
+            // stored pressure and temperature are kept.
             if (!result.IsOk && result.Status != RequestStatus.InstrumentBusy)
             {
                 throw host.MapToException(result.Status, result.ErrorInfo, Connection.RootCauses);
@@ -210,7 +210,7 @@ namespace App.Variables
 
             if (statusEvent != null)
             {
-                StoreTiltReading(statusEvent);
+                StorePressureAndTemperature(statusEvent);
             }
         }
 
@@ -263,24 +263,24 @@ namespace App.Variables
             return host.XnpConnection.GetPinPukStatus();
         }
 
-        public double GetCrossTilt()
+        public double GetPressure()
         {
-            return calibration2.b;
+            return calibration2.pressure;
         }
 
-        public double GetLongTilt()
+        public double GetTemperature()
         {
-            return calibration2.c;
+            return calibration2.temperature;
         }
 
-        private void StoreTiltReading(InstrumentStatusEvent2 statusEvent)
+        private void StorePressureAndTemperature(InstrumentStatusEvent2 statusEvent)
         {
             // The raw 16-bit field is read as unsigned and scaled down by ten, so it lands in 0 to
             // 6553.5; for example, 1234 becomes 123.4.
-            calibration2.b = (ushort)statusEvent.Flags / 10d;
+            calibration2.pressure = (ushort)statusEvent.Flags / 10d;
             // Casting to short reads the same 16 bits as a signed value before scaling, so 0xFFF6
             // gives -10 and then -1.0, and 50 gives 5.0.
-            calibration2.c = (short)statusEvent.Status / 10d;
+            calibration2.temperature = (short)statusEvent.Status / 10d;
         }
 
         public double ReadPowerLevel()

@@ -99,7 +99,7 @@ private void HandleSensorEvent(FiHeader fiHeader, IEventData eventObject)
         if (evt == typeof(InstrumentStatusEvent2))
         {
             var xnpEvent = (InstrumentStatusEvent2)eventObject;
-            StoreTiltReading(xnpEvent);
+            StorePressureAndTemperature(xnpEvent);
             return;
         }
         if (evt == typeof(ScanUpdateEvent))

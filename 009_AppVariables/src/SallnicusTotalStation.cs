@@ -176,8 +176,8 @@ namespace App.Variables
         {
             // 1013.25 matches StandardPressureHpa. The next line sets 20.0, which is the Celsius
             // equivalent of ReferenceTemperatureKelvin (293.15 - 273.15).
-            calibration2.b = 1013.25;
-            calibration2.c = 20.0;
+            calibration2.pressure = 1013.25;
+            calibration2.temperature = 20.0;
             calibration2.f = 0.001;
             calibration2.g = 0.001;
             calibration.f = -1.0;

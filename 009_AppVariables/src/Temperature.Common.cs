@@ -18,7 +18,7 @@ namespace App.Variables
         {
             // Checks the connection before reading from the instrument.
             _connection.CheckConnected();
-            return _connection.Instrument.GetLongTilt();
+            return _connection.Instrument.GetTemperature();
         }
     }
 }
