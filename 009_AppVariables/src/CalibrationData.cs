@@ -13,13 +13,13 @@ namespace App.Variables
 
     /// <summary>
     /// Running state of SallnicusTotalStation: whether the active target is the direct reflex
-    /// (a), pressure and temperature, the streamed vertical angle (e), and the two values
-    /// the last measurement was asked for (f, g).
+    /// (a), pressure and temperature, the streamed vertical angle (e), and the distance and
+    /// directional precisions the last measurement was asked for.
     /// </summary>
     internal struct CalibrationData2
     {
         public bool a;
 
-        public double pressure, temperature, e, f, g;
+        public double pressure, temperature, e, distancePrecision, directionalPrecision;
     }
 }

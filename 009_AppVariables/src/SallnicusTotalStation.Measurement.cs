@@ -292,14 +292,14 @@ namespace App.Variables
             host.XnpConnection.EventResetEvent.Set();
         }
 
-        public double GetLastHorizontalAngle()
+        public double GetLastDistancePrecision()
         {
-            return calibration2.f;
+            return calibration2.distancePrecision;
         }
 
-        public double GetLastVerticalAngle()
+        public double GetLastDirectionalPrecision()
         {
-            return calibration2.g;
+            return calibration2.directionalPrecision;
         }
 
         private void Stop()
@@ -308,20 +308,20 @@ namespace App.Variables
             this.SendRequestOnly(request);
         }
 
-        internal IObservationContainer Measure(bool anglesOnly, double horizontalAngle, double verticalAngle)
+        internal IObservationContainer Measure(bool anglesOnly, double distancePrecision, double directionalPrecision)
         {
             MeasureMode mode = anglesOnly ? MeasureMode.c : MeasureMode.b;
 
-            // Only a horizontal angle of exactly zero counts as "not given" and falls back to the
-            // angle of the last successful measurement. A vertical angle of zero is passed through
-            // as is.
-            if (System.Math.Abs(horizontalAngle) < double.Epsilon)
+            // Only a distance precision of exactly zero counts as "not given" and falls back to the
+            // precision of the last successful measurement. A directional precision of zero is
+            // passed through as is.
+            if (System.Math.Abs(distancePrecision) < double.Epsilon)
             {
-                horizontalAngle = this.GetLastHorizontalAngle();
+                distancePrecision = this.GetLastDistancePrecision();
             }
 
-            double first = ToDeviceUnits(horizontalAngle);
-            double second = ToDeviceUnits(verticalAngle);
+            double first = ToDeviceUnits(distancePrecision);
+            double second = ToDeviceUnits(directionalPrecision);
             RangeValue range = new RangeValue((TD64)first, (TD64)second);
 
             MeasureRequest2 request = new MeasureRequest2 { Mode = mode, Settings = range };
@@ -333,9 +333,9 @@ namespace App.Variables
             // direct-reflex or prism calibration constants.
             IEnumerable<IObservation> observations = this.BuildObservations(completed.Payload, mode == MeasureMode.b, calibration2.a);
             // These are stored only after BuildObservations returns. Any failed measurement state
-            // throws first, so the last angles stay unchanged.
-            calibration2.f = horizontalAngle;
-            calibration2.g = verticalAngle;
+            // throws first, so the last precisions stay unchanged.
+            calibration2.distancePrecision = distancePrecision;
+            calibration2.directionalPrecision = directionalPrecision;
             return new ObservationContainer(observations);
         }
 

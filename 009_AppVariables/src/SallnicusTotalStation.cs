@@ -178,8 +178,8 @@ namespace App.Variables
             // equivalent of ReferenceTemperatureKelvin (293.15 - 273.15).
             calibration2.pressure = 1013.25;
             calibration2.temperature = 20.0;
-            calibration2.f = 0.001;
-            calibration2.g = 0.001;
+            calibration2.distancePrecision = 0.001;
+            calibration2.directionalPrecision = 0.001;
             calibration.f = -1.0;
             calibration.g = -1.0;
             calibration.h = 2.0;

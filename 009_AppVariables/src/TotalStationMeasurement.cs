@@ -53,10 +53,10 @@ namespace App.Variables
             {
                 case MeasurementParameterType.DistancePrecision:
                     // The two numbers are passed to the parameter as given, alongside the
-                    // instrument's current setting from GetLastHorizontalAngle().
-                    return new MeasurementParameterDistancePrecision(this.sensor.Instrument.GetLastHorizontalAngle(), 0.0001, 0.1);
+                    // instrument's current setting from GetLastDistancePrecision().
+                    return new MeasurementParameterDistancePrecision(this.sensor.Instrument.GetLastDistancePrecision(), 0.0001, 0.1);
                 case MeasurementParameterType.DirectionalPrecision:
-                    return new MeasurementParameterDirectionalPrecision(this.sensor.Instrument.GetLastVerticalAngle(), 0d, 0.1);
+                    return new MeasurementParameterDirectionalPrecision(this.sensor.Instrument.GetLastDirectionalPrecision(), 0d, 0.1);
                 default:
                     throw new ArgumentException("Unsupported measurement parameter type.", "measurementParameterType");
             }
