@@ -12,14 +12,14 @@ namespace App.Variables
     }
 
     /// <summary>
-    /// Running state of SallnicusTotalStation: whether the active target is the direct reflex
-    /// (a), pressure and temperature, the streamed vertical angle (e), and the distance and
+    /// Running state of SallnicusTotalStation: whether the active target is the direct reflex,
+    /// pressure and temperature, the streamed vertical angle, and the distance and
     /// directional precisions the last measurement was asked for.
     /// </summary>
     internal struct CalibrationData2
     {
-        public bool a;
+        public bool directReflex;
 
-        public double pressure, temperature, e, distancePrecision, directionalPrecision;
+        public double pressure, temperature, verticalAngle, distancePrecision, directionalPrecision;
     }
 }

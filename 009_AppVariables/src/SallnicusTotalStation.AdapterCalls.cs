@@ -149,7 +149,7 @@ namespace App.Variables
         /// </summary>
         private void UpdateVerticalAngle()
         {
-            calibration2.e = (double)IdleAngles.SecondaryValue;
+            calibration2.verticalAngle = (double)IdleAngles.SecondaryValue;
         }
 
         private void HandleMeasureEvent(bool complete, DeviceSnapshot snapshot)
@@ -174,7 +174,7 @@ namespace App.Variables
             }
 
             DeviceSnapshot snapshot = new DeviceSnapshot(TargetMeasureState.a, summary.Count, summary.SyncTime, summary.Status, summary.Detail, summary.Header, summary.Record, new RangeValue());
-            IEnumerable<IObservation> observations = BuildObservations(snapshot, true, calibration2.a);
+            IEnumerable<IObservation> observations = BuildObservations(snapshot, true, calibration2.directReflex);
             tracker.PublishObservations(new ObservationContainer(observations), summary.Detail.Selection != SelectionMode.a);
         }
 

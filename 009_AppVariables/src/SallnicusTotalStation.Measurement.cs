@@ -60,7 +60,7 @@ namespace App.Variables
             // value of 4.0 gives 1.27, cast to 1, which is odd, so the result is false. The cast
             // truncates toward zero, so -1.0 gives -0.32, cast to 0, and also returns true. The
             // call above runs first so the value read here is current.
-            return (int)(calibration2.e / System.Math.PI) % 2 == 0;
+            return (int)(calibration2.verticalAngle / System.Math.PI) % 2 == 0;
         }
 
         internal void SetDirection(SphericalAngles angles)
@@ -156,7 +156,7 @@ namespace App.Variables
             // other kind returns null, and in that case the flag is left as it was.
             if (activeTarget == ActiveTargetKind.c)
             {
-                calibration2.a = true;
+                calibration2.directReflex = true;
                 GetDrTargetRequest directReflexRequest = new GetDrTargetRequest();
                 GetDrTargetResponse directReflexResponse;
                 this.SendRequestAndReceive<GetDrTargetResponse>(directReflexRequest, out directReflexResponse);
@@ -172,7 +172,7 @@ namespace App.Variables
                 return;
             }
 
-            calibration2.a = false;
+            calibration2.directReflex = false;
             GetPrismTargetRequest prismRequest = new GetPrismTargetRequest();
             GetPrismTargetResponse prismResponse;
             this.SendRequestAndReceive<GetPrismTargetResponse>(prismRequest, out prismResponse);
@@ -199,7 +199,7 @@ namespace App.Variables
                         IDirectReflexTarget directReflex = (IDirectReflexTarget)target;
                         SetActiveTargetRequest request = new SetActiveTargetRequest(new DeviceStateValue { State = directReflex.UseLaserPointer ? DeviceState.b : DeviceState.a });
                         this.SendRequestOnly(request);
-                        calibration2.a = true;
+                        calibration2.directReflex = true;
                         return;
                     }
 
@@ -207,7 +207,7 @@ namespace App.Variables
                     {
                         SetActiveTargetPrismRequest request = new SetActiveTargetPrismRequest(new DeviceModeValue { Mode = DeviceMode.a });
                         this.SendRequestOnly(request);
-                        calibration2.a = false;
+                        calibration2.directReflex = false;
                         return;
                     }
 
@@ -239,7 +239,7 @@ namespace App.Variables
 
                         SetActiveTargetPrismRequest request = new SetActiveTargetPrismRequest(new DeviceModeValue { Mode = mode });
                         this.SendRequestOnly(request);
-                        calibration2.a = false;
+                        calibration2.directReflex = false;
                         return;
                     }
             }
@@ -331,7 +331,7 @@ namespace App.Variables
 
             // The flag read here is the one last set by GetTarget or ApplyTarget. It selects the
             // direct-reflex or prism calibration constants.
-            IEnumerable<IObservation> observations = this.BuildObservations(completed.Payload, mode == MeasureMode.b, calibration2.a);
+            IEnumerable<IObservation> observations = this.BuildObservations(completed.Payload, mode == MeasureMode.b, calibration2.directReflex);
             // These are stored only after BuildObservations returns. Any failed measurement state
             // throws first, so the last precisions stay unchanged.
             calibration2.distancePrecision = distancePrecision;
