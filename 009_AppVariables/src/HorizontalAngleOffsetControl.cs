@@ -19,7 +19,7 @@ namespace App.Variables
       this._instrument.CommandBegin( "SetHorizontalAngle" );
       try
       {
-        this._instrument.Instrument.SetTargetHeight( horizontalAngleOffset );
+        this._instrument.Instrument.SetHorizontalAngleOffset( horizontalAngleOffset );
       }
       finally
       {
@@ -33,7 +33,7 @@ namespace App.Variables
     public override double GetHorizontalAngleOffset()
     {
       this._instrument.CheckConnected();
-      return this._instrument.Instrument.ReadPowerLevel();
+      return this._instrument.Instrument.GetHorizontalAngleOffset();
     }
   }
 }

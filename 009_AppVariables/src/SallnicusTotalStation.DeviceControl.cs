@@ -283,19 +283,19 @@ namespace App.Variables
             calibration2.temperature = (short)statusEvent.Status / 10d;
         }
 
-        public double ReadPowerLevel()
+        public double GetHorizontalAngleOffset()
         {
             var request = new TemperatureRequest();
             TemperatureResponse response;
             SendRequestAndReceive<TemperatureResponse>(request, out response);
-            // This returns the reply of a temperature request, converted to double.
+            // This returns the angle of the GetHorizontalCircleAdjust reply, converted to double.
             return (double)response.mAngle;
         }
 
-        public void SetTargetHeight(double height)
+        public void SetHorizontalAngleOffset(double offset)
         {
-            // The height is converted to TD64 before it is sent, and no reply is awaited.
-            var request = new SetHorizontalCircleAdjustRequest2((TD64)height);
+            // The offset is converted to TD64 before it is sent, and no reply is awaited.
+            var request = new SetHorizontalCircleAdjustRequest2((TD64)offset);
             SendRequestOnly(request);
         }
 
