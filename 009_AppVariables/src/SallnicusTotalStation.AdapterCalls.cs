@@ -41,30 +41,30 @@ namespace App.Variables
         /// </summary>
         private CameraController GetCameraModel(CameraInformation cameraInformation)
         {
-            return cameraInformation == CameraInformation.Plummet ? SampleTimer : PollTimer;
+            return cameraInformation == CameraInformation.Plummet ? PlummetCamera : MainCamera;
         }
 
         internal void ConnectRspAndSxRec()
         {
-            host.XnpConnection.RegisterClient(CameraDeviceType, 0u, out commandChannel);
-            PollTimer = new CameraController(commandChannel, new DeviceLogModel());
-            PollTimer.ImageReceived += OnCaptureQueued;
+            host.XnpConnection.RegisterClient(CameraDeviceType, 0u, out cameraDeviceHandle);
+            MainCamera = new CameraController(cameraDeviceHandle, new DeviceLogModel());
+            MainCamera.ImageReceived += OnCaptureQueued;
         }
 
         internal void ConnectRecSxAndRsp()
         {
-            host.XnpConnection.RegisterClient(PlummetCameraDeviceType, 0u, out secondaryHandler);
-            SampleTimer = new CameraController(secondaryHandler, new DeviceLogModel());
-            SampleTimer.ImageReceived += OnCaptureQueued;
+            host.XnpConnection.RegisterClient(PlummetCameraDeviceType, 0u, out plummetDeviceHandle);
+            PlummetCamera = new CameraController(plummetDeviceHandle, new DeviceLogModel());
+            PlummetCamera.ImageReceived += OnCaptureQueued;
         }
 
         internal void DisconnectRecSxAndRsp()
         {
-            if (SampleTimer != null)
+            if (PlummetCamera != null)
             {
-                SampleTimer.ImageReceived -= OnCaptureQueued;
-                SampleTimer.Dispose();
-                SampleTimer = null;
+                PlummetCamera.ImageReceived -= OnCaptureQueued;
+                PlummetCamera.Dispose();
+                PlummetCamera = null;
             }
 
             if (host.XnpConnection.IsConnected)
@@ -75,11 +75,11 @@ namespace App.Variables
 
         internal void DisconnectRspAndSxRec()
         {
-            if (PollTimer != null)
+            if (MainCamera != null)
             {
-                PollTimer.ImageReceived -= OnCaptureQueued;
-                PollTimer.Dispose();
-                PollTimer = null;
+                MainCamera.ImageReceived -= OnCaptureQueued;
+                MainCamera.Dispose();
+                MainCamera = null;
             }
 
             if (host.XnpConnection.IsConnected)

@@ -421,7 +421,7 @@ namespace App.Variables {
         {
             // The settings are stored only after SetTargetIllumination returns, so GetSettings
             // does not reflect settings whose call threw.
-            PollTimer.SetTargetIllumination(settings, false, 1);
+            MainCamera.SetTargetIllumination(settings, false, 1);
             activeSettings = settings;
         }
 

@@ -380,7 +380,7 @@ namespace App.Variables
             CollimationCalibrationCompleteEvent completion;
             // The two measured points come from the completion event, not from the response. The
             // camera interface is updated only after both are read.
-            var result = commandChannel.SendRequestAndWaitForFiEvent<GetCameraCollimationPointsResponse, CollimationCalibrationCompleteEvent>(request, 30000, out response, out completion);
+            var result = cameraDeviceHandle.SendRequestAndWaitForFiEvent<GetCameraCollimationPointsResponse, CollimationCalibrationCompleteEvent>(request, 30000, out response, out completion);
 
             if (!result.IsOk)
             {
@@ -399,7 +399,7 @@ namespace App.Variables
         {
             var request = new StopGetCameraCollimationPointsRequest();
             StopGetCameraCollimationPointsResponse response;
-            var result = commandChannel.SendRequest<StopGetCameraCollimationPointsResponse>(request, out response);
+            var result = cameraDeviceHandle.SendRequest<StopGetCameraCollimationPointsResponse>(request, out response);
 
             if (!result.IsOk)
             {
@@ -424,7 +424,7 @@ namespace App.Variables
             request.Camera = ToCameraId(camera);
 
             GetCameraCollimationCalibrationResponse response;
-            var result = commandChannel.SendRequest<GetCameraCollimationCalibrationResponse>(request, out response);
+            var result = cameraDeviceHandle.SendRequest<GetCameraCollimationCalibrationResponse>(request, out response);
 
             if (!result.IsOk)
             {
@@ -443,7 +443,7 @@ namespace App.Variables
             request.Camera = ToCameraId(camera);
 
             CalculateCollimationResponse response;
-            var result = commandChannel.SendRequest<CalculateCollimationResponse>(request, out response);
+            var result = cameraDeviceHandle.SendRequest<CalculateCollimationResponse>(request, out response);
 
             if (!result.IsOk)
             {
@@ -462,7 +462,7 @@ namespace App.Variables
             request.Camera = ToCameraId(camera);
 
             UpdateCameraCollimationCalibrationResponse response;
-            var result = commandChannel.SendRequest<UpdateCameraCollimationCalibrationResponse>(request, out response);
+            var result = cameraDeviceHandle.SendRequest<UpdateCameraCollimationCalibrationResponse>(request, out response);
 
             if (!result.IsOk)
             {
@@ -487,7 +487,7 @@ namespace App.Variables
         {
             var request = new HeightOffsetRequest();
             HeightOffsetResponse response;
-            var result = commandChannel.SendRequest<HeightOffsetResponse>(request, out response);
+            var result = cameraDeviceHandle.SendRequest<HeightOffsetResponse>(request, out response);
 
             if (!result.IsOk)
             {
@@ -501,7 +501,7 @@ namespace App.Variables
         {
             var request = new SetOffsetsRequest((TD64)first, (TD64)second);
             SetOffsetsResponse response;
-            var result = commandChannel.SendRequest<SetOffsetsResponse>(request, out response);
+            var result = cameraDeviceHandle.SendRequest<SetOffsetsResponse>(request, out response);
 
             if (!result.IsOk)
             {

@@ -91,7 +91,7 @@ namespace App.Variables
         {
             // The int is narrowed to 16 bits. Outside the range 0 to 65535 it wraps in an
             // unchecked context, so 70000 becomes 4464.
-            IRequestInfo info = PollTimer.StepperMoveToPos((TU16)(ushort)position);
+            IRequestInfo info = MainCamera.StepperMoveToPos((TU16)(ushort)position);
             if (!info.IsOk)
             {
                 throw host.MapToException(info.Status, info.ErrorInfo, Connection.RootCauses);
@@ -100,7 +100,7 @@ namespace App.Variables
 
         public void GetMotorPositionLimits(out int minimum, out int maximum)
         {
-            IRequestInfo info = PollTimer.GetMotorPositionLimits(out minimum, out maximum);
+            IRequestInfo info = MainCamera.GetMotorPositionLimits(out minimum, out maximum);
             if (!info.IsOk)
             {
                 throw host.MapToException(info.Status, info.ErrorInfo, Connection.RootCauses);
@@ -109,7 +109,7 @@ namespace App.Variables
 
         public void GetMotorPosition(out int position)
         {
-            IRequestInfo info = PollTimer.GetMotorPosition(out position);
+            IRequestInfo info = MainCamera.GetMotorPosition(out position);
             if (!info.IsOk)
             {
                 throw host.MapToException(info.Status, info.ErrorInfo, Connection.RootCauses);
@@ -118,7 +118,7 @@ namespace App.Variables
 
         public void GetFocusDistance(out double value)
         {
-            IRequestInfo info = PollTimer.GetFocusDistance(out value);
+            IRequestInfo info = MainCamera.GetFocusDistance(out value);
             if (!info.IsOk)
             {
                 throw host.MapToException(info.Status, info.ErrorInfo, Connection.RootCauses);

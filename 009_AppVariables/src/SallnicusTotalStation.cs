@@ -30,9 +30,9 @@ namespace App.Variables
 
         private string currentPath;
 
-        private IXnpDeviceHandler commandChannel;
+        private IXnpDeviceHandler cameraDeviceHandle;
 
-        private IXnpDeviceHandler secondaryHandler;
+        private IXnpDeviceHandler plummetDeviceHandle;
 
         private IXnpDeviceHandler deviceHandle;
 
@@ -48,9 +48,9 @@ namespace App.Variables
 
         private readonly Brimeto.Brasatec.ProcessingQueue<PanoramaUpdateEvent> eventQueue;
 
-        private CameraController pollTimer;
+        private CameraController mainCamera;
 
-        private CameraController sampleTimer;
+        private CameraController plummetCamera;
 
         private const double ReferenceTemperatureKelvin = 293.15;
 
@@ -99,12 +99,12 @@ namespace App.Variables
             primaryQueue.Stop();
             captureQueue.Stop();
             eventQueue.Stop();
-            // PollTimer and SampleTimer are disposed as a pair. Only PollTimer is checked, which
+            // MainCamera and PlummetCamera are disposed as a pair. Only MainCamera is checked, which
             // assumes both are set together.
-            if (PollTimer != null)
+            if (MainCamera != null)
             {
-                PollTimer.Dispose();
-                SampleTimer.Dispose();
+                MainCamera.Dispose();
+                PlummetCamera.Dispose();
             }
         }
 
@@ -142,27 +142,27 @@ namespace App.Variables
 
         public string PukCode => calibration.ab;
 
-        private CameraController PollTimer
+        private CameraController MainCamera
         {
             get
             {
-                return pollTimer;
+                return mainCamera;
             }
             set
             {
-                pollTimer = value;
+                mainCamera = value;
             }
         }
 
-        private CameraController SampleTimer
+        private CameraController PlummetCamera
         {
             get
             {
-                return sampleTimer;
+                return plummetCamera;
             }
             set
             {
-                sampleTimer = value;
+                plummetCamera = value;
             }
         }
 
