@@ -44,21 +44,21 @@ namespace App.Variables
             return cameraInformation == CameraInformation.Plummet ? PlummetCamera : MainCamera;
         }
 
-        internal void ConnectRspAndSxRec()
+        internal void ConnectCameraDevice()
         {
             host.XnpConnection.RegisterClient(CameraDeviceType, 0u, out cameraDeviceHandle);
             MainCamera = new CameraController(cameraDeviceHandle, new DeviceLogModel());
             MainCamera.ImageReceived += OnCaptureQueued;
         }
 
-        internal void ConnectRecSxAndRsp()
+        internal void ConnectPlummetCameraDevice()
         {
             host.XnpConnection.RegisterClient(PlummetCameraDeviceType, 0u, out plummetDeviceHandle);
             PlummetCamera = new CameraController(plummetDeviceHandle, new DeviceLogModel());
             PlummetCamera.ImageReceived += OnCaptureQueued;
         }
 
-        internal void DisconnectRecSxAndRsp()
+        internal void DisconnectPlummetCameraDevice()
         {
             if (PlummetCamera != null)
             {
@@ -73,7 +73,7 @@ namespace App.Variables
             }
         }
 
-        internal void DisconnectRspAndSxRec()
+        internal void DisconnectCameraDevice()
         {
             if (MainCamera != null)
             {

@@ -144,14 +144,14 @@ namespace App.Variables
 
                 callback.ThrowIfCanceled();  // Cancelation point
 
-                Instrument.ConnectRspAndSxRec();
+                Instrument.ConnectCameraDevice();
                 // Set as soon as the first link succeeds, so a failure in the second link still
                 // undoes both links on disconnect.
                 isSxRec = true;
 
                 callback.ThrowIfCanceled();  // Cancelation point
 
-                Instrument.ConnectRecSxAndRsp();
+                Instrument.ConnectPlummetCameraDevice();
                 isSxRec = true;
 
                 callback.ThrowIfCanceled();  // Cancelation point
@@ -249,8 +249,8 @@ namespace App.Variables
                     if (isSxRec)
                     {
                         // Links are undone in the reverse of the order they were made in.
-                        Instrument.DisconnectRecSxAndRsp();
-                        Instrument.DisconnectRspAndSxRec();
+                        Instrument.DisconnectPlummetCameraDevice();
+                        Instrument.DisconnectCameraDevice();
                     }
                     isSxRec = false;
                 }
