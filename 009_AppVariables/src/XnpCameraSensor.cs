@@ -18,7 +18,7 @@ namespace App.Variables
     internal class XnpCameraSensor : SensorBase<SallnicusTotalStation, InstrumentFeature>
     {
         private bool isScannerConnected;
-        private bool isSxRec;
+        private bool areCameraDevicesConnected;
         public CameraInformation CameraInformation { set; get; }
         public XnpCameraSensor(DriverBase driver)
             : base(driver)
@@ -135,7 +135,7 @@ namespace App.Variables
             {
                 // Both flags are reset first, so a failure part way through tells DoDisconnect
                 // exactly which steps must be undone.
-                isScannerConnected = isSxRec = false;
+                isScannerConnected = areCameraDevicesConnected = false;
 
                 Instrument.RegisterDevice();
                 // Set only after registration succeeds; disconnect unregisters only when this is
@@ -147,12 +147,12 @@ namespace App.Variables
                 Instrument.ConnectCameraDevice();
                 // Set as soon as the first link succeeds, so a failure in the second link still
                 // undoes both links on disconnect.
-                isSxRec = true;
+                areCameraDevicesConnected = true;
 
                 callback.ThrowIfCanceled();  // Cancelation point
 
                 Instrument.ConnectPlummetCameraDevice();
-                isSxRec = true;
+                areCameraDevicesConnected = true;
 
                 callback.ThrowIfCanceled();  // Cancelation point
 
@@ -246,13 +246,13 @@ namespace App.Variables
                 
                 try
                 {
-                    if (isSxRec)
+                    if (areCameraDevicesConnected)
                     {
                         // Links are undone in the reverse of the order they were made in.
                         Instrument.DisconnectPlummetCameraDevice();
                         Instrument.DisconnectCameraDevice();
                     }
-                    isSxRec = false;
+                    areCameraDevicesConnected = false;
                 }
                 catch (Exception)
                 {
