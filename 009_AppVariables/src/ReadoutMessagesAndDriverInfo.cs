@@ -591,12 +591,12 @@ namespace App.Variables
         /// This is 2π written out to full double precision.
         /// </summary>
         private const double TwoPi = 6.283185307179586;
-        public static double NormalizeAngle(double asn)
+        public static double NormalizeAngle(double angle)
         {
             // Reduces the angle into [0, 2π). The C# % operator keeps the sign of the dividend, so
             // a negative input gives a remainder in (-2π, 0] that is shifted up by one turn.
             // Example: -1.0 gives -1.0, returned as about 5.2832; 7.0 gives about 0.7168.
-            double remainder = asn % TwoPi;
+            double remainder = angle % TwoPi;
             // The test is written as "not less than zero" so a NaN remainder (from a NaN or
             // infinite input) is returned unchanged rather than having 2π added.
             if (!(remainder < 0))
@@ -605,7 +605,7 @@ namespace App.Variables
             }
             return remainder + TwoPi;
         }
-        public static bool TryToDateTime(TSyncTime aso, out DateTime asp)
+        public static bool TryToDateTime(TSyncTime syncTime, out DateTime dateTime)
         {
             try
             {
@@ -613,22 +613,22 @@ namespace App.Variables
                 // ticks since 1601 UTC. Both halves are cast to uint first so a negative Low
                 // cannot sign-extend and overwrite the High bits. Example: High 1, Low 0 gives
                 // 4294967296 ticks, about 429.5 seconds after the epoch.
-                asp = DateTime.FromFileTimeUtc(((long) (uint) aso.High << 32) | (uint) aso.Low);
+                dateTime = DateTime.FromFileTimeUtc(((long) (uint) syncTime.High << 32) | (uint) syncTime.Low);
             }
             catch (ArgumentOutOfRangeException)
             {
                 // The out parameter must be assigned on every path. MinValue is only a
                 // placeholder, and callers should go by the false return.
-                asp = DateTime.MinValue;
+                dateTime = DateTime.MinValue;
                 return false;
             }
             return true;
         }
-        public static double ToScaleFactor(double asq)
+        public static double ToScaleFactor(double partsPerMillion)
         {
             // Treats the input as parts per million above unity. Example: 25 gives 1.000025, -10
             // gives 0.99999, and 0 gives exactly 1.0.
-            return asq / 1.0e+06 + 1.0;
+            return partsPerMillion / 1.0e+06 + 1.0;
         }
     }
 }
