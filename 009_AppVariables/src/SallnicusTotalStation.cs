@@ -174,10 +174,8 @@ namespace App.Variables
         /// </summary>
         internal void ResetDefaults()
         {
-            // 1013.25 matches StandardPressureHpa. The next line sets 20.0, which is the Celsius
-            // equivalent of ReferenceTemperatureKelvin (293.15 - 273.15).
-            calibration2.pressure = 1013.25;
-            calibration2.temperature = 20.0;
+            calibration2.pressure = StandardPressureHpa;
+            calibration2.temperature = ReferenceTemperatureKelvin - KelvinOffset;
             calibration2.distancePrecision = 0.001;
             calibration2.directionalPrecision = 0.001;
             calibration.f = -1.0;
