@@ -3,7 +3,7 @@ using System.Reflection;
 
 // ReSharper disable once CheckNamespace
 
-namespace a
+namespace Brimeto.Brasatec.Driver.MockBase
 {
     /// <summary>
     /// Declares an unique version for the assemblies.
