@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using a;
 using Brimeto.Brasatec.Interfaces.Gnss.Rtk;
 
 namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Tectonics

@@ -1,4 +1,4 @@
-namespace a
+namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Tectonics
 {
     /// <summary>
     /// A point of a plate boundary: <see cref="Longitude"/> and <see cref="Latitude"/>, both in

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace a
+namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Tectonics
 {
     /// <summary>
     /// Stands in for the plate boundary tables of <see cref="Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Tectonics.Tectonics"/>,

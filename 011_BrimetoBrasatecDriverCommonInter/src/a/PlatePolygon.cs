@@ -4,7 +4,7 @@ using System.Linq;
 using Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Tectonics;
 using Brimeto.Brasatec.Interfaces.Gnss.Rtk;
 
-namespace a
+namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Tectonics
 {
     internal partial class PlatePolygon
     {

@@ -1,6 +1,6 @@
 using System;
 
-namespace a
+namespace Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Tectonics
 {
     /// <summary>
     /// Constants of the tectonic plate search.
