@@ -1,7 +1,7 @@
 #!/bin/sh
 # Builds the XnpClient stand-in (libXnpClient.so) with gcc.
 # Usage: stubs/XnpClient/build.sh [output dir]   (default: stubs/XnpClient/bin)
-# 008_Brimeto/Brimeto.Xnp.csproj copies the library from there to every output folder
+# Brimeto.Xnp/Brimeto.Xnp.csproj copies the library from there to every output folder
 # (override with -p:XnpClientNative=<path to libXnpClient.so>).
 set -e
 here=$(cd "$(dirname "$0")" && pwd)

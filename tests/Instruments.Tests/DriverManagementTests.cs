@@ -10,7 +10,7 @@ using Xunit;
 namespace Instruments.Tests
 {
     /// <summary>
-    /// 016_Licensing through the DriverManager, whose licensing client always refuses: no license
+    /// The driver management (DriverManagerBase) through the DriverManager, whose licensing client always refuses: no license
     /// exists here, so every driver that needs one is refused. The driver assemblies are made in
     /// memory.
     /// </summary>

@@ -22,7 +22,7 @@ using Xunit;
 namespace Instruments.Tests
 {
     /// <summary>
-    /// 003_Melvovex. Expected values are worked out by hand from the geometry; Melvovex rounds
+    /// Melvovex. Expected values are worked out by hand from the geometry; Melvovex rounds
     /// angles to whole seconds, so inputs carry half seconds where a truncation could tip.
     /// </summary>
     public class MelvovexTests : IDisposable
