@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.IO.Pipes;
+using System.Reflection;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
 using System.Threading;
@@ -15,7 +17,7 @@ namespace Melvovex.Communicate
     {
         private ResponseMessage _waitResMessage;
         private FileStream _syncStream;
-        private readonly BinaryFormatter _formatter = new BinaryFormatter();
+        private readonly BinaryFormatter _formatter = new BinaryFormatter { Binder = new MessageBinder() };
         private readonly string _selfListener = string.Empty;
         private readonly string _targetListener = string.Empty;
         public event PopEventMessageEventHandler PopEventMessage;
@@ -547,6 +549,25 @@ namespace Melvovex.Communicate
             Logger.Debug($"Disconnect : {requestedBy}_request_listener");
             hSemaphore.Release();
             Logger.Debug($"Release : {requestedBy}_request_listener");
+        }
+
+        /// <summary>
+        /// Reads only the message types and the enums their data carries; data of primitives,
+        /// strings and their arrays needs no binding. Any other type stops the read.
+        /// </summary>
+        private sealed class MessageBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                var type = Type.GetType(typeName + ", " + new AssemblyName(assemblyName).Name);
+                if (type == typeof(EventMessage) || type == typeof(RequestMessage) ||
+                    type == typeof(ResponseMessage) || type?.IsEnum == true)
+                {
+                    return type;
+                }
+
+                throw new SerializationException($"\"{typeName}\" is not a message type.");
+            }
         }
     }
 }
