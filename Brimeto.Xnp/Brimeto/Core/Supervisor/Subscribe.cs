@@ -68,13 +68,13 @@ namespace Brimeto.Core.Supervisor
 			set { x_FilterDeviceType = value; }
 
 		}
-		[Mapping("MyClientTargetSerial")]
 		public Brimeto.Types.TU16 FilterDeviceAddress
 		{
 			get { return x_FilterDeviceAddress; }
 			set { x_FilterDeviceAddress = value; }
 
 		}
+		[Mapping("MyClientTargetSerial")]
 		public Brimeto.Types.TU32 FilterDeviceSerial
 		{
 			get { return x_FilterDeviceSerial; }
