@@ -406,13 +406,12 @@ namespace Brimeto.Core.Supervisor
         [Mapping("MyClientTargetId")]
         public TU8 TargetDeviceActorType { get { return this.targetDeviceActorType; } set { this.targetDeviceActorType = value; } }
 
-        /// <summary>
-        /// The key name and the property name differ; the binding is by the key string, so renaming
-        /// the property does not affect the mapping.
-        /// </summary>
-        [Mapping("MyClientTargetSerial")]
         public TU16 TargetDeviceAddress { get { return this.targetDeviceAddress; } set { this.targetDeviceAddress = value; } }
 
+        /// <summary>
+        /// The binding is by the key string, so renaming the property does not affect the mapping.
+        /// </summary>
+        [Mapping("MyClientTargetSerial")]
         public TU32 TargetDeviceSerial { get { return this.targetDeviceSerial; } set { this.targetDeviceSerial = value; } }
 
         /// <summary>
