@@ -11,10 +11,10 @@ namespace Brimeto.Brasatec.DriverCommon.Core.Windows
     public class DecoderH264
     {
         /// <summary>
-        /// A fixed 2,000,000-byte native buffer receives decoded pixels; at 4 bytes per pixel it
-        /// holds 500,000 pixels, for example 800 by 625.
+        /// A native buffer receives decoded pixels at 4 bytes per pixel; it is allocated again for
+        /// each new frame size, so it holds a whole frame.
         /// </summary>
-        private readonly IntPtr processDecodedPixels = Marshal.AllocHGlobal(2000000);
+        private IntPtr processDecodedPixels = Marshal.AllocHGlobal(2000000);
 
         /// <summary>
         /// Zero means no native decoder is open; CloseDecoder checks for it before calling native
@@ -59,6 +59,8 @@ namespace Brimeto.Brasatec.DriverCommon.Core.Windows
             {
                 this.CloseDecoder();
                 DecoderNative.InitDecoderWithSize(ref this.decoderObject, width, height);
+                Marshal.FreeHGlobal(this.processDecodedPixels);
+                this.processDecodedPixels = Marshal.AllocHGlobal(width * height * 4);
                 this.decodedPixelWidth = width;
                 this.decodedPixelSize = height;
             }
@@ -117,8 +119,7 @@ namespace Brimeto.Brasatec.DriverCommon.Core.Windows
             var data = new byte[bmfhBytes.Length + bmiHeaderBytes.Length + bmiHeader.imageSize];
             Array.Copy(bmfhBytes, 0, data, 0, bmfhBytes.Length);
             Array.Copy(bmiHeaderBytes, 0, data, bmfhBytes.Length, bmiHeaderBytes.Length);
-            // Copies imageSize bytes from the native buffer, so that size must fit within the
-            // 2,000,000-byte allocation.
+            // Copies imageSize bytes from the native buffer, which PushData sized to this frame.
             Marshal.Copy(inData, data, bmfhBytes.Length + bmiHeaderBytes.Length, bmiHeader.imageSize);
 
             // The stream is read-only, and publiclyVisible true lets callers obtain the backing
