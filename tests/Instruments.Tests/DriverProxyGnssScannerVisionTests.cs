@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Reflection.Emit;
 using System.Runtime.CompilerServices;
 using Brimeto.Brasatec;
 using Brimeto.Brasatec.Connection;
@@ -153,6 +154,25 @@ namespace Instruments.Tests
             typeof(BrasatecVision).GetField("m_decodedFrameBuffer", Private).SetValue(vision, new byte[4096 * 1024]);
             var ex = Assert.ThrowsAny<Exception>(() => vision.DecodeH264Frame(new byte[8], 640, 480));
             AssertMissingLibrary(ex, "Brimeto.Brasatec.CSWrapped.Vision.dll");
+        }
+
+        [Fact]
+        public void TimeBasedResolutionIsWrappedAsATimeBasedOne()
+        {
+            // A driver resolution that reports itself time based; no native object is behind it.
+            var type = new AssemblyName("TimeBasedResolutionProxy");
+            var builder = AssemblyBuilder.DefineDynamicAssembly(type, AssemblyBuilderAccess.Run).DefineDynamicModule(type.Name)
+                .DefineType("TimeBasedResolutionProxy", TypeAttributes.Public, typeof(IScanResolutionProxy));
+            builder.DefineConstructor(MethodAttributes.Public, CallingConventions.Standard, Type.EmptyTypes).GetILGenerator().Emit(OpCodes.Ret);
+            var il = builder.DefineMethod("getResolutionType", MethodAttributes.Public | MethodAttributes.Virtual | MethodAttributes.HideBySig, typeof(ResolutionTypeProxy), Type.EmptyTypes).GetILGenerator();
+            il.Emit(OpCodes.Ldc_I4, (int)ResolutionTypeProxy.ResolutionType_TimeBased);
+            il.Emit(OpCodes.Ret);
+            var proxy = RuntimeHelpers.GetUninitializedObject(builder.CreateType());
+
+            var bridgeType = GnssType("App.Scanning.ScanParameterBridge");
+            var resolution = bridgeType.GetMethod("map", Private).Invoke(RuntimeHelpers.GetUninitializedObject(bridgeType), new[] { proxy });
+
+            Assert.Equal(ResolutionType.TimeBased, Assert.IsAssignableFrom<IResolutionTimeBased>(resolution).ResolutionType);
         }
 
         private static Type GnssType(string name)

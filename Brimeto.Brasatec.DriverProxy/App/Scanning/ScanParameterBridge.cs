@@ -177,7 +177,7 @@ namespace App.Scanning
 					return new SpeedResolution(proxyResolution);
 
 				case ResolutionTypeProxy.ResolutionType_TimeBased:
-					return new SpatialResolution(proxyResolution);
+					return new TimeBasedResolution(proxyResolution);
 			}
 		}
 

@@ -22,10 +22,7 @@ namespace App.Scanning
             } 
         }
 
-        /// <summary>
-        /// Protected, so instances exist only through derived types.
-        /// </summary>
-        protected TimeBasedResolution(IScanResolutionProxy proxyObject)
+        protected internal TimeBasedResolution(IScanResolutionProxy proxyObject)
         {
             this.proxyObject = proxyObject;
         }
