@@ -252,6 +252,12 @@ namespace Brimeto.Brasatec.DriverProxy.Scanner.Bridge.Features.Scan
                         // update.
                         switch (formatType)
                         {
+                            case PointFormatTypeProxy.PointFormat_CartesianCoordinates:
+                                {
+                                    var point = I3DPointProxy.getCartesian3DPoint(item);
+                                    target = new Cartesian3DPoint(point.getX(), point.getY(), point.getZ());
+                                    break;
+                                }
                             case PointFormatTypeProxy.PointFormat_CartesianCoordinatesAndLuminance:
                                 {
                                     // The luminance is taken through the 2D point view, and the
@@ -272,8 +278,8 @@ namespace Brimeto.Brasatec.DriverProxy.Scanner.Bridge.Features.Scan
                                         colorSpace.getRed(), colorSpace.getGreen(), colorSpace.getBlue());
                                     break;
                                 }
-                            // Plain Cartesian points and unknown formats produce no output;
-                            // continue skips the yield, so those points are silently left out.
+                            // Unknown formats produce no output; continue skips the yield, so
+                            // those points are silently left out.
                             default:
                                 continue;
                         }
