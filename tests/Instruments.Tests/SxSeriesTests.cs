@@ -13,6 +13,7 @@ using Brimeto.Brasatec.DriverCommon.Interfaces.Vision;
 using Brimeto.Brasatec.DriverManagement;
 using Brimeto.Brasatec.Interfaces;
 using Brimeto.Brasatec.Interfaces.Calibration;
+using Brimeto.Brasatec.Interfaces.Joystick;
 using Brimeto.Brasatec.Interfaces.Power;
 using Brimeto.Brasatec.Interfaces.Scanner;
 using Brimeto.Brasatec.Interfaces.Servo;
@@ -459,6 +460,26 @@ namespace Instruments.Tests
 
             var ex = Assert.Throws<AggregateException>(() => turn.Wait(10000));
             Assert.IsType<NotConnectedException>(ex.InnerException);
+        }
+
+        [Fact]
+        public void LinkDown_WhileTheJoystickStartsLeavesItStopped()
+        {
+            var joystick = Connected<IBrasatecJoystick>();
+            var states = new System.Collections.Concurrent.ConcurrentQueue<TurningState>();
+            joystick.TurningStateChanged += (s, e) =>
+            {
+                states.Enqueue(e.TurningState);
+                if (e.TurningState == TurningState.StartingUp)
+                {
+                    _instrument.Dispose();
+                    SpinWait.SpinUntil(() => _sensor.ConnectionState != ConnectionState.Connected, 5000);
+                }
+            };
+
+            Assert.Throws<NotConnectedException>(() => joystick.StartJoystick(joystick.CreateTurn(JoystickTurnType.VariableDirection)));
+
+            Assert.Equal(new[] { TurningState.StartingUp, TurningState.Stopped }, states.Take(2));
         }
 
         /// <summary>An answer written as given, for responses that have no writer of their own.</summary>

@@ -46,7 +46,7 @@ namespace App.Variables
             }
             catch ( NotConnectedException )
             {
-                TurningState = TurningState . Turning ;
+                TurningState = TurningState . Stopped ;
                 throw ;
             }
             catch ( Exception )
