@@ -76,8 +76,8 @@ namespace App.Variables
             // call still see an open writer.
             this.FireScanComplete();
 
-            // The writer is closed only when the scan was cancelled; after Stopped or Error it
-            // stays open.
+            // FireScanComplete settles each of the three modes above in NotScanning, so the writer
+            // is closed then; it stays open only when a stop request settled the scan in Stopped.
             if (this._cloudWriter != null && this.ScanningState == ScanState.NotScanning)
                 TryCloseCloudWriter();
         }
