@@ -30,6 +30,7 @@ using Brimeto.Brasatec.Interfaces.Vision.Calibration;
 using Brimeto.Brasatec.Interfaces.Vision.Camera;
 using Brimeto.Brasatec.Interfaces.Vision.Image;
 using Brimeto.Brasatec.Interfaces.Vision.Panorama;
+using Brimeto.Brasatec.Interfaces.Vision.Property;
 using Brimeto.Core.Battery;
 using Brimeto.Core.CommonTypes;
 using Brimeto.Core.FileTransfer;
@@ -290,6 +291,7 @@ namespace Instruments.Tests
             var capture = (IImageCapture)camera.GetFeature(CameraFeatureType.Image).CaptureImage();
 
             Assert.Equal(image, ((MemoryStream)capture.Stream).ToArray());
+            Assert.Equal(WhiteBalanceType.Daylight, capture.GetProperty(ImagingPropertyType.WhiteBalance).WhiteBalanceType);
             Assert.Equal("img1.jpg", (string)_instrument.Received<ReadFile_Request>().FileName);
             Assert.Equal(FileArea.Images, _instrument.Received<ReadFile_Request>().FileArea);
         }

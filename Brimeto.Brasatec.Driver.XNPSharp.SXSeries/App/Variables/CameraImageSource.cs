@@ -45,9 +45,10 @@ namespace App.Variables
                 bitmap = this.cameraControlVisionSXSeries.Instrument.CaptureFeature(parameters.OfType<ICaptureParameter>().ToArray(), this.cameraInfoVisionSXSeries.CameraInfo, out capturePointOfView);
                 var captureImageResolutionParam = parameters.OfType<ICaptureParameterImageResolution>().SingleOrDefault();
                 var whiteBalanceParam = parameters.OfType<ICaptureParameterWhiteBalance>().SingleOrDefault();
-                // With no white balance parameter, the result reports Cloudy. Two or more
-                // white balance or resolution parameters make SingleOrDefault throw.
-                var whatteBallanceType = whiteBalanceParam == null ? WhiteBalanceType.Cloudy : whiteBalanceParam.WhiteBalanceType;
+                // With no white balance parameter, the result reports Daylight, the mode the
+                // capture was taken with. Two or more white balance or resolution parameters make
+                // SingleOrDefault throw.
+                var whatteBallanceType = whiteBalanceParam == null ? WhiteBalanceType.Daylight : whiteBalanceParam.WhiteBalanceType;
                 var focus = this.cameraControlVisionSXSeries.Instrument.GetFocus(this.cameraInfoVisionSXSeries.CameraInfo);
                 captureResult = new CapturedImage(
                     /*imageFormat:*/ ImageFormatType.Raw,
