@@ -11,10 +11,10 @@ namespace Brimeto.Brasatec.DriverCommon.Core.Windows
     public class DecoderH264
     {
         /// <summary>
-        /// A native buffer receives decoded pixels at 4 bytes per pixel; it is allocated again for
+        /// A native buffer receives decoded pixels at 4 bytes per pixel; PushData allocates it for
         /// each new frame size, so it holds a whole frame.
         /// </summary>
-        private IntPtr processDecodedPixels = Marshal.AllocHGlobal(2000000);
+        private IntPtr processDecodedPixels;
 
         /// <summary>
         /// Zero means no native decoder is open; CloseDecoder checks for it before calling native
