@@ -15,8 +15,9 @@ namespace Melvovex.Calc
             if (!v.IsValid()) return (long)v;
             if (v.Equals(0d)) return 0;
             // Plain seconds, truncated toward zero rather than rounded: 1 rad is 206264.8 s and
-            // yields 206264. DmsToSec rounds instead.
-            return (long)(v * 180d * 60d * 60d / System.Math.PI);
+            // yields 206264. DmsToSec rounds instead. The 1e-7 away from zero lifts a whole second
+            // that lands a hair short through radians (10" gives 9.9999999) back to it.
+            return (long)(v * 180d * 60d * 60d / System.Math.PI + System.Math.Sign(v) * 1E-7); // 桁落ち対策
         }
 
         /// <summary>

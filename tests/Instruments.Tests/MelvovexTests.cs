@@ -56,6 +56,10 @@ namespace Instruments.Tests
             // 10" steps: 125" goes up to 130", 124" down to 120".
             Assert.Equal(130 * Sec, Round.MinimumAngle(125.5 * Sec, Second.S10), 9);
             Assert.Equal(120 * Sec, Round.MinimumAngle(124.5 * Sec, Second.S10), 9);
+            // Whole seconds through radians land a hair below the integer; they keep their value.
+            Assert.Equal(10L, AngleConverter.DegToSec(10 / 3600.0));
+            Assert.Equal(-10L, AngleConverter.DegToSec(-10 / 3600.0));
+            Assert.Equal(11L * 3600, AngleConverter.DegToSec(11));
         }
 
         [Fact]
