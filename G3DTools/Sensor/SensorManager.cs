@@ -73,7 +73,7 @@ namespace G3DTools.Sensor
             }
         }
 
-        public static bool IsQueueEmpty => _queueWorker.IsEmpty;
+        public static bool IsQueueEmpty => _queueWorker?.IsEmpty ?? true;
 
         #endregion
 
