@@ -164,6 +164,11 @@ namespace Instruments.Tests
 
             Assert.Equal(FrameType.RectangularComplementary, wide.BoundingFrame.FrameType);
             Assert.Equal(3.5, wide.HorizontalSpan, 9);
+
+            var halfTurn = new FramePolygonal(0.0, Math.PI);
+            halfTurn.VertexList = new List<HaVaAngles> { new HaVaAngles(0.0, 1.0), new HaVaAngles(1.75, 1.2), new HaVaAngles(3.5, 1.0) };
+            Assert.Equal(3.5, halfTurn.HorizontalSpan, 9);
+            Assert.Equal(0.2, halfTurn.VerticalSpan, 9);
         }
 
         [Fact]

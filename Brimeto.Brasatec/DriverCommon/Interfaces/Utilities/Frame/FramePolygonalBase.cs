@@ -79,9 +79,9 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Utilities.Frame
                 double minVa;
                 double maxVa;
                 ComputeLimits(angleList, out minHa, out minVa, out maxHa, out maxVa);
-                // When the summed horizontal travel is more than Pi, the polygon is treated as
-                // wrapping the full circle. Its top is then extended to the frame's lower limit,
-                // VerticalLimitMax.
+                // When the summed horizontal travel reaches a full turn of 2Pi, the polygon is
+                // treated as wrapping the full circle. Its top is then extended to the frame's
+                // lower limit, VerticalLimitMax.
                 if (IsSpan2PiOrMore(angleList))
                 {
                     minHa = 0.0;
@@ -174,7 +174,7 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Utilities.Frame
         /// Verifies that the collection of <see cref="HaVaAngles"/> (presumably a polygon) has a horizontal span of less or more than 2Pi
         /// </summary>
         /// <param name="haVaList">collection of <see cref="HaVaAngles"/> of the polygon frame</param>
-        /// <returns>whether the accumulated span of horizontal angle is greater than Pi</returns>
+        /// <returns>whether the accumulated span of horizontal angle is 2Pi or more</returns>
         private static bool IsSpan2PiOrMore(IEnumerable<HaVaAngles> haVaList)
         {
             double span = 0;
@@ -189,12 +189,11 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Utilities.Frame
                     continue;
                 }
                 // The signed steps are added without the closing edge back to the first vertex, so
-                // a shape that goes out and comes back cancels out. The test uses Pi, even though
-                // the name says 2Pi.
+                // a shape that goes out and comes back cancels out.
                 span += haVa.HorizontalAngle - haPrev;
                 haPrev = haVa.HorizontalAngle;
             }
-            return Math.Abs(span) > Math.PI;
+            return Math.Abs(span) >= 2 * Math.PI;
         }
     }
 }
