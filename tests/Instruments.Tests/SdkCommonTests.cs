@@ -169,6 +169,11 @@ namespace Instruments.Tests
             halfTurn.VertexList = new List<HaVaAngles> { new HaVaAngles(0.0, 1.0), new HaVaAngles(1.75, 1.2), new HaVaAngles(3.5, 1.0) };
             Assert.Equal(3.5, halfTurn.HorizontalSpan, 9);
             Assert.Equal(0.2, halfTurn.VerticalSpan, 9);
+
+            var fullTurn = new FramePolygonal(0.0, Math.PI);
+            fullTurn.VertexList = new List<HaVaAngles> { new HaVaAngles(0.0, 1.0), new HaVaAngles(Math.PI, 1.2), new HaVaAngles(2 * Math.PI, 1.0) };
+            Assert.Equal(2 * Math.PI, fullTurn.HorizontalSpan, 9);
+            Assert.Equal(Math.PI - 1.0, fullTurn.VerticalSpan, 9);
         }
 
         [Fact]

@@ -96,10 +96,10 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Utilities.Frame
                     maxHa -= 2 * Math.PI;
                 }
 
-                // A span over Pi is represented instead by the narrower rectangle through 0 that
-                // leaves out the gap. Example: minHa 0.5, maxHa 5.5 becomes corners 5.5 and
-                // 0.5+2Pi.
-                var isComplementary = maxHa - minHa > Math.PI; // More than 3.14159265358979 radians
+                // A span over Pi but short of a full turn is represented instead by the narrower
+                // rectangle through 0 that leaves out the gap; a full turn has no gap and stays
+                // plain. Example: minHa 0.5, maxHa 5.5 becomes corners 5.5 and 0.5+2Pi.
+                var isComplementary = maxHa - minHa > Math.PI && maxHa - minHa < 2 * Math.PI; // More than 3.14159265358979 radians
                 if (isComplementary)
                 {
                     if (maxHa - 2 * Math.PI < 0) // less than 0 radians
