@@ -373,11 +373,18 @@ namespace Instruments.Tests
             parameter.Frame = parameter.CreateScanFrame(Brimeto.Brasatec.Interfaces.Utilities.Types.FrameType.Dome);
             ((IFrameDome)parameter.Frame).VerticalAngle = 1.2;
             ((IResolutionPreset)parameter.Resolution).PresetType = PresetType.Fine;
+            string refusedFile = Path.GetTempFileName();
+            parameter.ScanFilePath = refusedFile;
+            _instrument.SetAnswer(typeof(StartScanRectangularFrameAngularResolutionResponse), RequestStatus.InstrumentBusy, new GenericError(2, "Busy"));
+            Assert.ThrowsAny<BrasatecException>(() => scanner.StartScan(parameter));
+            _instrument.SetAnswer(typeof(StartScanRectangularFrameAngularResolutionResponse), RequestStatus.Ok, new StartScanRectangularFrameAngularResolutionResponse());
             parameter.ScanFilePath = cloudFile;
             var received = new ManualResetEventSlim();
             scanner.ScanData += (s, e) => received.Set();
 
             scanner.StartScan(parameter);
+            new FileStream(refusedFile, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
+            File.Delete(refusedFile);
             var start = _instrument.Received<StartScanRectangularFrameAngularResolutionRequest>();
             Assert.Equal(ScanResolutionPreset.High, start.Mode);
             Assert.Equal(new[] { 0, 0, 2 * Math.PI, 1.2 }, new[] { (double)start.StartCorner.Start, (double)start.StartCorner.End, (double)start.EndCorner.Start, (double)start.EndCorner.End });

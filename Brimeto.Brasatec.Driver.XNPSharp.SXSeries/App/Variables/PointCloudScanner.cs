@@ -84,6 +84,9 @@ namespace App.Variables
 
         private void AssignCloudWriter(string fileName)
         {
+            // A writer an earlier scan left open (stopped, disconnected or failed at setup) is
+            // closed first, so its file is finished and its handle released.
+            this.TryCloseCloudWriter();
             this._cloudWriter = new RWCXWrapper.RWCXCloudWriter(fileName);
         }
 
@@ -185,7 +188,7 @@ namespace App.Variables
             try
             {
                 // The writer is set up before the window is sent; a failure below returns the
-                // state to NotScanning but does not close the writer.
+                // state to NotScanning but does not close the writer, which the next start closes.
                 this.CheckScanFilePath(scanParameter.ScanFilePath);
                 this.ScanningState = ScanState.Starting;
                 IFrame frame = scanParameter.Frame;
