@@ -16,6 +16,7 @@ namespace Melvovex.Communicate
     public class Connector : IDisposable
     {
         private ResponseMessage _waitResMessage;
+        private readonly object _requestLock = new object();
         private FileStream _syncStream;
         private readonly BinaryFormatter _formatter = new BinaryFormatter { Binder = new MessageBinder() };
         private readonly string _selfListener = string.Empty;
@@ -194,66 +195,74 @@ namespace Melvovex.Communicate
                 return null;
             }
 
-            hSemaphore.WaitOne();
-            Logger.Debug($"WaitOne : {_targetListener}_request_listener");
-
-            var pipe = new NamedPipeClientStream(".", _targetListener + "_request_listener", PipeDirection.InOut);
-            pipe.Connect();
-            Logger.Debug($"Connect : {_targetListener}_request_listener");
-            using (var ms = new MemoryStream())
+            // One request waits for its response at a time: the response slot is shared, so a
+            // request pushed meanwhile from another thread could take the other one's response.
+            lock (_requestLock)
             {
-                if (!string.IsNullOrEmpty(reqMessage._requestedBy))
-                {
-                    var tmp = new StringBuilder(reqMessage._requestedBy);
-                    tmp.Append(";").Append(_selfListener);
-                    reqMessage._requestedBy = tmp.ToString();
-                }
-                else
-                {
-                    reqMessage._requestedBy = _selfListener;
-                }
+                // A response left by a request that timed out is not this one's.
+                _waitResMessage = null;
+                hSemaphore.WaitOne();
+                Logger.Debug($"WaitOne : {_targetListener}_request_listener");
 
-                _formatter.Serialize(ms, reqMessage);
-                var buffer = ms.ToArray();
-                var height = buffer.Length;
-                var tmp2 = BitConverter.GetBytes(height);
-                pipe.Write(tmp2, 0, tmp2.Length);
-                pipe.Write(buffer, 0, height);
-                Logger.Debug($"[SND]{reqMessage.Print()}");
-                pipe.Flush();
-            }
-
-            pipe.Close();
-            Logger.Debug($"Disconnect : {_targetListener}_request_listener");
-            hSemaphore.Release();
-            Logger.Debug($"Release : {_targetListener}_request_listener");
-
-            Logger.Debug($"Wait response message");
-            if (!string.IsNullOrEmpty(_selfListener))
-            {
-                return Task.Run(async () =>
+                var pipe = new NamedPipeClientStream(".", _targetListener + "_request_listener", PipeDirection.InOut);
+                pipe.Connect();
+                Logger.Debug($"Connect : {_targetListener}_request_listener");
+                using (var ms = new MemoryStream())
                 {
-                    long waitMillisec = 1;
-                    while (_waitResMessage == null)
+                    if (!string.IsNullOrEmpty(reqMessage._requestedBy))
                     {
-                        await Task.Delay(1).ConfigureAwait(false);
-                        waitMillisec++;
-
-                        if (timeoutMilliseconds > 0 && waitMillisec >= timeoutMilliseconds)
-                        {
-                            Logger.Debug("Timeout!!");
-                            return null;
-                        }
+                        var tmp = new StringBuilder(reqMessage._requestedBy);
+                        tmp.Append(";").Append(_selfListener);
+                        reqMessage._requestedBy = tmp.ToString();
+                    }
+                    else
+                    {
+                        reqMessage._requestedBy = _selfListener;
                     }
 
-                    var tmp = _waitResMessage;
-                    _waitResMessage = null;
-                    return tmp;
-                }).Result;
-            }
+                    _formatter.Serialize(ms, reqMessage);
+                    var buffer = ms.ToArray();
+                    var height = buffer.Length;
+                    var tmp2 = BitConverter.GetBytes(height);
+                    pipe.Write(tmp2, 0, tmp2.Length);
+                    pipe.Write(buffer, 0, height);
+                    Logger.Debug($"[SND]{reqMessage.Print()}");
+                    pipe.Flush();
+                }
 
-            Logger.Debug($"Skipped!!");
-            return null;
+                pipe.Close();
+                Logger.Debug($"Disconnect : {_targetListener}_request_listener");
+                hSemaphore.Release();
+                Logger.Debug($"Release : {_targetListener}_request_listener");
+
+                Logger.Debug($"Wait response message");
+                if (!string.IsNullOrEmpty(_selfListener))
+                {
+                    return Task.Run(async () =>
+                    {
+                        long waitMillisec = 1;
+                        // A late response to an earlier request of another code is passed over.
+                        while (_waitResMessage == null || _waitResMessage.Code != reqMessage.Code)
+                        {
+                            await Task.Delay(1).ConfigureAwait(false);
+                            waitMillisec++;
+
+                            if (timeoutMilliseconds > 0 && waitMillisec >= timeoutMilliseconds)
+                            {
+                                Logger.Debug("Timeout!!");
+                                return null;
+                            }
+                        }
+
+                        var tmp = _waitResMessage;
+                        _waitResMessage = null;
+                        return tmp;
+                    }).Result;
+                }
+
+                Logger.Debug($"Skipped!!");
+                return null;
+            }
         }
 
         /// <summary>
