@@ -521,8 +521,8 @@ namespace Brimeto.Brasatec.Driver.MockGnss
         private void RefreshAvailableSatellites()
         {
             double randomDouble = Rnd.NextDouble();
-            // One draw decides the change: below 0.2 a satellite is added, above 0.8 one is
-            // removed, and otherwise (60%) the list is unchanged.
+            // One draw decides the change: below 0.2 a satellite is added, above 0.8 the second one
+            // is removed while more than one is left, and otherwise (60%) the list is unchanged.
             if (randomDouble < 0.2)
             {
                 SatelliteType satType = (SatelliteType)Rnd.Next(0, 4);
@@ -558,7 +558,7 @@ namespace Brimeto.Brasatec.Driver.MockGnss
                     SatelliteTypeChar = satTypeShort
                 });
             }
-            if (randomDouble > 0.8)
+            if (randomDouble > 0.8 && _availableSatellites.Count > 1)
             {
                 _availableSatellites.RemoveRange(1, 1);
             }

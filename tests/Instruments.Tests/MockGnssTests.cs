@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Reflection;
@@ -7,6 +8,7 @@ using System.Threading;
 using Brimeto.Brasatec;
 using Brimeto.Brasatec.Connection;
 using Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Antenna;
+using Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Satellites;
 using Brimeto.Brasatec.Driver.MockGnss;
 using Brimeto.Brasatec.Interfaces;
 using Brimeto.Brasatec.Interfaces.Gnss;
@@ -59,6 +61,16 @@ namespace Instruments.Tests
 
             return _sensor.GetInterface<T>();
         }
+
+        private MockSimulator Simulator => ((MockSensor)_sensor).Simulator;
+
+        /// <summary>
+        /// The simulator's sky. No tick reads it before satellite streaming starts, so a test may change it until then.
+        /// </summary>
+        private List<Satellite> Sky() => (List<Satellite>)typeof(MockSimulator).GetField("_availableSatellites", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Simulator);
+
+        private object CallSimulator(string method, params object[] arguments) =>
+            typeof(MockSimulator).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Simulator, arguments);
 
         private static IObservationContainer NextFix(IBrasatecPositioning positioning)
         {
@@ -175,6 +187,19 @@ namespace Instruments.Tests
 
             satellites.StopSatelliteStreaming();
             Assert.Equal(StreamingState.NotStreaming, satellites.CurrentStreamingState);
+        }
+
+        [Fact]
+        public void Satellites_SkyOfOneSatelliteSurvivesTheRefresh()
+        {
+            // Each 20th-tick refresh removes a satellite one time in five; a sky of one keeps it.
+            for (int i = 0; i < 30; i++)
+            {
+                Sky().RemoveRange(1, Sky().Count - 1);
+                CallSimulator("RefreshAvailableSatellites");
+            }
+
+            Assert.NotEmpty(Sky());
         }
 
         [Fact]
