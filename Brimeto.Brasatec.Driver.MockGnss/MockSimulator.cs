@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Positioning;
 using Brimeto.Brasatec.DriverCommon.Interfaces.Gnss.Satellites;
 using Brimeto.Brasatec.Interfaces.Gnss;
@@ -302,17 +303,17 @@ namespace Brimeto.Brasatec.Driver.MockGnss
             }
             
             // Expected form is "initpos:a,b,c;" with plain decimals such as "-1.5" or ".5" and no
-            // exponent. Only the first match is used. Double.Parse uses the current culture, so
-            // the '.' separator the pattern requires may not parse under other cultures.
+            // exponent. Only the first match is used. The numbers are parsed with the invariant
+            // culture, so the '.' separator the pattern requires reads the same under any culture.
             var matchesFirst = Regex.Matches(code, @"initpos:([-+]?[0-9]*\.?[0-9]+),([-+]?[0-9]*\.?[0-9]+),([-+]?[0-9]*\.?[0-9]+);");
             if (matchesFirst.Count > 0)
             {
                 double latitude = 0;
                 double longitude = 0;
                 double height = 0;
-                latitude = Double.Parse(matchesFirst[0].Groups[1].Value);
-                longitude = Double.Parse(matchesFirst[0].Groups[2].Value);
-                height = Double.Parse(matchesFirst[0].Groups[3].Value);
+                latitude = Double.Parse(matchesFirst[0].Groups[1].Value, CultureInfo.InvariantCulture);
+                longitude = Double.Parse(matchesFirst[0].Groups[2].Value, CultureInfo.InvariantCulture);
+                height = Double.Parse(matchesFirst[0].Groups[3].Value, CultureInfo.InvariantCulture);
                 _referenceStationCoordinates = new Coordinates(longitude, latitude, height);
             }
             else if (code != "{696C365F-3536-4538-A802-65AA0AF180CA}")

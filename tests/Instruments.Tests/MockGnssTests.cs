@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Net;
 using System.Reflection;
@@ -108,7 +109,17 @@ namespace Instruments.Tests
         [Fact]
         public void OptionCode_InitialPositionPlacesTheFixes()
         {
-            Connected<IBrasatecOptionCode>().InstallOptionCode("initpos:0.5,1.5,100;");
+            // The code's '.' separator holds under a culture whose decimal separator is ','.
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Connected<IBrasatecOptionCode>().InstallOptionCode("initpos:0.5,1.5,100;");
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
 
             var coordinates = NextFix(Connected<IBrasatecPositioning>()).GetObservation(ObservationType.Coordinate).Coordinates;
 
