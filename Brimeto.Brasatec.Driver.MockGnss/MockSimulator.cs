@@ -133,7 +133,6 @@ namespace Brimeto.Brasatec.Driver.MockGnss
                                 || (satellite.SatelliteType == SatelliteType.GPS && _isGpsEnabled)
                                 || (satellite.SatelliteType == SatelliteType.QZSS && _isQzssEnabled)
                                 || (satellite.SatelliteType == SatelliteType.BeiDou && _isBeidouEnabled)
-                                || satellite.SatelliteType == SatelliteType.GPS
                                 || satellite.SatelliteType == SatelliteType.OmniSTAR
                                 || satellite.SatelliteType == SatelliteType.SBAS)
                             {

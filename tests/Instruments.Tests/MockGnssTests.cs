@@ -201,6 +201,23 @@ namespace Instruments.Tests
         }
 
         [Fact]
+        public void Satellites_UntrackedGpsIsNotReported()
+        {
+            var satellites = Connected<IBrasatecSatellites>();
+            var parameters = satellites.ListSupportedSatelliteMaskParameterTypes().Select(satellites.CreateSatelliteMaskParameter).ToList();
+            parameters.OfType<ISatelliteMaskParameterTrackGPS>().Single().TrackGPS = false;
+            satellites.SetSatelliteMask(new SatelliteMask(parameters));
+            Sky().Add(new Satellite { SatelliteType = SatelliteType.GPS, Number = 5, Elevation = 1.0 });
+
+            var updates = new BlockingCollection<ISatelliteContainer>();
+            satellites.SatellitesUpdate += (s, e) => updates.Add(e.SatelliteContainer);
+            satellites.StartSatelliteStreaming();
+
+            Assert.True(updates.TryTake(out var sky, Wait));
+            Assert.DoesNotContain(sky.Satellites, satellite => satellite.SatelliteType == SatelliteType.GPS);
+        }
+
+        [Fact]
         public void Satellites_SkyOfOneSatelliteSurvivesTheRefresh()
         {
             // Each 20th-tick refresh removes a satellite one time in five; a sky of one keeps it.
