@@ -223,6 +223,7 @@ namespace Brimeto.Brasatec.Driver.MockGnss
         
         internal void StartTiltCalibration()
         {
+            _cancelInitOffset = false;
             WaitTimeOut(200);
             _refreshElectronicBubbleState = true;
         }
@@ -231,8 +232,8 @@ namespace Brimeto.Brasatec.Driver.MockGnss
         {
             WaitTimeOut(200);
 
-            // The flag is only ever set to true here, so after one cancel every later completion
-            // throws.
+            // The flag is cleared when a calibration starts, so only a cancel since that start
+            // makes the completion throw.
             if (_cancelInitOffset)
             {
                 throw new OperationCanceledException("Tilt calibration has been canceled.");

@@ -245,6 +245,13 @@ namespace Instruments.Tests
             bubble.StopStreamingTiltValues();
             Assert.Equal(StreamingState.Stopped, bubble.StreamingState);
 
+            // A cancelled calibration does not cancel the next one.
+            CallSimulator("CancelTiltCalibration");
+            bubble.StartStreamingTiltValues();
+            CallSimulator("CompleteTiltCalibration", 0);
+            Assert.Equal(ElectronicBubbleState.Ok, bubble.ElectronicBubbleState);
+            bubble.StopStreamingTiltValues();
+
             bubble.SetCalibrationAgeLimit(30);
             Assert.Equal(30, bubble.GetCalibrationAgeInformation().CalibrationAgeLimit);
         }
